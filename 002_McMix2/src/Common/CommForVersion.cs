@@ -1,0 +1,7 @@
+namespace SelvaRa.Common
+{
+    class CommForVersion
+    {
+        public static AppVersion FullVersion = AppVersion.McMixPro;
+    }
+}

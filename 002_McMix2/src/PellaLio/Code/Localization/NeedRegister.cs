@@ -1,0 +1,13 @@
+using System;
+
+namespace SelvaRa.Localize
+{
+	[AttributeUsage(AttributeTargets.Class)]
+	public class NeedRegisterAttribute : System.Attribute
+	{
+		public NeedRegisterAttribute()
+		{
+		}
+
+	}
+}
