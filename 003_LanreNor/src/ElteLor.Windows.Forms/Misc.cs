@@ -1,0 +1,3 @@
+namespace ElteLor.Windows.Forms.Misc
+{
+}

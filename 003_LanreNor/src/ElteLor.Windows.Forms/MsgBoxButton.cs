@@ -1,0 +1,4 @@
+namespace ElteLor.Windows.Forms
+{
+    public enum MsgBoxButton { OK, OKCancel, YesNo, YesNoCancel }
+}

@@ -1,0 +1,4 @@
+namespace ElteLor.Windows.Forms
+{
+    public enum MsgBoxIcon { None, Question, Warning, Exclamation, Error }
+}
