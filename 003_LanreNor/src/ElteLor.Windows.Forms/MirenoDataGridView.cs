@@ -48,7 +48,8 @@ namespace ElteLor.Windows.Forms
                 if (r.IsNewRow) continue;
                 DataGridViewRowEventArgs e = new DataGridViewRowEventArgs(r);
                 if (OnMirenoGridDeleteRow != null) OnMirenoGridDeleteRow(e);
-                Rows.Remove(r);
+                if (r.DataBoundItem is DataRowView) ((DataRowView)r.DataBoundItem).Delete();
+                else Rows.Remove(r);
                 OnUserDeletedRow(e);
             }
         }

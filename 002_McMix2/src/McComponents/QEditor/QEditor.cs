@@ -11,7 +11,6 @@ using SelvaRa.TreeHelper;
 using SelvaRa.WordApp;
 using Microsoft.Office.Interop.Word;
 using Aga.Controls.Tree;
-using Cynovia;
 using System.Data.SQLite;
 
 namespace SelvaRa.Question

@@ -12,7 +12,6 @@ using SelvaRa.Properties;
 using ElteLor.Windows.Forms;
 using System.Data;
 using System.IO;
-using ZedGraph;
 
 
 namespace SelvaRa.Marker

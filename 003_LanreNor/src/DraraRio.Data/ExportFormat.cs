@@ -1,0 +1,4 @@
+namespace DraraRio.Data
+{
+    public enum ExportFormat { Excel2003, Excel2007 }
+}
