@@ -32,8 +32,7 @@ namespace Aspose.Words
             using (var ms = new MemoryStream()) { stream.CopyTo(ms); b = ms.ToArray(); }
             stream.Dispose();
             var s = Encoding.UTF8.GetString(b);
-            if (b.Length > 1 && b[0] == 'P' && b[1] == 'K') throw new NotSupportedException("Định dạng .docx không đọc được; hãy lưu tệp dạng .rtf hoặc .doc");
-            FromItems(RtfText.IsRtf(b) ? RtfText.Read(s) : s.Contains("wordDocument") ? WordMl.Read(s)
+            FromItems(b.Length > 1 && b[0] == 'P' && b[1] == 'K' ? WordMl.ReadDocx(b) : RtfText.IsRtf(b) ? RtfText.Read(s) : s.Contains("wordDocument") ? WordMl.Read(s)
                 : s.Replace("\r\n", "\r").Split('\r', '\n').SelectMany(l => new[] { new RtfItem(RtfKind.Text, l), new RtfItem(RtfKind.Par) }).ToList());
         }
         public override NodeType NodeType => NodeType.Document;

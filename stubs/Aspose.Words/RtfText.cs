@@ -40,9 +40,12 @@ namespace Aspose.Words
 
         public static bool IsRtf(byte[] b) => b != null && b.Length > 4 && Encoding.ASCII.GetString(b, 0, 5) == "{\\rtf";
 
-        public static List<RtfItem> Read(string rtf)
+        /// <summary>Reads the body; with stories given, also the header and footer text (keys "header", "footer").</summary>
+        public static List<RtfItem> Read(string rtf, Dictionary<string, List<RtfItem>> stories = null)
         {
             var items = new List<RtfItem>();
+            var main = items;
+            int storyDepth = 0;
             var stack = new Stack<TextFmt>();
             var f = TextFmt.Default;
             int skipDepth = 0, depth = 0, instrDepth = 0, fieldDepth = 0;
@@ -55,6 +58,7 @@ namespace Aspose.Words
                 if (t is GroupEnd)
                 {
                     if (depth == skipDepth) skipDepth = 0;
+                    if (depth == storyDepth) { storyDepth = 0; items = main; }
                     if (depth == instrDepth) { instrDepth = 0; items.Add(new RtfItem(RtfKind.FieldStart, instr.ToString().Trim())); instr.Clear(); }
                     if (fieldDepths.Count > 0 && fieldDepths.Peek() == depth) { fieldDepths.Pop(); items.Add(new RtfItem(RtfKind.FieldEnd)); }
                     depth--; f = stack.Count > 0 ? stack.Pop() : f; continue;
@@ -63,6 +67,12 @@ namespace Aspose.Words
                 if (skipDepth > 0) continue;
                 var w = t as IWord;
                 if (first && !star && t is IgnoreUnrecognized) { star = true; continue; }
+                if (first && stories != null && storyDepth == 0 && w != null && (w.Name.StartsWith("header") || w.Name.StartsWith("footer")))
+                {
+                    string key = w.Name.Substring(0, 6);
+                    if (!stories.ContainsKey(key)) stories[key] = new List<RtfItem>();
+                    items = stories[key]; storyDepth = depth; continue;
+                }
                 if (first && (star && !(t is FieldInstructions) || w != null && skipped.Contains(w.Name))) { star = false; skipDepth = depth; continue; }
                 star = false;
                 if (instrDepth > 0) { if (t is TextToken it) instr.Append(it.Value); continue; }
@@ -100,9 +110,12 @@ namespace Aspose.Words
             return items;
         }
 
-        public static string Write(IEnumerable<RtfItem> items)
+        public static string Write(IEnumerable<RtfItem> items, Dictionary<string, List<RtfItem>> stories = null)
         {
             var list = items.ToList();
+            if (stories != null)
+                foreach (var st in stories.Where(x => x.Value.Count > 0))
+                    list.InsertRange(0, st.Value.Prepend(new RtfItem(RtfKind.FieldEnd, st.Key)).Append(new RtfItem(RtfKind.FieldEnd, "}")));
             var fonts = list.Where(i => i.Kind == RtfKind.Text).Select(i => i.F.Name).Prepend(TextFmt.Default.Name).Distinct().ToList();
             var colors = list.Where(i => i.Kind == RtfKind.Text && !i.F.C.IsEmpty).Select(i => i.F.C.ToArgb()).Distinct().ToList();
             var sb = new StringBuilder("{\\rtf1\\ansi\\ansicpg1252\\deff0{\\fonttbl");
@@ -132,7 +145,7 @@ namespace Aspose.Words
                     case RtfKind.Cell: sb.Append("\\cell "); break;
                     case RtfKind.Row: sb.Append("\\row\\pard\n"); inRow = false; break;
                     case RtfKind.FieldStart: sb.Append("{\\field{\\*\\fldinst " + Escape(it.Text) + "}{\\fldrslt "); break;
-                    case RtfKind.FieldEnd: sb.Append("}}"); break;
+                    case RtfKind.FieldEnd: sb.Append(it.Text == null ? "}}" : it.Text == "}" ? "}\n" : "{\\" + it.Text + " "); break;
                 }
             }
             return sb.Append("}").ToString();

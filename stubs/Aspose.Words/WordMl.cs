@@ -79,13 +79,25 @@ namespace Aspose.Words
             return b > a ? instr.Substring(a + 1, b - a - 1) : instr.Replace("HYPERLINK", "").Trim();
         }
 
+        /// <summary>Reads WordML, or the body of a .docx (same elements in the 2006 namespace).</summary>
         public static List<RtfItem> Read(string xml)
         {
             var items = new List<RtfItem>();
-            var body = XDocument.Parse(xml).Descendants(w + "body").FirstOrDefault();
-            if (body != null) Block(body, items);
+            var body = XDocument.Parse(xml).Descendants().FirstOrDefault(e => e.Name.LocalName == "body");
+            if (body != null) Block(new XElement(body.Name.Namespace == w ? body : Rename(body)), items);
             if (items.Count > 0 && items[items.Count - 1].Kind == RtfKind.Par) items.RemoveAt(items.Count - 1);
             return items;
+        }
+
+        static XElement Rename(XElement e) => new XElement(w + (e.Name.LocalName == "hyperlink" ? "hlink" : e.Name.LocalName),
+            e.Attributes().Where(a => !a.IsNamespaceDeclaration).Select(a => new XAttribute(a.Name.LocalName == "anchor" ? w + "dest" : w + a.Name.LocalName, a.Value)),
+            e.Nodes().Select(n => n is XElement c ? Rename(c) : n));
+
+        public static List<RtfItem> ReadDocx(byte[] zip)
+        {
+            using (var a = new System.IO.Compression.ZipArchive(new System.IO.MemoryStream(zip)))
+            using (var r = new System.IO.StreamReader(a.GetEntry("word/document.xml").Open()))
+                return Read(r.ReadToEnd());
         }
 
         static void Block(XElement parent, List<RtfItem> items)
@@ -121,7 +133,8 @@ namespace Aspose.Words
                     var f = new TextFmt();
                     if (pr != null)
                     {
-                        f.B = pr.Element(w + "b") != null; f.I = pr.Element(w + "i") != null;
+                        bool On(string n) => pr.Element(w + n) is XElement x && !new[] { "0", "false", "off" }.Contains((string)x.Attribute(w + "val"));
+                        f.B = On("b"); f.I = On("i");
                         var u = (string)pr.Element(w + "u")?.Attribute(w + "val");
                         f.U = u == null || u == "none" ? 0 : u == "double" ? 3 : 1;
                         var c = (string)pr.Element(w + "color")?.Attribute(w + "val");

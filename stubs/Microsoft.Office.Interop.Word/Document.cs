@@ -104,6 +104,7 @@ namespace Microsoft.Office.Interop.Word
         internal static List<RtfItem> Parse(byte[] b)
         {
             if (RtfText.IsRtf(b)) return RtfText.Read(Encoding.UTF8.GetString(b));
+            if (b.Length > 1 && b[0] == 'P' && b[1] == 'K') return WordMl.ReadDocx(b);
             if (b.Contains((byte)0)) throw new IOException("Không đọc được tệp (không phải RTF)");
             return new List<RtfItem> { new RtfItem(RtfKind.Text, Encoding.UTF8.GetString(b).Replace("\r\n", "\r").Replace('\n', '\r')) };
         }
@@ -111,11 +112,21 @@ namespace Microsoft.Office.Interop.Word
         internal Document Load(string file)
         {
             path = Path.GetFullPath(file);
-            Insert(0, T.Length, Parse(File.ReadAllBytes(file)));
+            var b = File.ReadAllBytes(file);
+            var st = new Dictionary<string, List<RtfItem>>();
+            Insert(0, T.Length, RtfText.IsRtf(b) ? RtfText.Read(Encoding.UTF8.GetString(b), st) : Parse(b));
+            foreach (var x in st) (x.Key == "header" ? Sections[0].Headers : Sections[0].Footers)[0].story.Insert(0, 0, x.Value);
             return this;
         }
 
-        public void Save() { if (path != null) File.WriteAllText(path, RtfText.Write(Items(0, T.Length))); }
+        public void Save()
+        {
+            if (path == null) return;
+            var st = new Dictionary<string, List<RtfItem>>();
+            if (section != null)
+                foreach (var h in new[] { ("header", section.Headers[0].story), ("footer", section.Footers[0].story) }) st[h.Item1] = h.Item2.Items(0, h.Item2.T.Length);
+            File.WriteAllText(path, RtfText.Write(Items(0, T.Length), st));
+        }
         public void SaveAs(ref object FileName, ref object FileFormat, ref object LockComments, ref object Password, ref object AddToRecentFiles,
             ref object WritePassword, ref object ReadOnlyRecommended, ref object EmbedTrueTypeFonts, ref object SaveNativePictureFormat,
             ref object SaveFormsData, ref object SaveAsAOCELetter, ref object Encoding, ref object InsertLineBreaks,
@@ -149,7 +160,7 @@ namespace Microsoft.Office.Interop.Word
     public class HeadersFooters : List<HeaderFooter> { }
     public class HeaderFooter
     {
-        readonly Document story = new Document();
+        internal readonly Document story = new Document();
         public Range Range => story.Content;
     }
     public class Shapes : List<Shape> { }
