@@ -4,6 +4,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Aspose.Words;
@@ -19,7 +20,24 @@ namespace Microsoft.Office.Interop.Word
         public Selection Selection => selection ?? (selection = new Selection(ActiveDocument));
         public Window ActiveWindow => ActiveDocument.ActiveWindow;
         public string Version => "16.0";
-        public bool Visible { get; set; }
+        bool visible;
+        /// <summary>A visible host shows each of its documents in a window of its own.</summary>
+        public bool Visible { get => visible; set { visible = value; if (value) foreach (Document d in Documents) Show(d); } }
+        internal void Show(Document d)
+        {
+            if (!visible || d.ActiveWindow.form != null) return;
+            var f = d.ActiveWindow.form = new Form { Text = Path.GetFileName(d.FullName) + " - Word", Width = 800, Height = 600 };
+            string text = d.Content.Text;
+            f.Controls.Add(d.ActiveWindow.View);
+            f.FormClosing += (s, e) =>
+            {
+                if (d.Content.Text == text || d.FullName == "") return;
+                var r = MessageBox.Show("Lưu thay đổi vào " + d.FullName + "?", f.Text, MessageBoxButtons.YesNoCancel);
+                if (r == DialogResult.Yes) d.Save();
+                e.Cancel = r == DialogResult.Cancel;
+            };
+            f.Show();
+        }
         public Dialogs Dialogs { get; } = new Dialogs();
         public void Activate() { }
         public void Quit(ref object SaveChanges, ref object OriginalFormat, ref object RouteDocument) => Documents.list.Clear();
@@ -36,7 +54,7 @@ namespace Microsoft.Office.Interop.Word
         public int Count => list.Count;
         public IEnumerator GetEnumerator() => list.GetEnumerator();
         internal void Remove(Document d) => list.Remove(d);
-        public Document Add() { var d = new Document(app); list.Add(d); return d; }
+        public Document Add() { var d = new Document(app); list.Add(d); app.Show(d); return d; }
         public Document Open(ref object FileName, ref object ConfirmConversions, ref object ReadOnly, ref object AddToRecentFiles,
             ref object PasswordDocument, ref object PasswordTemplate, ref object Revert, ref object WritePasswordDocument,
             ref object WritePasswordTemplate, ref object Format, ref object Encoding, ref object Visible, ref object OpenAndRepair,
@@ -44,6 +62,7 @@ namespace Microsoft.Office.Interop.Word
         {
             var d = new Document(app).Load(FileName.ToString());
             list.Add(d);
+            app.Show(d);
             return d;
         }
         public Document OpenOld(ref object FileName, ref object ConfirmConversions, ref object ReadOnly, ref object AddToRecentFiles,
@@ -71,6 +90,7 @@ namespace Microsoft.Office.Interop.Word
     {
         readonly Document doc;
         RichTextBox view;
+        internal Form form;
         bool syncing;
         string shown = "";
         internal Window(Document d) { doc = d; doc.Changed += Refresh; }
