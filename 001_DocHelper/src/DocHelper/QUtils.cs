@@ -5,6 +5,7 @@ using ElteLor.Windows.Forms;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using System.Collections;
+using SelvaRa.Common;
 using Word = Microsoft.Office.Interop.Word;
 
 namespace DocHelper {

@@ -13,6 +13,7 @@ using SelvaRa.WordApp;
 using System.Collections;
 using System.Data.SqlClient;
 using DocHelper;
+using WordCommon = DocHelper.WordCommon;
 using SelvaRa.QBank;
 using SelvaRa.Common;
 using SelvaRa.Subject;

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Word;
 using System.Text;
+using SelvaRa.Common;
 
 namespace DocHelper
 {
