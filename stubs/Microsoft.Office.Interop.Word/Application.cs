@@ -137,10 +137,15 @@ namespace Microsoft.Office.Interop.Word
             }
         }
 
+        bool pending;
         void Refresh()
         {
-            if (view == null || syncing || view.IsDisposed) return;
-            if (view.InvokeRequired) { view.BeginInvoke(new Action(Refresh)); return; }
+            if (view == null || syncing || view.IsDisposed || pending) return;
+            if (view.IsHandleCreated) { pending = true; view.BeginInvoke(new Action(Show)); } else Show();
+        }
+        void Show()
+        {
+            pending = false;
             syncing = true;
             view.Rtf = RtfText.Write(doc.Items(0, doc.T.Length));
             shown = view.Text;
