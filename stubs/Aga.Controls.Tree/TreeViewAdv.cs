@@ -163,6 +163,7 @@ namespace Aga.Controls.Tree
 
         public TreeNodeAdv GetNodeAt(Point p)
         {
+            Arrange();
             int top = BorderWidth + HeaderHeight;
             if (p.Y < top || p.Y >= top + _viewH || p.X < BorderWidth || p.X >= BorderWidth + _viewW) return null;
             int i = _vs.Value + (p.Y - top) / RowHeight;
