@@ -6,6 +6,7 @@ using Aga.Controls.Tree.NodeControls;
 using ElteLor.Windows.Forms;
 using ElteLor.Data;
 using System.Data.SQLite;
+using SelvaRa.Common;
 
 namespace SelvaRa.Lists
 {

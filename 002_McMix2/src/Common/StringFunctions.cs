@@ -74,6 +74,21 @@ namespace SelvaRa.Common
         }
        
 
+        public static Int32 AsInt(object val)
+        {
+            return val.ParseInt();
+        }
+
+        public static string FormatString(this string format, params object[] args)
+        {
+            return string.Format(format, args);
+        }
+
+        public static string ToGuid(this string id)
+        {
+            return PubFuncs.ToGuid(id);
+        }
+
         public static Int64 ParseInt64(this object val)
         {
             string str = val.GetString();

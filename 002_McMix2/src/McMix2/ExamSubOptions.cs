@@ -8,6 +8,7 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using SelvaRa.Common;
 
 namespace SelvaRa.Marker {
     public class ExamSubOptions :FormBase {

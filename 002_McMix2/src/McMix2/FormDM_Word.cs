@@ -8,6 +8,7 @@ namespace SelvaRa.Lists
     using System.Data.SQLite;
     using System.Drawing;
     using System.Windows.Forms;
+    using SelvaRa.Common;
 
     public class ClassEditor : FormBase
     {

@@ -12,7 +12,7 @@ using SelvaRa.WordApp;
 using SelvaRa.TreeHelper;
 using SBank = SelvaRa.Question.SBank;
 using System.Collections;
-using DbConnect = SelvaRa.Question.DbConnect;
+using DbConnect = SelvaRa.Common.DbConnect;
 using Range = Microsoft.Office.Interop.Word.Range;
 using Document = Microsoft.Office.Interop.Word.Document;
 

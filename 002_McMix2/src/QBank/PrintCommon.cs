@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
+using SelvaRa.Common;
 
 namespace SelvaRa.Print
 {

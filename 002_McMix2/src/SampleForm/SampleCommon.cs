@@ -7,6 +7,7 @@ using System.Management;
 using ElteLor.Utilities.FontConvert;
 using Aga.Controls.Tree;
 using Aga.Controls.Tree.NodeControls;
+using SelvaRa.Common;
 
 namespace SelvaRa.Sample
 {

@@ -10,6 +10,7 @@ namespace SelvaRa.Marker
     using System.Drawing;
     using System.Windows.Forms;
     using ElteLor.Windows.Forms;
+    using SelvaRa.Common;
 
     #endregion Using Directives
 

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ElteLor.Windows.Forms;
+using SelvaRa.Common;
 
 namespace SelvaRa.Print
 {

@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using ElteLor.Windows.Forms;
+using SelvaRa.Common;
 
 namespace SelvaRa.Exam
 {

@@ -3,6 +3,7 @@ using System.Linq;
 using Aga.Controls.Tree;
 using System.Data.SQLite;
 using System.Data;
+using SelvaRa.Common;
 
 namespace SelvaRa.TreeHelper
 {

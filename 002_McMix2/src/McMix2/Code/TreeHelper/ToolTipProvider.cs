@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using Aga.Controls.Tree;
 using System.Data;
+using SelvaRa.Common;
 using System.Windows.Forms;
 using System.Data.SQLite;
 using SelvaRa.WordApp;

@@ -2,6 +2,7 @@ using System;
 using ElteLor.Utilities;
 using Aga.Controls.Tree;
 using System.Data;
+using SelvaRa.Common;
 
 namespace SelvaRa.TreeHelper
 {

@@ -1,0 +1,6 @@
+namespace SelvaRa.TreeHelper
+{
+    public class ExamNode : BaseNode
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace SelvaRa.TreeHelper
+{
+    public enum QuestionType
+    {
+        qtSingle,
+        qtCombo,
+        qtChild
+    }
+}

@@ -1,0 +1,7 @@
+namespace SelvaRa.TreeHelper
+{
+    /// <summary>Mẫu trang in</summary>
+    public class TemplateNode : BaseNode
+    {
+    }
+}
