@@ -34,7 +34,7 @@ namespace Microsoft.Office.Interop.Word
         public Find Find => find ?? (find = new Find(this));
         public void Select() => Application.Selection.Set(this);
         public void Collapse(ref object Direction) { if (Convert.ToInt32(Direction) == (int)WdCollapseDirection.wdCollapseEnd) s = e; else e = s; }
-        public void InsertBefore(string Text) { int n = D.Insert(s, s, Items(Text)); e += n; }
+        public void InsertBefore(string Text) { int e0 = e, n = D.Insert(s, s, Items(Text)); e = e0 + n; }
         public void InsertAfter(string Text) { int n = D.Insert(e, e, Items(Text)); e += n; }
         public void InsertParagraphAfter() => InsertAfter("\r");
         public void InsertBreak(ref object Type) { e = s + D.Insert(s, e, Items(Convert.ToInt32(Type) == (int)WdBreakType.wdPageBreak ? "\f" : "\r")); }
