@@ -36,7 +36,7 @@ namespace ElteLor.Windows.Forms
         private string Label(MenuItem m)
         {
             string s = m.Text.Replace("&", "");
-            return m.ShowShortcut && m.Shortcut != Shortcut.None ? s + "\t" + m.Shortcut : s;
+            return m.ShowShortcut && m.Shortcut != Shortcut.None ? s + "\t" + System.ComponentModel.TypeDescriptor.GetConverter(typeof(Keys)).ConvertToString((Keys)m.Shortcut) : s;
         }
 
         private void Measure(object sender, MeasureItemEventArgs e)
