@@ -116,6 +116,42 @@ public class CoreTests
     }
 
     [Fact]
+    public void SaveQuestionsRenumbersAndTheKeyFollows()
+    {
+        NewExam();
+        Guid sub = Guid.NewGuid(), g = Guid.NewGuid();
+        DbConnect.ExecSql("Insert Into Subject(SubjectID,SubjectNbr,Descr) Values(@0,'TOAN','Toán')", sub);
+        string ins = "Insert Into Question(QuestionID,SubjectID,QuestionNbr,GroupYN,ChildYN,ParentID,ChildOrderNo,TheAnswer) Values(@0,@1,@2,@3,@4,@5,@6,@7)";
+        DbConnect.ExecSql(ins, Guid.NewGuid(), sub, "000001", false, false, null, null, 1);
+        DbConnect.ExecSql(ins, g, sub, "000002", true, false, null, null, 0);
+        DbConnect.ExecSql(ins, Guid.NewGuid(), sub, "000002_2", false, true, g, 2, 3);
+        DbConnect.ExecSql(ins, Guid.NewGuid(), sub, "000002_1", false, true, g, 1, 2);
+        DbConnect.ExecSql(ins, Guid.NewGuid(), sub, "000003", false, false, null, null, 5);
+        PublicVars.CurPaper = "TOAN";
+        SelvaRa.Exam.EStdPaper.SaveQuestions("1");
+        Assert.Equal(new[] { "000001:100", "000002:200", "000002_1:201", "000002_2:202", "000003:400" },
+            DbConnect.Select("Select QuestionNbr||':'||TestOrderNo From Question Where GroupNo=1 Order By TestOrderNo").Rows.Cast<DataRow>().Select(r => r[0]));
+        Assert.Equal(4, PublicVars.CurPaperInfo.CurQuestCount);
+        Assert.Equal("1A 2B 3C 4E", string.Join(" ", DbConnect.Select("Select cauhoi||dapan From ____ExportDapan Where mamon='TOAN' Order By cauhoi").Rows.Cast<DataRow>().Select(r => r[0])));
+    }
+
+    [Fact]
+    public void SwapInfoMapsQuestionsAndOptions()
+    {
+        NewExam();
+        Guid sub = Guid.NewGuid(), paper = Guid.NewGuid(), q1 = Guid.NewGuid(), q2 = Guid.NewGuid();
+        DbConnect.ExecSql("Insert Into Subject(SubjectID,SubjectNbr) Values(@0,'TOAN')", sub);
+        DbConnect.ExecSql("Insert Into SwapPaper(PaperID,PaperNbr,SubjectID,StdPaperID) Values(@0,'101',@1,@1)", paper, sub);
+        DbConnect.ExecSql("Insert Into Question(QuestionID,SubjectID,TestOrderNo,TheAnswer) Values(@0,@2,100,1),(@1,@2,200,4)", q1, q2, sub);
+        // the swapped paper puts question 2 first; its options D,A,B,C sit at A..D
+        DbConnect.ExecSql("Insert Into SwapPaperQuestion Values(@0,@1,100,4,1,2,3,5),(@0,@2,200,2,1,3,4,5)", paper, q2, q1);
+        DataRow[] r = DbConnect.Select("Select * From _SwapInfo Order By cautron").Rows.Cast<DataRow>().ToArray();
+        Assert.Equal(new object[] { 2L, 1L, "DABCE", "D", "A" }, new object[] { r[0]["cauhoi"], r[0]["cautron"], string.Concat(r[0]["troncl1"], r[0]["troncl2"], r[0]["troncl3"], r[0]["troncl4"], r[0]["troncl5"]), r[0]["dapan"], r[0]["dapanhv"] });
+        Assert.Equal(new object[] { 1L, 2L, "A", "B" }, new object[] { r[1]["cauhoi"], r[1]["cautron"], r[1]["dapan"], r[1]["dapanhv"] });
+        Assert.Equal(2, DbConnect.Select("Select * From ____ExportHoanvi Where Mamon='TOAN' And Made='101'").Rows.Count);
+    }
+
+    [Fact]
     public void SwapAnswerIsThePlaceOfTheKey()
     {
         QuestionNode q = new QuestionNode("") { A1 = "C", A2 = "A", A3 = "B", A4 = "D", A5 = "E", TheAnswer = "A" };

@@ -66,11 +66,11 @@ namespace SelvaRa
 			{
 				PublicVars.DataDir = Config.ReadStrSetting("DataDir");
 				if (string.IsNullOrEmpty(PublicVars.DataDir))
-					PublicVars.DataDir = PublicVars.CurDir + "\\Data";
+					PublicVars.DataDir = Path.Combine(PublicVars.CurDir, "Data");
 			}
 			catch
 			{
-				PublicVars.DataDir = PublicVars.CurDir + "\\Data";
+				PublicVars.DataDir = Path.Combine(PublicVars.CurDir, "Data");
 			}
 
 			PublicVars.CodeTable = Config.ReadStrSetting("CodeTable");
@@ -108,7 +108,7 @@ namespace SelvaRa
 		private static void BindList(ref ListControl lst, string sql, string valField, string disField,
 			bool addRowAll)
 		{
-			BindList(ref lst, sql, valField, disField, addRowAll, "");
+			BindList(ref lst, sql, valField, disField, addRowAll, addRowAll ? "" : null);
 		}
 
 		public static void BindSource(ListControl lst, DataTable tb, string val, string disp,
@@ -512,8 +512,8 @@ namespace SelvaRa
 				catch { }
 				try
 				{
-					string subFldr = PublicVars.CurDir + "\\Data\\" + PublicVars.CurExam;
-					File.Delete(subFldr + "\\" + PublicVars.CurExam + "_" + PublicVars.CurPaperInfo.Nbr + "_" + (node.Tag as SwapPaperNode).Nbr + ".doc");
+					string subFldr = Path.Combine(PublicVars.CurDir, "Data", PublicVars.CurExam);
+					File.Delete(Path.Combine(subFldr, PublicVars.CurExam) + "_" + PublicVars.CurPaperInfo.Nbr + "_" + (node.Tag as SwapPaperNode).Nbr + ".doc");
 				}
 				catch { }
 			}

@@ -19,7 +19,7 @@ namespace SelvaRa
 
       
 
-        public static void StartWait(Form owner) 
+        public static void StartWait(Form owner = null) 
         {
         }
 
@@ -37,12 +37,13 @@ namespace SelvaRa
                                                                return printorders;
                                                            };
 
-            string t = Path.Combine(Application.StartupPath, @"templates\phieudapan_mobile.doc");
+            string t = Path.Combine(Application.StartupPath, "Templates", "phieudapan_mobile.doc");
+            Directory.CreateDirectory(Path.GetDirectoryName(t));
             if (!File.Exists(t))
             {
                 File.WriteAllBytes(t, Resources.phieudapan_mobile);
             }
-            t = Path.Combine(Application.StartupPath, @"templates\phieutraloi_mobile.doc");
+            t = Path.Combine(Application.StartupPath, "Templates", "phieutraloi_mobile.doc");
             if (!File.Exists(t))
             {
                 File.WriteAllBytes(t, Resources.phieutraloi_mobile);
@@ -56,7 +57,7 @@ namespace SelvaRa
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US", false);
             Thread.CurrentThread.CurrentUICulture = Thread.CurrentThread.CurrentCulture;
             ExeDir = Application.ExecutablePath;
-            ExeDir = ExeDir.Substring(0, ExeDir.LastIndexOf("\\"));
+            ExeDir = Path.GetDirectoryName(ExeDir);
 
             PubFuncs.LoadPubVars();
             fMain = new MainFormMix();
