@@ -96,19 +96,25 @@ namespace Microsoft.Office.Interop.Word
         internal Window(Document d) { doc = d; doc.Changed += Refresh; }
         public void Activate() { }
 
+        static readonly Dictionary<TextFmt, System.Drawing.Font> fonts = new Dictionary<TextFmt, System.Drawing.Font>();
+        /// <summary>Size in pixels of the text [s, e): the widest line, and the lines' heights added up.</summary>
         internal static Size Measure(Range r, int s, int e)
         {
             int w = 0, h = 0, lw = 0, lh = 0;
-            for (int i = s; i < e; i++)
+            for (int i = s; i < e;)
             {
-                char c = r.D.T[i];
                 var f = r.D.F[i];
-                using (var font = new System.Drawing.Font(f.Name, f.Size, (f.B ? FontStyle.Bold : 0) | (f.I ? FontStyle.Italic : 0)))
-                {
-                    var sz = TextRenderer.MeasureText(c.ToString(), font, Size.Empty, TextFormatFlags.NoPadding);
-                    if (c == '\r' || c == '\v') { w = Math.Max(w, lw); h += Math.Max(lh, sz.Height); lw = lh = 0; continue; }
-                    lw += sz.Width; lh = Math.Max(lh, sz.Height);
-                }
+                int j = i;
+                while (j < e && r.D.F[j].Equals(f) && r.D.T[j] != '\r' && r.D.T[j] != '\v') j++;
+                System.Drawing.Font font;
+                lock (fonts)
+                    if (!fonts.TryGetValue(f, out font))
+                        fonts[f] = font = new System.Drawing.Font(f.Name, f.Size, (f.B ? FontStyle.Bold : 0) | (f.I ? FontStyle.Italic : 0));
+                var sz = TextRenderer.MeasureText(j > i ? r.D.T.ToString(i, j - i) : " ", font, Size.Empty, TextFormatFlags.NoPadding);
+                if (j > i) lw += sz.Width;
+                lh = Math.Max(lh, sz.Height);
+                if (j < e && j == i) { w = Math.Max(w, lw); h += lh; lw = lh = 0; j++; }
+                i = j;
             }
             return new Size(Math.Max(w, lw), h + lh);
         }
@@ -116,9 +122,10 @@ namespace Microsoft.Office.Interop.Word
         public void GetPoint(out int ScreenPixelsLeft, out int ScreenPixelsTop, out int ScreenPixelsWidth, out int ScreenPixelsHeight, object obj)
         {
             var r = (Range)obj;
-            var before = Measure(r, 0, r.LineStart(r.Start));
+            int lines = 0;
+            for (int i = 0; i < r.Start; i++) if (r.D.T[i] == '\r' || r.D.T[i] == '\v') lines++;
             ScreenPixelsLeft = Measure(r, r.LineStart(r.Start), r.Start).Width;
-            ScreenPixelsTop = before.Height;
+            ScreenPixelsTop = lines * Measure(r, r.Start, r.Start + 1).Height;
             var size = Measure(r, r.Start, r.End);
             ScreenPixelsWidth = size.Width;
             ScreenPixelsHeight = size.Height;
