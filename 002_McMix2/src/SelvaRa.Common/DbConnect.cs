@@ -20,7 +20,7 @@ namespace SelvaRa.Common
             {
                 string file = MakeDB(Path.Combine(PublicVars.DataDir, MainFile), false);
                 if (cnMain == null || cnMain.FileName != Path.GetFullPath(file))
-                    cnMain = GetConnection(file);
+                    updateDB(cnMain = GetConnection(file));
                 return cnMain;
             }
         }
@@ -49,12 +49,13 @@ namespace SelvaRa.Common
             Connection = PublicVars.CurExam != "" && File.Exists(file) ? GetConnection(file) : null;
         }
 
-        /// <summary>Tạo CSDL từ file cấu trúc schema.sql nếu chưa có</summary>
+        /// <summary>Tạo CSDL từ file cấu trúc schema.sql nếu chưa có (CSDL kỳ thi mẫu: cả khi schema.sql mới hơn)</summary>
         static string MakeDB(string file, bool exam)
         {
-            if (File.Exists(file)) return file;
-            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(file)));
             string schema = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "schema.sql");
+            if (File.Exists(file) && !(exam && File.GetLastWriteTimeUtc(schema) > File.GetLastWriteTimeUtc(file))) return file;
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(file)));
+            File.Delete(file);
             using (SQLiteConnection cn = GetConnection(file))
             {
                 ExecSql(File.ReadAllText(schema), cn);
