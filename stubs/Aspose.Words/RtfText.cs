@@ -17,9 +17,11 @@ namespace Aspose.Words
         public Color C = Color.Empty;
         public float Size = 12;
         public string Name = "Times New Roman";
+        /// <summary>A picture: the character U+FFFC stands for it, and this holds its RTF group.</summary>
+        public string Pict;
         public static readonly TextFmt Default = new TextFmt();
         public TextFmt With(Action<TextFmt> a) { var f = (TextFmt)MemberwiseClone(); a(f); return f; }
-        public override bool Equals(object o) => o is TextFmt f && f.B == B && f.I == I && f.U == U && f.C.ToArgb() == C.ToArgb() && f.Size == Size && f.Name == Name;
+        public override bool Equals(object o) => o is TextFmt f && f.B == B && f.I == I && f.U == U && f.C.ToArgb() == C.ToArgb() && f.Size == Size && f.Name == Name && f.Pict == Pict;
         public override int GetHashCode() => (B ? 1 : 0) + (I ? 2 : 0) + U * 4 + C.ToArgb() * 7 + (int)Size * 31;
     }
 
@@ -41,8 +43,42 @@ namespace Aspose.Words
         public static bool IsRtf(byte[] b) => b != null && b.Length > 4 && Encoding.ASCII.GetString(b, 0, 5) == "{\\rtf";
 
         /// <summary>Reads the body; with stories given, also the header and footer text (keys "header", "footer").</summary>
+        public const char Obj = '\uFFFC';
+
+        /// <summary>Takes the pictures (also the picture shown for an embedded object) out of the RTF, each replaced by U+FFFC.</summary>
+        static string Pictures(string rtf, List<string> picts)
+        {
+            var sb = new StringBuilder();
+            for (int i = 0; i < rtf.Length;)
+            {
+                if (new[] { "{\\pict", "{\\*\\shppict", "{\\object" }.Any(x => string.CompareOrdinal(rtf, i, x, 0, x.Length) == 0))
+                {
+                    int end = Group(rtf, i);
+                    string g = rtf.Substring(i, end - i);
+                    int p = g.IndexOf("{\\pict", g.StartsWith("{\\object") ? Math.Max(0, g.IndexOf("{\\result")) : 0);
+                    if (p >= 0 && !(g.StartsWith("{\\object") && g.IndexOf("{\\result") < 0)) { picts.Add(rtf.Substring(i + p, Group(g, p) - p)); sb.Append("\\u-4?"); }
+                    i = end;
+                }
+                else if (rtf[i] == '\\' && i + 1 < rtf.Length) { sb.Append(rtf, i, 2); i += 2; }
+                else sb.Append(rtf[i++]);
+            }
+            return sb.ToString();
+        }
+
+        static int Group(string s, int i)
+        {
+            for (int depth = 0; i < s.Length; i++)
+                if (s[i] == '\\') i++;
+                else if (s[i] == '{') depth++;
+                else if (s[i] == '}' && --depth == 0) return i + 1;
+            return s.Length;
+        }
+
         public static List<RtfItem> Read(string rtf, Dictionary<string, List<RtfItem>> stories = null)
         {
+            var picts = new List<string>();
+            rtf = Pictures(rtf, picts);
+            int pict = 0;
             var items = new List<RtfItem>();
             var main = items;
             int storyDepth = 0;
@@ -82,7 +118,9 @@ namespace Aspose.Words
                     case RtfPipe.Tokens.Field _: fieldDepths.Push(depth); break;
                     case TextToken tt:
                         if (inTable && !rowOpen) { rowOpen = true; items.Add(new RtfItem(RtfKind.RowStart)); }
-                        items.Add(new RtfItem(RtfKind.Text, tt.Value, f)); break;
+                        foreach (var part in System.Text.RegularExpressions.Regex.Split(tt.Value, "(\uFFFC)").Where(x => x.Length > 0))
+                            items.Add(new RtfItem(RtfKind.Text, part, part[0] == Obj && pict < picts.Count ? f.With(x => x.Pict = picts[pict++]) : f));
+                        break;
                     case IsBold b: f = f.With(x => x.B = b.Value); break;
                     case IsItalic i: f = f.With(x => x.I = i.Value); break;
                     case IsUnderline u: f = f.With(x => x.U = u.Value ? 1 : 0); break;
@@ -110,7 +148,8 @@ namespace Aspose.Words
             return items;
         }
 
-        public static string Write(IEnumerable<RtfItem> items, Dictionary<string, List<RtfItem>> stories = null)
+        /// <summary>RTF of the items; a view gets U+FFFC in place of each picture.</summary>
+        public static string Write(IEnumerable<RtfItem> items, Dictionary<string, List<RtfItem>> stories = null, bool view = false)
         {
             var list = items.ToList();
             if (stories != null)
@@ -132,7 +171,7 @@ namespace Aspose.Words
                     case RtfKind.Text:
                         var f = it.F;
                         sb.Append("{\\f" + fonts.IndexOf(f.Name) + "\\fs" + (int)Math.Round(f.Size * 2) + (f.B ? "\\b" : "") + (f.I ? "\\i" : "")
-                            + (f.U == 3 ? "\\uldb" : f.U > 0 ? "\\ul" : "") + (f.C.IsEmpty ? "" : "\\cf" + (colors.IndexOf(f.C.ToArgb()) + 1)) + " " + Escape(it.Text) + "}");
+                            + (f.U == 3 ? "\\uldb" : f.U > 0 ? "\\ul" : "") + (f.C.IsEmpty ? "" : "\\cf" + (colors.IndexOf(f.C.ToArgb()) + 1)) + " " + (f.Pict != null && !view ? string.Concat(Enumerable.Repeat(f.Pict, it.Text.Length)) : Escape(it.Text)) + "}");
                         break;
                     case RtfKind.Par: sb.Append(inRow ? "\\par\n" : "\\par\\pard\n"); break;
                     case RtfKind.RowStart:

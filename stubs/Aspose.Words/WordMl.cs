@@ -33,6 +33,13 @@ namespace Aspose.Words
                             f.U > 0 ? new XElement(w + "u", new XAttribute(w + "val", f.U == 3 ? "double" : "single")) : null,
                             f.C.IsEmpty ? null : new XElement(w + "color", new XAttribute(w + "val", (f.C.ToArgb() & 0xFFFFFF).ToString("X6"))),
                             new XElement(w + "sz", new XAttribute(w + "val", (int)Math.Round(f.Size * 2))));
+                        if (f.Pict != null)
+                        {
+                            foreach (char _ in it.Text)
+                                (stack.Peek().Name == w + "hlink" ? stack.Peek() : Para()).Add(new XElement(w + "r", rpr, new XElement(w + "pict",
+                                    new XElement(w + "binData", new XAttribute(w + "name", "rtf"), Convert.ToBase64String(Encoding.UTF8.GetBytes(f.Pict))))));
+                            break;
+                        }
                         var parts = it.Text.Split('\t', '\v', '\f');
                         var r = new XElement(w + "r", rpr);
                         int pos = 0;
@@ -145,7 +152,13 @@ namespace Aspose.Words
                     }
                     var sb = new StringBuilder();
                     foreach (var t in e.Elements())
-                        if (t.Name == w + "t") sb.Append(t.Value);
+                        if (t.Name == w + "pict" && (string)t.Element(w + "binData")?.Attribute(w + "name") == "rtf")
+                        {
+                            if (sb.Length > 0) items.Add(new RtfItem(RtfKind.Text, sb.ToString(), f));
+                            sb.Clear();
+                            items.Add(new RtfItem(RtfKind.Text, RtfText.Obj.ToString(), f.With(x => x.Pict = Encoding.UTF8.GetString(Convert.FromBase64String(t.Element(w + "binData").Value)))));
+                        }
+                        else if (t.Name == w + "t") sb.Append(t.Value);
                         else if (t.Name == w + "tab") sb.Append('\t');
                         else if (t.Name == w + "br") sb.Append((string)t.Attribute(w + "type") == "page" ? '\f' : '\v');
                     if (sb.Length > 0) items.Add(new RtfItem(RtfKind.Text, sb.ToString(), f));

@@ -154,7 +154,7 @@ namespace Microsoft.Office.Interop.Word
         {
             pending = false;
             syncing = true;
-            view.Rtf = RtfText.Write(doc.Items(0, doc.T.Length));
+            view.Rtf = RtfText.Write(doc.Items(0, doc.T.Length), null, true);
             shown = view.Text;
             syncing = false;
         }
