@@ -134,7 +134,7 @@ namespace Aga.Controls.Tree
                 _model = value ?? new TreeModel();
                 _model.NodeInserted = OnNodeInserted;
                 _model.NodeRemoved = OnNodeRemoved;
-                EndEdit(false);
+                EndEdit(false, false);
                 _map.Clear();
                 bool had = _selection.Count > 0;
                 _selection.Clear();
@@ -236,7 +236,7 @@ namespace Aga.Controls.Tree
             _map.Remove((Node)t.Tag);
             if (t._selected) { t._selected = false; _selection.Remove(t); }
             if (t == _anchor) _anchor = null;
-            if (t == _editNode) EndEdit(false);
+            if (t == _editNode) EndEdit(false, false);
             foreach (TreeNodeAdv c in t.Nodes) Unmap(c);
         }
 
@@ -399,7 +399,7 @@ namespace Aga.Controls.Tree
             base.OnPaint(e);
         }
 
-        protected override void OnResize(EventArgs e) { EndEdit(true); base.OnResize(e); Invalidate(); }
+        protected override void OnResize(EventArgs e) { EndEdit(true, false); base.OnResize(e); Invalidate(); }
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); Invalidate(); }
         protected override void OnLostFocus(EventArgs e) { base.OnLostFocus(e); Invalidate(); }
 
@@ -551,22 +551,24 @@ namespace Aga.Controls.Tree
             _editor = ed; _editControl = c; _editNode = n;
             ed.Bounds = new Rectangle(r.X, r.Y, Math.Max(r.Width, 40), r.Height);
             ed.KeyDown += (s, k) => { if (k.KeyCode == Keys.Enter || k.KeyCode == Keys.Escape) { EndEdit(k.KeyCode == Keys.Enter); k.Handled = true; } };
-            ed.Leave += (s, a) => EndEdit(true);
+            ed.Leave += (s, a) => EndEdit(true, false);
             if (ed is ComboBox cb) cb.SelectionChangeCommitted += (s, a) => EndEdit(true);
             Controls.Add(ed);
             ed.Focus();
         }
 
-        private void EndEdit(bool apply)
+        // leaving the editor for another control keeps the focus there and removes the editor once the focus has moved
+        private void EndEdit(bool apply, bool refocus = true)
         {
             Control ed = _editor;
             if (ed == null) return;
             _editor = null;
             if (apply) _editControl.ApplyEditor(ed, _editNode);
             _editNode = null;
-            Controls.Remove(ed);
-            ed.Dispose();
-            if (!IsDisposed) { Focus(); Invalidate(); }
+            Invalidate();
+            Action drop = () => { Controls.Remove(ed); ed.Dispose(); };
+            if (refocus || !IsHandleCreated) { if (refocus && !IsDisposed) Focus(); drop(); }
+            else BeginInvoke(drop);
         }
 
         private class NodeControlCollection : Collection<NodeControl>
