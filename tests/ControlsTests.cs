@@ -45,6 +45,20 @@ namespace McMix.Tests
             Assert.Equal(DataRowState.Deleted, t.Rows[2].RowState);
         }
 
+        [Fact]
+        public void AbcCodeTableTurnsUnicodeIntoTcvn3()
+        {
+            string old = SelvaRa.Common.PublicVars.CodeTable;
+            try
+            {
+                SelvaRa.Common.PublicVars.CodeTable = "ABC";
+                Assert.Equal("\u00a7Ò thi Kú I", SelvaRa.PubFuncs.FormatText("Đề thi Kỳ I"));
+                SelvaRa.Common.PublicVars.CodeTable = "Unicode";
+                Assert.Equal("Đề thi", SelvaRa.PubFuncs.FormatText("Đề thi"));
+            }
+            finally { SelvaRa.Common.PublicVars.CodeTable = old; }
+        }
+
         [Theory]
         [InlineData(".xls")]
         [InlineData(".xlsx")]
