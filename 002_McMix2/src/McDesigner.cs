@@ -17,7 +17,6 @@ using SelvaRa.Scanner.Tools;
 using SelvaRa.Scanner.Tools.GraphicTools;
 using SelvaRa.Scanner;
 using McScanner;
-using ElteLor.Utilities;
 
 using SelvaRa.Common;
 using SelvaRa.Scanner.Commands;
@@ -1937,7 +1936,7 @@ namespace SelvaRa.Scanner.Define.Forms
 			(Actions["CopyObjects"] as Action).Enabled = documentLoaded && Selection.Selection.Count > 0 
 				&& Selection.Main != Document.Pages[PageNumber];
 			(Actions["PasteObjects"] as Action).Enabled = documentLoaded 
-				&& Clipboard.GetDataObject().GetDataPresent(typeof(string));
+				&& Clipboard.GetDataObject()?.GetDataPresent(typeof(string)) == true;
 			(Actions["ShowGrid"] as Action).Enabled = documentLoaded;
 			(Actions["SnapToGrid"] as Action).Enabled = documentLoaded;
 			(Actions["ShowRulers"] as Action).Enabled = documentLoaded;
@@ -2304,7 +2303,7 @@ namespace SelvaRa.Scanner.Define.Forms
 				oldImageName = t.Pages[i].ImageFile;
 				imageName = t.Pages[i].ImageFile;
 				newImageName = fn + "." + StringFunctions.AsString(i) + imageName.Substring(imageName.LastIndexOf("."));
-				t.Pages[i].ImageFile = newImageName.Substring(newImageName.LastIndexOf("\\") + 1);
+				t.Pages[i].ImageFile = Path.GetFileName(newImageName);
 				try 
 				{
 					File.Copy(imageName, newImageName, true);

@@ -4,7 +4,7 @@ using System.Reflection;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace SelvaRa.Localize
+namespace SelvaRa.Scanner.Tools
 {
 	public class TypeUtils
 	{

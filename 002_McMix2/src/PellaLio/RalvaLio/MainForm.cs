@@ -603,9 +603,9 @@ namespace SelvaRa.Scanner
 			mnu.AddIcon (addPageMenuItem, 23);
 			mnu.AddIcon (deletePageMenuItem, 27);
 
-			if (!Directory.Exists(PublicVars.CurDir + "\\data\\templates"))
+			if (!Directory.Exists(Path.Combine(PublicVars.CurDir, "Data", "Templates")))
 				try {
-					Directory.CreateDirectory(PublicVars.CurDir + "\\data\\templates");
+					Directory.CreateDirectory(Path.Combine(PublicVars.CurDir, "Data", "Templates"));
 				}
 				catch {}
 		}

@@ -7,6 +7,7 @@ using XPath = System.Xml.XPath;
 
 using System.Windows.Forms;
 using System.Collections;
+using SelvaRa.Common;
 
 namespace SelvaRa.Scanner.Tools
 {

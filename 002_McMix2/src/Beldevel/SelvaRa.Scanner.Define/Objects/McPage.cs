@@ -85,15 +85,15 @@ namespace SelvaRa.Scanner.Define.Objects {
 		[Browsable(false),Stored(StoredModes.Value)]
 		public string ImageFile {
 			get {
-				if(imageFile.IndexOf(":\\")>0) return imageFile;
-				else return  PubVars.CurrentDir +"\\Data\\Templates\\" +  imageFile;
+				if(System.IO.Path.IsPathRooted(imageFile)) return imageFile;
+				else return  System.IO.Path.Combine(PubVars.CurrentDir, "Data", "Templates", imageFile);
 			}
 			set { 
 				imageFile=value;
-				if(value.LastIndexOf("\\")>0) {
-					string curDir=value.Substring(0,value.LastIndexOf("\\"));
+				if(value.LastIndexOf(System.IO.Path.DirectorySeparatorChar)>0) {
+					string curDir=value.Substring(0,value.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
 					if(StringFunctions.LowerCase(curDir)==StringFunctions.LowerCase(PubVars.CurrentDir) || !System.IO.File.Exists(value))
-						imageFile=value.Substring(value.LastIndexOf("\\")+1);
+						imageFile=value.Substring(value.LastIndexOf(System.IO.Path.DirectorySeparatorChar)+1);
 				}
 				try {
                     Bitmap bmp = new Bitmap(ImageFile);

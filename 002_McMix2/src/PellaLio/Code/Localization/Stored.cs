@@ -1,6 +1,6 @@
 using System;
 
-namespace SelvaRa.Localize
+namespace SelvaRa
 {
 	/// <summary>
 	/// Summary description for Stored.

@@ -21,6 +21,7 @@ namespace SelvaRa.Scanner.Define.Forms
 		private McComponent[] objectsArray;
 		private PropertyGrid propertyGrid;
 		private bool updateFlag;
+		private Hashtable[] values = new Hashtable[0];
 
 		public MainPropertyGrid()
 		{
@@ -161,6 +162,9 @@ namespace SelvaRa.Scanner.Define.Forms
 
 		private void propertyGrid_PropertyValueChanged(object s, PropertyValueChangedEventArgs e)
 		{
+			object[] sel = propertyGrid.SelectedObjects;
+			string name = e.ChangedItem.PropertyDescriptor.Name;
+			for (int i = 0; i < sel.Length; i++) ((IMcMainService)Designer).ObjectPropertyChanged(sel[i], name, i < values.Length ? values[i][name] : e.OldValue, TypeDescriptor.GetProperties(sel[i])[name].GetValue(sel[i]));
 			Designer.UpdateView();
 		}
 
@@ -241,6 +245,7 @@ namespace SelvaRa.Scanner.Define.Forms
 					{
 						UpdateSelectedObject();
 					}
+					values = Array.ConvertAll(propertyGrid.SelectedObjects, o => { Hashtable h = new Hashtable(); foreach (PropertyDescriptor p in TypeDescriptor.GetProperties(o, new Attribute[] { BrowsableAttribute.Yes })) h[p.Name] = p.GetValue(o); return h; });
 				}
 			}
 		}

@@ -1,0 +1,7 @@
+namespace SelvaRa.Scanner.Tools.GraphicTools
+{
+	public enum LineStyle
+	{
+		Solid
+	}
+}

@@ -1,0 +1,9 @@
+namespace SelvaRa.Scanner.Tools.GraphicTools
+{
+	public enum ZoomMode
+	{
+		Scale,
+		PageWidth,
+		WholePage
+	}
+}

@@ -1,0 +1,7 @@
+namespace SelvaRa.Scanner.Tools
+{
+	public enum AutoConstructorKind
+	{
+		Special
+	}
+}
