@@ -27,7 +27,7 @@ namespace SelvaRa.Scanner.Tools.GraphicTools
 		{
 			if (destinationType != typeof(string) || !(value is Vector)) return base.ConvertTo(context, culture, value, destinationType);
 			Vector v = (Vector)value;
-			return string.Format(culture ?? CultureInfo.InvariantCulture, "{0}; {1}", v.X, v.Y);
+			return string.Format(culture ?? CultureInfo.InvariantCulture, "{0:R}; {1:R}", v.X, v.Y);
 		}
 	}
 }

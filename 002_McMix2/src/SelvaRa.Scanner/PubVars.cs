@@ -1,4 +1,5 @@
 using ElteLor.Windows.Forms;
+using SelvaRa.Common;
 
 namespace SelvaRa.Scanner
 {
