@@ -14,7 +14,7 @@ namespace SelvaRa.Scanner
 		public static ErrorCode ErrCode { get; set; }
 
 		/// <summary>A cell is marked when its darkness over the template's is above this.</summary>
-		public static float RatioDark = 0.35f;
+		public static float RatioDark = 0.3f;
 		/// <summary>Of several marks in a line the darkest wins when it is this many times darker than the next.</summary>
 		public static float RatioDiff = 1.5f;
 		/// <summary>Allowed change, in pixels, of the distances between the three marks.</summary>
