@@ -2,6 +2,9 @@ using SelvaRa.Common;
 using SelvaRa.Question;
 using Xunit;
 
+// The program keeps its state in statics (PublicVars, DbConnect): test classes run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace McMix.Tests
 {
     public class StringRulesTests
