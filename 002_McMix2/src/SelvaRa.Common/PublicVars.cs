@@ -13,7 +13,7 @@ namespace SelvaRa.Common
         public static string DataDir = Path.Combine(Application.StartupPath, "Data");
         public static string Reg, RegCoName1, RegCoName2, Kyten, RegInfoLine1, RegInfoLine2, CodeTable, StringFile;
         public static string QuestNoColor, QuestABColor, NextIDType, QuestNoTextSetting = "Câu ";
-        public static CustInfo CustomerInfo;
+        public static CustInfo CustomerInfo = CustInfo.Read();
         public static float AnswerLeftIndent = 0.5f, SpaceBeforeSQuestion = 6f;
         public static int MaxQuestion = 10000, MaxDemoQuestion = 20;
         public static string EPrintPaperContent = "vEPrintPaperContent", ESwapPaperQuestionAll = "vSwapPaperQuestionAll swpq";
