@@ -11,9 +11,7 @@ using Aga.Controls.Tree.NodeControls;
 using SelvaRa.Exam;
 using SelvaRa.TreeHelper;
 using BELVIVEL.Common.Security;
-using FontConvert;
 using SelvaRa.Scanner;
-using SelvaRa.Scanner.Result;
 using System.Reflection;
 using System.Security.Principal;
 using SelvaRa.Common;
@@ -22,7 +20,6 @@ using SelvaRa.Question;
 using System.Drawing.Imaging;
 using System.Diagnostics;
 using ElteLor.Windows.Forms;
-using SelvaRa.Tools;
 
 namespace SelvaRa
 {
@@ -855,7 +852,7 @@ namespace SelvaRa
 
 		private void bnSubjectList_Click(object sender, EventArgs e)
 		{
-			SubjectList pnl = new SubjectList();
+			Lists.SubjectList pnl = new Lists.SubjectList();
 			ShowForm(pnl);
 		}
 
