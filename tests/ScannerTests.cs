@@ -70,6 +70,10 @@ namespace McMix.Tests
             Assert.Equal(new object[] { FieldNames.Made, 3, 0 }, new object[] { made.FieldType, made.Number, sbd.FieldNum });
             Assert.Equal(new object[] { FieldNames.Traloi, 4, 2, FieldDirection.Doc }, new object[] { answers.FieldType, answers.Options, answers.Index, answers.Direction });
             Assert.True(answers.Bounds.Width > 0 && answers.Bounds.Height > answers.Bounds.Width);
+            d.Selection.AddRange(new McControl[] { sbd, made });
+            d.Selection.Main = sbd;
+            Assert.Same(sbd, d.Selection.Main);
+            d.Selection.Select(answers);
             d.DeleteSelectedObjects();
             Assert.Equal(2, d.CurrentPage.Controls.Count);
             d.Undo();

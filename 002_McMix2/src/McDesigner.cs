@@ -461,7 +461,7 @@ namespace SelvaRa.Scanner.Define.Forms
 					}
 
 					SaveDocument();
-					return !newFile;
+					return !IsModified;
 				} 
 				else 
 				{

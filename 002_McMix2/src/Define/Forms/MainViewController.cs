@@ -10,6 +10,7 @@ namespace SelvaRa.Scanner.Define.Forms
         private int pageNumber;
 
         private bool showObjectBounds;
+        private McPage imagePage;
 
         /// <summary>
         ///   Initializes a new instance of the <see cref="MainViewController"/> class.
@@ -431,10 +432,11 @@ namespace SelvaRa.Scanner.Define.Forms
                 rectP = (RectangleF)new VectorRect(controlPage.Location, controlPage.TemplateSize);
 
                 Bitmap image = this.image;
-                if (image == null || ViewedBitmap != null)
+                if (image == null || ViewedBitmap != null || imagePage != controlPage)
                 {
                     image = ViewedBitmap == null ? controlPage.GetBitmap(true) : ViewedBitmap;
                     this.image = image;
+                    imagePage = controlPage;
                 }
 
                 rectP = new RectangleF(controlPage.Location.X, controlPage.Location.Y,

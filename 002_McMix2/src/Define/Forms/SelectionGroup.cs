@@ -52,7 +52,7 @@ namespace SelvaRa.Scanner.Define.Forms
                 if (selectedObjects.Contains(value))
                 {
                     selectedObjects.Remove(value);
-                    selectedObjects.Add(value);
+                    selectedObjects.Insert(selectedObjects.Count, value);
                 }
                 else
                 {

@@ -639,6 +639,7 @@ namespace SelvaRa.Scanner
 						dr = MsgBox.Show("Mẫu chưa lưu, có lưu lại?", PubVars.ProNameBrief, MsgBoxButton.YesNoCancel, MsgBoxIcon.Question);
 						if (dr == DialogResult.Yes) {
 							this.Designer.SaveDocument();
+							if (this.Designer.IsModified) return;
 						} else if (dr == DialogResult.Cancel) return;
 					}
 					this.Designer.Document = null;
