@@ -27,8 +27,8 @@ namespace SelvaRa.QBank
         protected override void RunCmdDefault()
         {
             int option = 0;
-            if (radSynOption2.Checked) option = 2;
-            if (radSynOption3.Checked) option = 1;
+            if (radSynOption2.Checked) option = 1;
+            if (radSynOption3.Checked) option = 2;
 
             SynAll(PublicVars.CurPaperInfo.SubID, PublicVars.CurPaperInfo.ID, option);
 

@@ -122,7 +122,7 @@ namespace SelvaRa.QBank
 
             if (!edited)
             {
-                if (PubFuncs.CheckNbrExist(txtNbr.Text, "Matrix", "MatrixNbr"))
+                if (PubFuncs.CheckNbrExist(txtNbr.Text, "Matrix", "MatrixNbr", DbConnect.CnMain))
                 {
                     MsgBox.Show("Mã ma trận đã có rồi!");
                     txtNbr.Focus();

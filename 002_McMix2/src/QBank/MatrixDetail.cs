@@ -147,13 +147,13 @@ namespace SelvaRa.QBank
                 for (int i = startCol; i < grdMain.ColumnCount; i++)
                 {
                     // không cache vì ko cần nữa
-                    tb = DbConnect.Select("Select Count(QuestionNbr) From Question Where ClassID=@0", DbConnect.CnMain, new Guid(r.Cells[0].Value.AsString()));
+                    tb = DbConnect.Select("Select Count(QuestionNbr) From Question Where ClassID=@0", DbConnect.CnMain, new Guid(r.Cells[2].Value.AsString()));
                     glocal = "Tổng số câu: " + tb.Rows[0][0].AsString();
-                    tb = DbConnect.Select("Select Count(QuestionNbr) From Question Where ifnull(GroupYN,0)=1 And ClassID=@0", DbConnect.CnMain, new Guid(r.Cells[0].Value.AsString()));
+                    tb = DbConnect.Select("Select Count(QuestionNbr) From Question Where ifnull(GroupYN,0)=1 And ClassID=@0", DbConnect.CnMain, new Guid(r.Cells[2].Value.AsString()));
                     glocal += "\nSố câu hỏi nhóm: " + tb.Rows[0][0].AsString();
-                    tb = DbConnect.Select("Select Count(QuestionID) From Question c Where Exists (Select 0 From Question Where c.ParentID=QuestionID And ClassID=@0)", DbConnect.CnMain, new Guid(r.Cells[0].Value.AsString()));
+                    tb = DbConnect.Select("Select Count(QuestionID) From Question c Where Exists (Select 0 From Question Where c.ParentID=QuestionID And ClassID=@0)", DbConnect.CnMain, new Guid(r.Cells[2].Value.AsString()));
                     r.Cells[i].ToolTipText = glocal + "\nSố câu hỏi con: " + tb.Rows[0][0].AsString() ;
-                    tb = DbConnect.Select("Select GroupYN From MatrixDetail Where ClassID=@0", DbConnect.CnMain, new Guid(r.Cells[0].Value.AsString()));
+                    tb = DbConnect.Select("Select GroupYN From MatrixDetail Where ClassID=@0", DbConnect.CnMain, new Guid(r.Cells[2].Value.AsString()));
                     if (tb.Rows.Count > 0)
                         r.Cells[i].Tag = (tb.Rows[0][0].AsString()=="1");
                 }
@@ -303,7 +303,7 @@ namespace SelvaRa.QBank
                 // trong table matrixdetail ko co ban ghi nao thi ko cap nhat duoc
                 DbConnect.ExecSql("Update MatrixDetail Set GroupYN=" + (GroupYN ? 1 : 0)
                     + " Where ClassID=@0 And MatrixID=@1 ", DbConnect.CnMain, 
-                    new Guid ( r.Cells[0].Value.AsString()), MatrixID);
+                    new Guid ( r.Cells[2].Value.AsString()), MatrixID);
             }
         }
         void SaveMatrix()
@@ -427,7 +427,7 @@ namespace SelvaRa.QBank
                     int curVal = CountQuest(grdMain);
                     if (curVal + v - preValue > NoOfQuestion)
                     {
-                        MsgBox.Show(string.Format("Số câu hỏi chọn {0} đã vượt quá {1}!", curVal + v, NoOfQuestion));
+                        MsgBox.Show(string.Format("Số câu hỏi chọn {0} đã vượt quá {1}!", curVal + v - preValue, NoOfQuestion));
                         e.Cancel = true;
                     }
 
@@ -560,7 +560,7 @@ namespace SelvaRa.QBank
                 start = 2;
                 while (SumClass(newRow) < row[0] && start < 6)
                 {
-                    newRow[start] += Math.Min(row[0] - newRow[start], row[start++]);
+                    newRow[start] += Math.Min(row[0] - SumClass(newRow), row[start++]);
                 }
             }
             else if (diff == 1.5)
@@ -569,7 +569,7 @@ namespace SelvaRa.QBank
                 start = 2;
                 while (SumClass(newRow) < row[0] && start < 6)
                 {
-                    newRow[start] += Math.Min(row[0] - newRow[start], row[start++]);
+                    newRow[start] += Math.Min(row[0] - SumClass(newRow), row[start++]);
                 }
             }
             else if (diff == 4.5)
@@ -578,7 +578,7 @@ namespace SelvaRa.QBank
                 start = 4;
                 while (SumClass(newRow) < row[0] && start > 0)
                 {
-                    newRow[start] += Math.Min(row[0] - newRow[start], row[start--]);
+                    newRow[start] += Math.Min(row[0] - SumClass(newRow), row[start--]);
                 }
             }
             else if (diff >= 5)
@@ -587,7 +587,7 @@ namespace SelvaRa.QBank
                 start = 4;
                 while (SumClass(newRow) < row[0] && start > 0)
                 {
-                    newRow[start] += Math.Min(row[0] - newRow[start], row[start--]);
+                    newRow[start] += Math.Min(row[0] - SumClass(newRow), row[start--]);
                 }
             }
             else

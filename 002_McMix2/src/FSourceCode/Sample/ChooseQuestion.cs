@@ -11,9 +11,7 @@ using SelvaRa.Common;
 using SelvaRa.Exam;
 using SelvaRa.Print;
 using SelvaRa.Question;
-using SelvaRa.Report;
 using SelvaRa.TreeHelper;
-using SelvaRa.Word;
 
 namespace SelvaRa.Sample
 {

@@ -5,6 +5,7 @@ using Aga.Controls.Tree;
 using System.Drawing;
 using SelvaRa.TreeHelper;
 using SelvaRa.Common;
+using SelvaRa.Question;
 using System.Collections;
 using ElteLor.Data;
 using System.Collections.ObjectModel;
@@ -52,6 +53,7 @@ namespace SelvaRa.QBank
                             DiffID = (n as QuestionNode).DiffID,
                             MentalID = (n as QuestionNode).MentalID,
                             BankID = (n as QuestionNode).BankID,
+                            NoOfChildren = (n as QuestionNode).NoOfChildren,
                             Tag = DbConnect.Connection,
                             TextColor = StringFunctions.ParseInt((n as QuestionNode).Used, 0) > 0 ? Color.Red : (n as QuestionNode).TextColor,
                         };
@@ -107,7 +109,7 @@ namespace SelvaRa.QBank
 
             string statztc = "";
             MasterFilterStr = "Select * From vQQuestionListBrief Where 1=1 And OSubjectID=@0" + statztc;
-            tbNbr = DbConnect.Select("Select QuestionNbr From (" + MasterFilterStr + ") a Order By QuestionNbr",PublicVars.CurPaperInfo.SubID);
+            tbNbr = DbConnect.Select("Select QuestionNbr From (" + MasterFilterStr + ") a Order By QuestionNbr",DbConnect.CnMain,PublicVars.CurPaperInfo.SubID);
             int tot = tbNbr.Rows.Count;
             bool bValid = SelvaRa.Scanner.PubVars.IsValid || SelvaRa.Scanner.PubVars.UseSD;
             DataTable dt = DbConnect.Select(LoadPageSql(1, PublicVars.MaxQuestion),DbConnect.CnMain, PublicVars.CurPaperInfo.SubID);
@@ -519,7 +521,7 @@ namespace SelvaRa.QBank
             if (nPageSize.Maximum < don) nPageSize.Maximum = don;
             else if (don < 100) nPageSize.Value = 100;
 
-            QuestionHelper.AddQuestionNodesFull(tvLeft, LoadPageSql(1, PublicVars.MaxQuestion), true);
+            QuestionHelper.AddQuestionNodesFull(tvLeft, LoadPageSql(1, PublicVars.MaxQuestion), true, null);
         }
 
         private void bnUnFilter_Click(object sender, EventArgs e)
@@ -787,12 +789,12 @@ namespace SelvaRa.QBank
             fq.SQLiteDataAdapter.InsertCommand.Connection = DbConnect.Connection;
             fq.SQLiteDataAdapter.UpdateCommand.Connection = DbConnect.Connection;
             SaveQuestions(tvMain.DataNodes);
-            PublicVars.CurPaperInfo.CurQuestCount = PublicVars.CountQuestions(PublicVars.CurPaperInfo.ID);
             foreach (object oi in QuestionList.Keys)
             {
                 DbConnect.ExecSql("Delete From Question Where QuestionID=@0 And SubjectID=@1",DbConnect.Connection, new Guid(oi.ToString()), PublicVars.CurPaperInfo.ID);
                 DbConnect.ExecSql("Update Question Set Used=Used-1 Where Used is not null And Used>0 And QuestionID=@0",DbConnect.CnMain, new Guid(oi.ToString()));
             }
+            PublicVars.CurPaperInfo.CurQuestCount = PublicVars.CountQuestions(PublicVars.CurPaperInfo.ID);
             ElteLor.Windows.Forms.WaitForm.StopWait();
             this.DialogResult = DialogResult.Yes;
             this.Close();
