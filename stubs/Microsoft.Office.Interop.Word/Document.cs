@@ -63,18 +63,21 @@ namespace Microsoft.Office.Interop.Word
                     case RtfKind.FieldEnd: if (open.Count > 0) { var o = open.Pop(); newFields.Add((o.Item1, o.Item2)); newFields.Add((sb.Length, null)); } break;
                 }
             int delta = sb.Length - (e - s);
-            T.Remove(s, e - s).Insert(s, sb.ToString());
-            F.RemoveRange(s, e - s);
-            F.InsertRange(s, fs);
-            lock (live)
+            lock (T) // a print screen edits from its own thread while the window shows the text
             {
-                live.RemoveAll(w => !w.TryGetTarget(out _));
-                foreach (var w in live)
-                    if (w.TryGetTarget(out var r)) { r.s = Move(r.s, s, e, sb.Length); r.e = Move(r.e, s, e, sb.Length); }
+                T.Remove(s, e - s).Insert(s, sb.ToString());
+                F.RemoveRange(s, e - s);
+                F.InsertRange(s, fs);
+                lock (live)
+                {
+                    live.RemoveAll(w => !w.TryGetTarget(out _));
+                    foreach (var w in live)
+                        if (w.TryGetTarget(out var r)) { r.s = Move(r.s, s, e, sb.Length); r.e = Move(r.e, s, e, sb.Length); }
+                }
+                for (int i = 0; i < newFields.Count; i += 2)
+                    fields.Add(new Field(newFields[i].Item2, new Range(this, s + newFields[i].Item1, s + newFields[i + 1].Item1)));
+                fields.Sort((a, b) => a.Result.Start.CompareTo(b.Result.Start));
             }
-            for (int i = 0; i < newFields.Count; i += 2)
-                fields.Add(new Field(newFields[i].Item2, new Range(this, s + newFields[i].Item1, s + newFields[i + 1].Item1)));
-            fields.Sort((a, b) => a.Result.Start.CompareTo(b.Result.Start));
             Changed?.Invoke();
             return sb.Length;
         }
@@ -87,7 +90,11 @@ namespace Microsoft.Office.Interop.Word
             var starts = fields.Where(f => f.Result.Start >= s && f.Result.End <= e).ToList();
             for (int i = s; i < e;)
             {
-                foreach (var f in starts.Where(f => f.Result.Start == i)) items.Add(new RtfItem(RtfKind.FieldStart, f.Code));
+                foreach (var f in starts.Where(f => f.Result.Start == i))
+                {
+                    items.Add(new RtfItem(RtfKind.FieldStart, f.Code));
+                    if (f.Result.End == i) items.Add(new RtfItem(RtfKind.FieldEnd)); // a field with no result text
+                }
                 if (T[i] == '\r') { items.Add(new RtfItem(RtfKind.Par)); i++; }
                 else
                 {

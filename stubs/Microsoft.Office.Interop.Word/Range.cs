@@ -26,7 +26,7 @@ namespace Microsoft.Office.Interop.Word
             get => D.T.ToString(s, e - s);
             set { int n = D.Insert(s, e, Items(value ?? "")); e = s + n; }
         }
-        List<RtfItem> Items(string text) => text.Replace("\r\n", "\r").Split('\r').SelectMany((t, i) => i == 0
+        List<RtfItem> Items(string text) => text.Replace("\r\n", "\r").Replace('\n', '\r').Split('\r').SelectMany((t, i) => i == 0
             ? new[] { new RtfItem(RtfKind.Text, t, D.FmtAt(s > 0 && s == D.T.Length ? s - 1 : s)) }
             : new[] { new RtfItem(RtfKind.Par), new RtfItem(RtfKind.Text, t, D.FmtAt(s)) }).ToList();
         public Font Font { get => new Font(this); set { } }

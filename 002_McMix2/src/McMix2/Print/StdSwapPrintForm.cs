@@ -71,7 +71,8 @@ namespace SelvaRa.Print
             {
                 try
                 {
-                    string tempPath = Path.Combine(PublicVars.CurDir, "Temp\\" + SwapOrStd + ".doc");
+                    string tempPath = Path.Combine(PublicVars.CurDir, "Temp", SwapOrStd + ".doc");
+                    Directory.CreateDirectory(Path.GetDirectoryName(tempPath));
                     File.WriteAllBytes(tempPath, tpContent);
                     oWeb.LoadDocument(tempPath);
                 }
@@ -299,11 +300,11 @@ order by OrderNo
                 {
                     if (NumPages > 1)
                     {
-                        msg = "Đã lưu các đề thi vào\n" + PublicVars.ExamDir + "\\" + PublicVars.CurExam + "_" + PublicVars.CurPaperInfo.Nbr + "_xxx.doc";
+                        msg = "Đã lưu các đề thi vào\n" + Path.Combine(PublicVars.ExamDir, PublicVars.CurExam) + "_" + PublicVars.CurPaperInfo.Nbr + "_xxx.doc";
                     }
                     else
                     {
-                        msg = "Đã lưu đề thi vào\n" + PublicVars.ExamDir + "\\" + PublicVars.CurExam + "_" + PublicVars.CurPaperInfo.Nbr + "_" + fileName;
+                        msg = "Đã lưu đề thi vào\n" + Path.Combine(PublicVars.ExamDir, PublicVars.CurExam) + "_" + PublicVars.CurPaperInfo.Nbr + "_" + fileName;
                     }
                 }
                 var bShowMessage = SwapOrStd != "Swap" && !PublicVars.CurPaperInfo.HasSwapPaper;
