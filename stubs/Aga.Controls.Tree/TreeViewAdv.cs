@@ -76,7 +76,7 @@ namespace Aga.Controls.Tree
         private List<TreeNodeAdv> _rows;
         private readonly VScrollBar _vs = new VScrollBar { Visible = false };
         private readonly HScrollBar _hs = new HScrollBar { Visible = false };
-        private readonly ToolTip _tip = new ToolTip();
+        private readonly ToolTip _tip = new ToolTip { ShowAlways = true };
         private TreeNodeAdv _anchor, _pending, _tipNode, _editNode;
         private Point _down;
         private bool _dragReady;
@@ -475,10 +475,19 @@ namespace Aga.Controls.Tree
                 {
                     _tipNode = n;
                     IToolTipProvider tp = NodeControls.Select(c => c.ToolTipProvider).FirstOrDefault(t => t != null);
-                    _tip.SetToolTip(this, n == null || tp == null ? null : tp.GetToolTip(n));
+                    string text = n == null || tp == null ? null : tp.GetToolTip(n);
+                    _tip.Hide(this);
+                    if (!string.IsNullOrEmpty(text)) _tip.Show(text, this, e.X + 12, e.Y + 18, 8000);
                 }
             }
             base.OnMouseMove(e);
+        }
+
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            _tipNode = null;
+            _tip.Hide(this);
+            base.OnMouseLeave(e);
         }
 
         protected override void OnMouseDoubleClick(MouseEventArgs e)
