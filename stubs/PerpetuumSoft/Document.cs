@@ -19,15 +19,10 @@ namespace PerpetuumSoft.Reporting.DOM
         public Vector Location, Size;
         public List<ReportControl> Controls = new List<ReportControl>();
 
-        // the control of that name in this one; a band (groupHeader.., groupFooter..) or a text box is made if none is there
+        // the control of that name in this one or below it; null if the template has none
         public ReportControl ControlByName(string name)
         {
-            ReportControl c = Find(name);
-            if (c != null) return c;
-            c = name.StartsWith("groupHeader") ? new GroupHeader() : name.StartsWith("groupFooter") ? new GroupFooter() : (ReportControl)new TextBox();
-            c.Name = name;
-            Controls.Add(c);
-            return c;
+            return Find(name);
         }
 
         internal ReportControl Find(string name)

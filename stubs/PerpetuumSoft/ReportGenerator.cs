@@ -1,9 +1,10 @@
 // Stands for PerpetuumSoft Reporting (SharpShooter Reports), a report renderer: there is no layout engine here. A report
-// keeps its data sources and the named controls of its template (made when first named, as no .rst is read), and
-// PreviewForm shows the text boxes and the data.
+// keeps its data sources and the named controls of its template (an .rst here is plain XML: pages, bands and text
+// boxes by name, a text box's fixed Text), and PreviewForm shows the text boxes and the data.
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using System.Xml.Linq;
 using PerpetuumSoft.Reporting.DOM;
 
 namespace PerpetuumSoft.Reporting.Components
@@ -13,7 +14,23 @@ namespace PerpetuumSoft.Reporting.Components
         public Document Template;
         public ObjectPointerCollection DataSources = new ObjectPointerCollection(new string[0], new object[0]);
 
-        public void LoadTemplate(string file) { Template = new Document(Path.GetFileName(file)); }
+        public void LoadTemplate(string file)
+        {
+            XElement root = XDocument.Load(file).Root;
+            Template = new Document(Path.GetFileName(file));
+            Template.Pages.Clear();
+            foreach (XElement p in root.Elements()) Template.Pages.Add((Page)Read(p));
+        }
+
+        private static ReportControl Read(XElement e)
+        {
+            string kind = e.Name.LocalName;
+            ReportControl c = kind == "Page" ? new ReportPage() : kind == "GroupHeader" ? new GroupHeader() : kind == "GroupFooter" ? new GroupFooter()
+                : (ReportControl)new TextBox { Text = (string)e.Attribute("Text") ?? "" };
+            c.Name = (string)e.Attribute("Name");
+            foreach (XElement x in e.Elements()) c.Controls.Add(Read(x));
+            return c;
+        }
 
         // the template designer is a program of its own: not here
         public void DesignTemplate() { }
