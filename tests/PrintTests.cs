@@ -8,8 +8,6 @@ using SelvaRa.Common;
 using SelvaRa.Print;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 public class PrintTests
 {
     static byte[] R(string s) => Encoding.UTF8.GetBytes(@"{\rtf1\ansi " + string.Concat(s.Select(c => c > 127 ? "\\u" + (int)c + "?" : c == '{' || c == '}' ? "\\" + c : c.ToString())) + "}");
