@@ -279,6 +279,21 @@ namespace SelvaRa.Marker
             }
             string str = Config.RandString();
             int num = 0;
+            DataTable bailam = DbConnect.Select("Select * From vBaithi Where mamon=@0 And ifnull(xoa,0) <> -1 Order By mautin" + (!SelvaRa.Scanner.PubVars.IsValid && !SelvaRa.Scanner.PubVars.UseSD ? " limit 20 " : ""), mamon);
+            bailam.TableName = mamon;
+            DoMark(ref bailam, remark, fitPP);
+            foreach (DataRow row in bailam.Select("", "", DataViewRowState.ModifiedCurrent))
+            {
+                // diemtotal: điểm tính được; diem: điểm qui đổi theo bảng quidiem (số câu đúng -> điểm) nếu có
+                decimal tong = StringFunctions.ParseDec(row["diem"]);
+                QuiDiem q = quidiem.Where(r => r.Diem <= tong).OrderBy(r => r.Diem).LastOrDefault();
+                decimal diem = quidiem.Count == 0 ? tong : (q == null ? 0M : q.Quidoi);
+                if ((row["diem", DataRowVersion.Original] is DBNull) || (StringFunctions.ParseDec(row["diem", DataRowVersion.Original]) != diem))
+                {
+                    num++;
+                }
+                DbConnect.ExecSql("Update baithi Set diem=@0, diemtotal=@1, ketqua=@2 Where mamon=@3 And mautin=@4", new object[] { diem, tong, row["ketqua"], mamon, row["mautin"] });
+            }
             Program.StopWait();
             return num;
         }
@@ -351,8 +366,12 @@ namespace SelvaRa.Marker
                 if (obj2 != null)
                 {
                     int num3;
-                    num = System.Math.Max(num, DoMark(bt["mamon"], obj2, bt["traloi"], out num3));
-                    bt["ketqua"] = num3;
+                    decimal num4 = DoMark(bt["mamon"], obj2, bt["traloi"], out num3);
+                    if ((num4 >= num) || (num2 == 0))
+                    {
+                        num = System.Math.Max(num, num4);
+                        bt["ketqua"] = num3;
+                    }
                     if (fitPP || SkipSwapCheck)
                     {
                         break;
@@ -954,6 +973,10 @@ namespace SelvaRa.Marker
                 if (!string.IsNullOrEmpty(table.Rows[0]["quidiem"].AsString()))
                 {
                     quidiem = Coding.JSONDeserialize<List<QuiDiem>>(table.Rows[0]["quidiem"].AsString());
+                }
+                else
+                {
+                    quidiem = new List<QuiDiem>();
                 }
                 if (RoundMode <= 0)
                 {

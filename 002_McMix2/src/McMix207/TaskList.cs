@@ -587,11 +587,11 @@ namespace SelvaRa.Marker
                 int i = grid.CurrentCell.RowIndex;
                 try
                 {
-                    string szIma1 = PublicVars.ExamDir + @"\" + xxx;
+                    string szIma1 = Path.Combine(PublicVars.ExamDir, xxx);
                     string szImage = StringFunctions.AsString(grid[3, i].Value);
                     try
                     {
-                        szImage = StringFunctions.AsString(grid[2, i].Value) + @"\" + szImage;
+                        szImage = Path.Combine(StringFunctions.AsString(grid[2, i].Value), szImage);
                     }
                     catch
                     {
@@ -609,7 +609,7 @@ namespace SelvaRa.Marker
                     String[] ImgList = new String[mult + 1];
                     if (mult > 0)
                     {
-                        var fiList = Directory.GetFiles(new FileInfo(szIma1 + @"\" + szImage).Directory.FullName, "*" + szImage.Substring(szImage.LastIndexOf(".")));
+                        var fiList = Directory.GetFiles(new FileInfo(Path.Combine(szIma1, szImage)).Directory.FullName, "*" + szImage.Substring(szImage.LastIndexOf(".")));
                         Array.Sort(fiList);
                         int delta = i * (mult + 1);
                         szfile1 = fiList[delta];
@@ -619,7 +619,7 @@ namespace SelvaRa.Marker
                     }
                     else
                     {
-                        szfile1 = (szIma1 + @"\" + szImage.Trim());
+                        szfile1 = Path.Combine(szIma1, szImage.Trim());
                         ImgList[0] = szfile1;
                     }
 
@@ -629,7 +629,7 @@ namespace SelvaRa.Marker
                         return;
                     }
 
-                    string mSendSave = PublicVars.CurDir + @"\Data\Templates\" + StringFunctions.AsString(dtSubject.Rows[0]["filemau"]);
+                    string mSendSave = Path.Combine(PublicVars.CurDir, "Data", "Templates", StringFunctions.AsString(dtSubject.Rows[0]["filemau"]));
                     try
                     {
                         viewForm = new ViewForm

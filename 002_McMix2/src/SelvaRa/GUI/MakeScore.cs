@@ -192,11 +192,11 @@ namespace SelvaRa.Marker
                 int row = grid.CurrentCell.RowIndex;
                 try
                 {
-                    string toplevel = PublicVars.ExamDir + "\\" + PublicVars.CurPaperInfo.Nbr;
+                    string toplevel = Path.Combine(PublicVars.ExamDir, PublicVars.CurPaperInfo.Nbr);
                     string pic = StringFunctions.AsString(grid[3, row].Value);
                     try
                     {
-                        pic = StringFunctions.AsString(grid[2, row].Value) + "\\" + pic;
+                        pic = Path.Combine(StringFunctions.AsString(grid[2, row].Value), pic);
                     }
                     catch
                     {
@@ -214,7 +214,7 @@ namespace SelvaRa.Marker
                     string[] ListFiles = new string[pageCount + 1];
                     if (pageCount > 0)
                     {
-                        string[] sub = Directory.GetFiles(new FileInfo(toplevel + "\\" + pic).Directory.FullName,
+                        string[] sub = Directory.GetFiles(new FileInfo(Path.Combine(toplevel, pic)).Directory.FullName,
                                             "*." + pic.Substring(pic.LastIndexOf(".") + 1));
                         Array.Sort(sub);
                         int n = row * (pageCount + 1);
@@ -223,11 +223,11 @@ namespace SelvaRa.Marker
                     }
                     else
                     {
-                        fileShow = toplevel + "\\" + pic.Trim();
+                        fileShow = Path.Combine(toplevel, pic.Trim());
                         ListFiles[0] = fileShow;
                     }
                     if (!File.Exists(fileShow)) return;
-                    string template = PublicVars.CurDir + "\\Data\\Templates\\" + StringFunctions.AsString(tbSub.Rows[0]["filemau"]);
+                    string template = Path.Combine(PublicVars.CurDir, "Data", "Templates", StringFunctions.AsString(tbSub.Rows[0]["filemau"]));
                     try
                     {
                         viewForm = new ViewForm
@@ -395,7 +395,7 @@ namespace SelvaRa.Marker
             if (tb.Rows.Count > 0)
             {
                 ResultPrinter.GetTTThisinh(tb, "sbd");
-                string filename = PublicVars.ExamDir + "\\" + PublicVars.CurExam + "_" + PublicVars.CurPaperInfo.Nbr + "_KQ.xls";
+                string filename = Path.Combine(PublicVars.ExamDir, PublicVars.CurExam + "_" + PublicVars.CurPaperInfo.Nbr + "_KQ.xls");
                 ExternalData.Export(tb, filename);
                 MsgBox.Show(("Đã xuất kết quả ra file:\n" + filename), ProductInfo.Value);
             }
@@ -493,7 +493,7 @@ namespace SelvaRa.Marker
                 ResultPrinter.GetTTThisinh(tb, "sbd");
                 tb.AcceptChanges();
             }
-            string filename = PublicVars.ExamDir + "\\" + PublicVars.CurExam + "_" + PublicVars.CurPaperInfo.Nbr + "_chitietcham.xls";
+            string filename = Path.Combine(PublicVars.ExamDir, PublicVars.CurExam + "_" + PublicVars.CurPaperInfo.Nbr + "_chitietcham.xls");
             ExternalData.Export(tb, filename);
             MsgBox.Show(("Đã xuất kết quả ra file:\n" + filename), ProductInfo.Value);
         }

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using SelvaRa.Common;
-using SelvaRa.Report;
 using ElteLor.Windows.Forms;
 
 namespace SelvaRa.Marker
@@ -217,16 +216,16 @@ namespace SelvaRa.Marker
             try
                 {
                 string s=PublicVars.CurSubjectGroup .IsGroupWithMerge ()?PublicVars.CurSubjectGroup.Nbr :PublicVars.CurPaperInfo.Nbr ;
-                string dir=PublicVars.ExamDir+@"\"+ s;
+                string dir=System.IO.Path.Combine(PublicVars.ExamDir, s);
                 string fileName=CurRow.Cells[3].Value.AsString();
                 try
                     {
-                    fileName=CurRow.Cells[2].Value.AsString()+@"\"+fileName;
+                    fileName=System.IO.Path.Combine(CurRow.Cells[2].Value.AsString(), fileName);
                     }
                 catch
                     {}
                 fileName=fileName.Replace(@"\\",@"\");
-                imgTask.ImageLocation=dir+@"\"+fileName;
+                imgTask.ImageLocation=System.IO.Path.Combine(dir, fileName);
                 }
             catch {}
             }
