@@ -184,7 +184,7 @@ namespace SelvaRa.Marker
 
             GetTTThisinh(tb);
             if(tb.Rows.Count > 0)
-                tb = tb.AsEnumerable().OrderBy(r => r["mamon"]).ThenBy(r => r["locham"]).ThenBy(r => r["mautin"]).CopyToDataTable();
+                tb = tb.AsEnumerable().OrderBy(r => r["mamon"]).ThenBy(r => r["locham"].AsString()).ThenBy(r => r["mautin"]).CopyToDataTable();
 
             tb.TableName = "Table";
             gen.DataSources.Add(tb.TableName, tb);

@@ -1,0 +1,168 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using SelvaRa.Common;
+using SelvaRa.Marker;
+using Xunit;
+
+public class MarkerTests
+{
+    // a fresh exam with subject TOAN of 10 questions, optional parts 7-8 and 9-10, points 1 per question, 0.5 off for a wrong Q1
+    static void NewSubject(bool skipSwap = true)
+    {
+        PublicVars.DataDir = Path.Combine(Path.GetTempPath(), "mcmix-marker-" + Guid.NewGuid().ToString("N"));
+        DbConnect.CopySampleData(Directory.CreateDirectory(Path.Combine(PublicVars.DataDir, "KT1")).FullName + "/" + DbConnect.ExamFile);
+        DbConnect.ExecSql("Insert Into Exam(ExamID,ExamNbr,Descr) Values(@0,'KT1','Học kỳ I')", DbConnect.CnMain, Guid.NewGuid());
+        PublicVars.CurExam = "KT1";
+        DbConnect.ResetConnecttion();
+        DbConnect.ExecSql("Insert Into Subject(SubjectID,SubjectNbr,Descr,NoOfQuestions,NoOfAnswers,RoundMode,MaxPoint,MinPoint,MarkOpt,Minus,SkipSwap,From1,NoQuest1,From2,NoQuest2) Values(@0,'TOAN','Toán',10,4,4,10,0,1,0,@1,7,2,9,2)", Guid.NewGuid(), skipSwap);
+        for (int i = 1; i <= 10; i++)
+            DbConnect.ExecSql("Insert Into dapan(mamon,made,cauhoi,dapan,diem,diemtru) Values('TOAN','',@0,@1,1,@2)", i, "ABCDABCDAB"[i - 1].ToString(), i == 1 ? 0.5 : 0);
+        PublicVars.CurPaper = "TOAN";
+        SelvaRa.Scanner.PubVars.DemoCount = 0;
+    }
+
+    static void Sheets(params string[] answers)
+    {
+        for (int i = 0; i < answers.Length; i++)
+            DbConnect.ExecSql("Insert Into baithi(mamon,mautin,sbdc,made,traloi,locham) Values('TOAN',@0,@1,'101',@2,'LO1')", i + 1, (i + 1).ToString("000000"), answers[i]);
+    }
+
+    static double[] Mark(bool fitPP = true)
+    {
+        DbTools.DoMark("TOAN", fitPP);
+        return DbConnect.Select("Select diem From baithi Order By mautin").AsEnumerable().Select(r => r["diem"] is DBNull ? -1 : (double)r["diem"]).ToArray();
+    }
+
+    static List<string> Msgs(Action act)
+    {
+        var seen = new List<string>();
+        var t = new Timer { Interval = 50 };
+        t.Tick += (s, e) =>
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+            {
+                seen.Add(f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f) as string);
+                f.DialogResult = DialogResult.OK;
+            }
+        };
+        t.Start();
+        try { act(); } finally { t.Stop(); }
+        return seen;
+    }
+
+    [Fact]
+    public void ImportReadsResultLinesOfTheBatchAndStopsAt20InTrial()
+    {
+        NewSubject();
+        var tl = new TaskList();
+        MethodInfo import = typeof(TaskList).GetMethod("ImportTask", BindingFlags.Instance | BindingFlags.NonPublic);
+        string file = Path.Combine(PublicVars.ExamDir, "TOAN_LO1.txt");
+        File.WriteAllLines(file, Enumerable.Range(1, 25).Select(i => "0001" + i.ToString("000000") + " " + ("s" + i + ".png").PadRight(30) + " " + i.ToString("000000") + " 101 ABCDABCDAB")
+            .Concat(new[] { "0001" }));
+        Assert.False((bool)import.Invoke(tl, new object[] { file }));
+        DbConnect.ExecSql("Update Subject Set pfsbd=43,pnsbd=6,pfmade=50,pnmade=3,pftraloi=54,pntraloi=10,pfimage=12,pnimage=30");
+        Assert.True((bool)import.Invoke(tl, new object[] { file }));
+        DataTable tb = DbConnect.Select("Select * From vBaithi Order By mautin");
+        Assert.Equal(20, tb.Rows.Count);
+        Assert.Equal(new object[] { "000003", "101", "ABCDABCDAB", "LO1", "s3.png", 3L }, new[] { "sbd", "made", "traloi", "locham", "tenfile", "mautin" }.Select(c => tb.Rows[2][c]));
+        SelvaRa.Scanner.PubVars.DemoCount = 0;
+        File.WriteAllLines(file, new[] { "0001000001 x.png" });
+        Assert.True((bool)import.Invoke(tl, new object[] { file }));
+        DataRow r = DbConnect.Select("Select * From vBaithi").Rows.Cast<DataRow>().Single();
+        Assert.Equal(new object[] { "", "----------" }, new[] { r["sbd"], r["traloi"] });
+        tl.Dispose();
+    }
+
+    [Fact]
+    public void RightWrongBlankAndOptionalPartsByMarkOpt()
+    {
+        NewSubject();
+        Sheets("ABCDAB----", "BBCDAB-*--", "ABCDABCDAA", "ABCDAB--CB");
+        // common part 6; a wrong Q1 costs 0.5, a blank or a double mark with no penalty nothing; sheet 3 answered both parts (2 and 1), sheet 4 only part 2 (1)
+        Assert.Equal(new[] { 6, 4.5, 8, 7 }, Mark());
+        double[][] byOpt = { new[] { 6, 4.5, 6, 7.0 }, new[] { 6, 4.5, 8, 7.0 }, new[] { 6, 4.5, 7, 7.0 }, new[] { 6, 4.5, 0, 7.0 } };
+        for (int opt = 2; opt <= 5; opt++)
+        {
+            DbConnect.ExecSql("Update Subject Set MarkOpt=@0", opt);
+            Assert.Equal(byOpt[opt - 2], Mark());
+        }
+        Assert.Equal(5L, DbConnect.Select("Select ketqua From baithi Where mautin=2").Rows[0][0]);
+    }
+
+    [Fact]
+    public void DeductionRoundingClampAndTrialLimitOf20()
+    {
+        NewSubject();
+        Sheets(new[] { "ABCDABCDAA", "----------" }.Concat(Enumerable.Repeat("ABCDAB----", 23)).ToArray());
+        DbConnect.ExecSql("Update Subject Set Minus=10, MinPoint=1, MaxPoint=7.5");
+        double[] d = Mark();
+        // 8 less 10% = 7.2, to the quarter 7.25; a blank sheet 0 raised to 1; 6 less 10% = 5.4 -> 5.5
+        Assert.Equal(new[] { 7.25, 1, 5.5 }, d.Take(3));
+        Assert.Equal(20, d.Count(x => x >= 0));
+        DbConnect.ExecSql("Update Subject Set MaxPoint=7");
+        Assert.Equal(7, Mark()[0]);
+    }
+
+    [Fact]
+    public void ConversionTableTurnsTheCountIntoTheScore()
+    {
+        NewSubject();
+        Sheets("ABCDAB----", "BBCDAB----");
+        var table = Enumerable.Range(0, 11).Select(i => new QuiDiem { Diem = i, Quidoi = i == 6 ? 9.5M : i }).ToList();
+        DbConnect.ExecSql("Update Subject Set quidiem=@0", SelvaRa.Coding.JSONSerialize(table));
+        // points per question become 1, the 0.5 penalty stays: 6 -> 9.5; 4.5 -> the row of 4
+        Assert.Equal(new[] { 9.5, 4 }, Mark());
+        Assert.Equal(4.5, DbConnect.Select("Select diemtotal From baithi Where mautin=2").Rows[0][0]);
+        DbConnect.ExecSql("Update Subject Set quidiem=''");
+        Assert.Equal(new[] { 6, 4.5 }, Mark());
+    }
+
+    [Fact]
+    public void CodesFromTheMixingAndTheBestCode()
+    {
+        NewSubject(false);
+        DbConnect.ExecSql("Delete From dapan");
+        Guid sid = PublicVars.CurPaperInfo.ID, p1 = Guid.NewGuid(), p2 = Guid.NewGuid();
+        DbConnect.ExecSql("Insert Into SwapPaper(PaperID,PaperNbr,SubjectID) Values(@0,'101',@2),(@1,'102',@2)", p1, p2, sid);
+        for (int i = 1; i <= 10; i++)
+        {
+            Guid q = Guid.NewGuid();
+            DbConnect.ExecSql("Insert Into Question(QuestionID,SubjectID,TestOrderNo,TheAnswer,GroupYN) Values(@0,@1,@2,@3,0)", q, sid, i, (i - 1) % 4 + 1);
+            DbConnect.ExecSql("Insert Into SwapPaperQuestion(PaperID,QuestionID,OrderNo,Answer1,Answer2,Answer3,Answer4) Values(@0,@2,@3,1,2,3,4),(@1,@2,@4,2,3,4,1)", p1, p2, q, i, 11 - i);
+        }
+        DbTools.SynSwapCode(true);
+        DbTools.SynStandard(true);
+        DbTools.SynSwap(true);
+        DbConnect.ExecSql("Update dapan Set diem=1, diemtru=0");
+        DbTools.LoadOption("");
+        // code 102: questions in reverse order, option A holds the original B
+        Assert.Equal("ADCBADCBAD", new string((char[])DbTools.LoadDapan("TOAN", "102")["dapan"]));
+        Sheets("ADCBAD----", "ABCDAB----");
+        DbConnect.ExecSql("Update baithi Set made='102' Where mautin=1");
+        Assert.Equal(new double[] { 6, 6 }, Mark());
+        DbConnect.ExecSql("Update baithi Set made='102' Where mautin=2");
+        Assert.Equal(new double[] { 6, 3 }, Mark());
+        Assert.Equal(new double[] { 6, 6 }, Mark(false));
+        Assert.Equal(6, DbConnect.Select("Select ketqua From baithi Where mautin=2").Rows[0][0].ParseInt());
+    }
+
+    [Fact]
+    public void KeyImportRefusesABadAnswerLetter()
+    {
+        NewSubject();
+        DataTable src = new DataTable();
+        foreach (string c in new[] { "mamon", "cauhoi", "dapan", "diem" }) src.Columns.Add(c);
+        for (int i = 1; i <= 10; i++) src.Rows.Add("TOAN", i, i == 2 ? "F" : "C", "0.5");
+        int n = 0;
+        Assert.Equal(new[] { "Đáp án câu hỏi 2 không đúng (nhập ABCDE)." }, Msgs(() => n = DbTools.ImportDapan(src)));
+        Assert.Equal(0, n);
+        src.Rows[1]["dapan"] = "b";
+        Assert.Equal(10, DbTools.ImportDapan(src));
+        Assert.Equal("CbCCCCCCCC", string.Concat(DbConnect.Select("Select dapan From dapan Order By cauhoi").AsEnumerable().Select(r => r[0])));
+    }
+}
