@@ -35,7 +35,7 @@ public class MarkerTests
     static double[] Mark(bool fitPP = true)
     {
         DbTools.DoMark("TOAN", fitPP);
-        return DbConnect.Select("Select diem From baithi Order By mautin").AsEnumerable().Select(r => r["diem"] is DBNull ? -1 : (double)r["diem"]).ToArray();
+        return DbConnect.Select("Select diem From baithi Order By mautin").Rows.Cast<DataRow>().Select(r => r["diem"] is DBNull ? -1 : (double)r["diem"]).ToArray();
     }
 
     static List<string> Msgs(Action act)
@@ -163,6 +163,6 @@ public class MarkerTests
         Assert.Equal(0, n);
         src.Rows[1]["dapan"] = "b";
         Assert.Equal(10, DbTools.ImportDapan(src));
-        Assert.Equal("CbCCCCCCCC", string.Concat(DbConnect.Select("Select dapan From dapan Order By cauhoi").AsEnumerable().Select(r => r[0])));
+        Assert.Equal("CbCCCCCCCC", string.Concat(DbConnect.Select("Select dapan From dapan Order By cauhoi").Rows.Cast<DataRow>().Select(r => r[0])));
     }
 }
