@@ -62,7 +62,7 @@ namespace SelvaRa.Exam
                 };
                 try
                 {
-                    if (i == quest.TheAnswer[0] - 64) qNode.Descr = "X";
+                    if (nbr[i - 1] == quest.TheAnswer) qNode.Descr = "X";
                     else qNode.Descr = "";
                 }
                 catch

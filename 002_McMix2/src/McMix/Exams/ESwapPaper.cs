@@ -120,7 +120,7 @@ WHERE hv.Mamon=@0 AND hv.Made=@1 AND not Exists (select 0 from hoanvi where mamo
                         DbConnect.ExecSql("Update dethi set made=@0 Where mamon=@1 And made=@2", txtNbr.Text, PublicVars.CurPaperInfo.Nbr, oldNbr);
                         DbConnect.ExecSql("Update hoanvi set made=@0 Where mamon=@1 And made=@2", txtNbr.Text, PublicVars.CurPaperInfo.Nbr, oldNbr);
                         //Update File
-                        string wFileName = PublicVars.ExamDir + "_" + PublicVars.CurPaperInfo.Nbr + "_" + oldNbr + ".doc";
+                        string wFileName = System.IO.Path.Combine(PublicVars.ExamDir, PublicVars.CurExam) + "_" + PublicVars.CurPaperInfo.Nbr + "_" + oldNbr + ".doc";
                         if (System.IO.File.Exists(wFileName))
                         {
                             try

@@ -6,7 +6,6 @@ using ElteLor.Utilities;
 using ElteLor.Windows.Forms;
 using SelvaRa.Common;
 using SelvaRa.Sample;
-using SelvaRa.VisualControl;
 using Aga.Controls.Tree;
 
 namespace SelvaRa.Exam

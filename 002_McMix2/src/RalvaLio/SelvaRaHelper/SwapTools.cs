@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 
 using SelvaRa.Common;
-using SelvaRa.VisualControl;
 using SelvaRa.TreeHelper;
 
 using ElteLor.Data;

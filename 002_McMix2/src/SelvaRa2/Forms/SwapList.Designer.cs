@@ -196,13 +196,13 @@ namespace SelvaRa.Sample
 
         private void tvList_SelectionChanged(object sender, EventArgs e)
         {
+            if (tvList.SelectedNodes.Count == 1) CheckToSave();
             tvSwap.DataNodes.Clear();
             EnableCommand();
             if (tvList.SelectedDataNode != null)
             {
                 if (tvList.SelectedNodes.Count == 1)
                 {
-                    CheckToSave();
                     try
                     {
                         ESwapEditor.LoadSwapPaper(tvSwap, tvList.SelectedDataNode.Guid, ref GroupCount);
@@ -562,7 +562,7 @@ WHERE hv.Mamon=@0 AND hv.Made=@1 AND not Exists (select 0 from hoanvi where mamo
         private void mnuOpenfile_Click(object sender, EventArgs e)
         {
             String MADE = (tvList.SelectedDataNode as SwapPaperNode).Nbr;
-            Object fileName = PublicVars.ExamDir + "\\"+ PublicVars.CurExam + "_" + PublicVars.CurPaperInfo.Nbr+"_"+MADE + ".doc" ;
+            Object fileName = Path.Combine(PublicVars.ExamDir, PublicVars.CurExam) + "_" + PublicVars.CurPaperInfo.Nbr+"_"+MADE + ".doc" ;
 
             if (File.Exists(StringFunctions.AsString(fileName)))
             {
@@ -590,7 +590,7 @@ WHERE hv.Mamon=@0 AND hv.Made=@1 AND not Exists (select 0 from hoanvi where mamo
         {
             Program.StartWait(this);
             int delta = PublicVars.CurPaperInfo.Start > 1 ? PublicVars.CurPaperInfo.Start - 1 : 0;
-            string fname = PublicVars.ExamDir + "\\" + PublicVars.CurExam + "_" + PublicVars.CurPaperInfo.Nbr;
+            string fname = Path.Combine(PublicVars.ExamDir, PublicVars.CurExam) + "_" + PublicVars.CurPaperInfo.Nbr;
             DataTable dt = DbConnect.Select(
                 string.Format(@"SELECT SPPaperNbr as mamon, SWPaperNbr as made, cauhoi+{0} cauhoi, cautron+{1} cautron, troncl1, troncl2, troncl3, troncl4, troncl5,QuestionNbr as macauhoi ", delta, delta)
                 + @"FROM _SwapInfo WHERE SPPaperNbr=@0 ORDER BY SPPaperNbr, SWPaperNbr, Cauhoi", PublicVars.CurPaperInfo.Nbr);

@@ -207,6 +207,7 @@ namespace SelvaRa.Marker
         private void grid_UserDeletedRow(object sender, DataGridViewRowEventArgs e)
         {
             var dt = (DataTable)grid.DataSource;
+            if (dt == null) return;
             var j = 1;
             for (var i = 0; i < dt.Rows.Count; i++)
                 if (dt.Rows[i].RowState != DataRowState.Deleted)
