@@ -25,7 +25,7 @@ namespace SelvaRa
 {
 	internal partial class MainFormMix : FormBase
 	{
-		const string ServerUrl = @"http://www.vendor.example/mctestlite";
+		internal const string ServerUrl = @"http://www.vendor.example/mctestlite";
 		internal static bool IsBankLite {get {return StringFunctions.LowerCase(Application.ExecutablePath).EndsWith("selvara2.exe");}}
 		
 		string updateBatch = "";
