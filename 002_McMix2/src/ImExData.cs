@@ -57,6 +57,7 @@ namespace SelvaRa.DB
             }
 
             LtDb.Dispose();
+            new LiteDatabase("Filename=" + path).Dispose(); // a new engine merges the -log file (on Mono the writing engine cannot)
 
             var zip = new Zip();            
             zip.AddFile(path,"");

@@ -320,7 +320,7 @@ namespace SelvaRa.Question
                         DataRow dr = tb.NewRow();
                         dr["QuestionNbr"] = (num++).AsString().PadLeft(NbrLen, '0');
                         dr["QuestionID"] = Guid.NewGuid();
-                        dr["GroupNo"] = g + groupNum;
+                        dr["GroupNo"] = sgroups.Count > 0 ? g + groupNum : 0;
                         dr["HasMedia"] = st_range.ToLower().Contains(MediaTag);
                         if (ToolTipProvider.conn == DbConnect.CnMain)
                         {

@@ -279,6 +279,7 @@ namespace SelvaRa.Question
                     }
                     start += 100;
                 }
+                trans.Commit();
             }
             PublicVars.CurPaperInfo.CurQuestCount = PublicVars.CountQuestions(PublicVars.CurPaperInfo.ID);
         }
@@ -656,7 +657,7 @@ namespace SelvaRa.Question
 
         private void mnuOpenFileOrg_Click(object sender, EventArgs e)
         {
-            object file = PublicVars.ExamDir + "\\" + PublicVars.CurExam + "_" + PublicVars.CurPaperInfo.Nbr;
+            object file = System.IO.Path.Combine(PublicVars.ExamDir, PublicVars.CurExam + "_" + PublicVars.CurPaperInfo.Nbr);
             if (sender.Equals(mnuOpenFileOrg)) file += "_DEGOC.doc"; else file += "_DECHUAN.doc";
             if (System.IO.File.Exists(file.AsString()))
             {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Collections;
 
 using SelvaRa;
-using SelvaRa.Stc;
 using SelvaRa.Common;
 using ElteLor.Data;
 

@@ -16,7 +16,6 @@ using DocHelper;
 using WordCommon = DocHelper.WordCommon;
 using SelvaRa.QBank;
 using SelvaRa.Common;
-using SelvaRa.Subject;
 
 namespace SelvaRa.Question
 {

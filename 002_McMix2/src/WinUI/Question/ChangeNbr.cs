@@ -5,14 +5,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using SelvaRa;
 using SelvaRa.Common;
-using SelvaRa.Res;
-using SelvaRa.Sm;
 using ElteLor.Data;
 using ElteLor.Windows.Forms;
 using ElteLor.Utilities.FontConvert;
 using Microsoft.Win32;
 using ne = System.Collections.Specialized.NameValueCollection;
-using PH = SelvaRa.Question.PrintHelper;
 
 namespace SelvaRa.Question
 {
