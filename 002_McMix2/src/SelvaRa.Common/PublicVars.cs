@@ -23,10 +23,11 @@ namespace SelvaRa.Common
         public static string ProductVersion { get { return typeof(PublicVars).Assembly.GetName().Version.ToString(); } }
         public static bool IsMcMix { get { return CommForVersion.FullVersion != AppVersion.McTestLite; } }
 
+        /// <summary>Tiêu đề cửa sổ và hộp thông báo; McMix là bản Pro chưa đăng ký (bản chạy thử)</summary>
         public static KeyValuePair<string, string> ProductInfo(AppVersion v)
         {
             string name = v == AppVersion.McTestLite ? "McTEST Lite" : v == AppVersion.McMixPro ? "McMIX Pro" : "McMIX";
-            return new KeyValuePair<string, string>(name + " - Phần mềm trộn đề thi trắc nghiệm", name);
+            return new KeyValuePair<string, string>(name + " - Phần mềm trộn đề thi trắc nghiệm" + (v == AppVersion.McMix ? "*****Bản Chạy Thử*****" : ""), name);
         }
 
         static string curExam = "";
