@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using SelvaRa.Data;
 using SelvaRa.Common;
 
 namespace SelvaRa.Scanner
