@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using SelvaRa;
 using SelvaRa.Common;
 using SelvaRa.QBank;
 using Xunit;
@@ -31,7 +32,8 @@ public class QbankTests
 
     static object Call(object o, string name, params object[] args)
     {
-        return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(o, args);
+        return o.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).First(m => m.Name == name
+            && m.GetParameters().Select(p => p.ParameterType).SequenceEqual(args.Select((a, i) => a?.GetType() ?? m.GetParameters()[i].ParameterType))).Invoke(o, args);
     }
 
     static T Get<T>(object o, string name)
@@ -87,5 +89,40 @@ public class QbankTests
         det.Close();
         Assert.Equal("00:2:0 01:10:1 02:8:0", string.Join(" ", DbConnect.Select("Select ClassNbr||':'||Num||':'||GroupYN From MatrixDetail d Join QClass c On c.ClassID=d.ClassID Order By ClassNbr",
             DbConnect.CnMain).Rows.Cast<DataRow>().Select(r => r[0])));
+    }
+
+    // bank questions of unit c, difficulty d (QVersion 20240101); numbers continue the bank's
+    static void Seed(int c, int d, int n)
+    {
+        for (int i = 0; i < n; i++)
+            DbConnect.ExecSql("Insert Into Question(QuestionID,QuestionNbr,SubjectID,OSubjectID,ClassID,DiffID,NoOfAnswers,TheAnswer,Used,QVersion,Content) Values(@0,@1,@2,@2,@3,@4,4,1,0,'20240101',@5)",
+                DbConnect.CnMain, Guid.NewGuid(), PubFuncs.QGetNextNbr(Sub, DbConnect.CnMain), Sub, Cls[c], d, new byte[] { 1 });
+    }
+
+    static string Rows(string sql, System.Data.SQLite.SQLiteConnection cn, params object[] args)
+    {
+        return string.Join(" ", DbConnect.Select(sql, cn, args).Rows.Cast<DataRow>().Select(r => r[0]));
+    }
+
+    static void Pick(Aga.Controls.Tree.MirenoTree tree, int n)
+    {
+        tree.ClearSelection();
+        foreach (var t in tree.Root.Nodes.Take(n)) t.IsSelected = true;
+    }
+
+    [Fact]
+    public void BankListsTheChosenUnitsQuestionsAndDeletesOne()
+    {
+        NewBank();
+        Seed(1, 3, 2);
+        Seed(2, 3, 1);
+        var qb = new SelvaRa.QBank.QBank { currClassID = Cls[1] };   // "Ngân hàng câu hỏi" on knowledge unit 01
+        qb.Show();
+        Assert.Equal("000001 000002", string.Join(" ", qb.tvMain.DataNodes.Select(n => ((SelvaRa.TreeHelper.BaseNode)n).Nbr)));
+        Assert.Equal(3, SelvaRa.QBank.QBank.QuestionCount);
+        Pick(qb.tvMain, 1);
+        Assert.Equal(new[] { "Xóa các câu hỏi đang chọn khỏi ngân hàng?" }, Msgs(() => Call(qb, "bnDelete_Click", null, EventArgs.Empty), DialogResult.Yes));
+        Assert.Equal("000002", string.Join(" ", qb.tvMain.DataNodes.Select(n => ((SelvaRa.TreeHelper.BaseNode)n).Nbr)));
+        Assert.Equal("000002 000003", Rows("Select group_concat(QuestionNbr,' ') From Question", DbConnect.CnMain));
     }
 }

@@ -19,6 +19,7 @@ namespace SelvaRa.QBank
 
         public QBank()
         {
+            ClientSize = new Size(794, 560);
             tvMain = new MirenoTree { Name = "tvMain", Location = new Point(8, 30), Size = new Size(778, 462), BackColor = Color.White, ForeColor = Color.Navy,
                 Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right, UseColumns = true, FullRowSelect = true,
                 ShowGrid = true, ShowNodeToolTips = true, SelectionMode = TreeSelectionMode.Multi, ColumnTextColor = Color.Navy,
@@ -30,19 +31,18 @@ namespace SelvaRa.QBank
                 tvMain.NodeControls.Add(new NodeTextBox { DataPropertyName = props[i], Column = i, ToolTipProvider = i == 0 ? new ToolTipProvider() : null });
             }
             tvMain.DeleteKeyDown += bnDelete_Click;
-            lblCount = new MirenoLabel { AutoSize = true, ForeColor = Color.Navy, Location = new Point(10, 510), Anchor = AnchorStyles.Bottom | AnchorStyles.Left };
+            lblCount = new MirenoLabel { AutoSize = true, ForeColor = Color.Navy, Location = new Point(10, 528), Anchor = AnchorStyles.Bottom | AnchorStyles.Left };
             Controls.Add(tvMain);
             Controls.Add(lblCount);
             string[] texts = { "Xóa câu hỏi" };
             EventHandler[] clicks = { bnDelete_Click };
             for (int i = 0; i < 1; i++)
             {
-                var b = new MirenoMenuButton { Text = texts[i], Location = new Point(330 + 100 * i, 504), Size = new Size(95, 26), ForeColor = Color.Navy,
+                var b = new MirenoMenuButton { Text = texts[i], Location = new Point(400 + 100 * i, 522), Size = new Size(95, 26), ForeColor = Color.Navy,
                     Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
                 b.Click += clicks[i];
                 Controls.Add(b);
             }
-            ClientSize = new Size(794, 560);
             SetTitle("Ngân Hàng Câu Hỏi");
             LineLabel.Visible = false;
             bnOK1.Visible = false;
