@@ -30,7 +30,7 @@ public class PrintTests
         {
             string[] a = q[i].Split('|');
             Guid id = Guid.NewGuid();
-            DbConnect.ExecSql("Insert Into Question(QuestionID,QuestionNbr,SubjectID,Question,Answer1,Answer2,Answer3,Answer4,NoOfAnswers,TheAnswer,MaxAnswerLen) Values(@0,@1,@2,@3,@4,@5,@6,@7,4,@8,10)",
+            DbConnect.ExecSql("Insert Into Question(QuestionID,QuestionNbr,SubjectID,Question,Answer1,Answer2,Answer3,Answer4,NoOfAnswers,TheAnswer,MaxAnswerLen,DiffID) Values(@0,@1,@2,@3,@4,@5,@6,@7,4,@8,10,2)",
                 id, "00000" + (i + 1), sub, R(a[0]), R(a[1]), R(a[2]), R(a[3]), R(a[4]), int.Parse(a[5]));
             DbConnect.ExecSql("Insert Into SwapPaperQuestion Values(@0,@1,@2,1,2,3,4,5),(@3,@1,@4,4,3,2,1,5)", P101, id, i + 1, P102, 3 - i);
             DbConnect.ExecSql("Insert Into dapan(mamon,made,cauhoi,dapan,diem,diemtru) Values('TOAN','',@0,@1,1,0)", i + 1, "ACB"[i].ToString());
@@ -105,5 +105,23 @@ public class PrintTests
         DbConnect.ExecSql("Delete From dapan Where cauhoi=3");
         Assert.Equal("Chưa nhập đáp án - thang điểm", AsposePrinter.ExportWeb());
         Assert.False(File.Exists(Path.Combine(PublicVars.ExamDir, "KT1_TOAN_DECHUAN.txt")));
+    }
+
+    [Fact]
+    public void PrintOptionColoursTheQuestionLabels()
+    {
+        NewPaper();
+        Config.FileName = Path.GetTempFileName();
+        File.WriteAllText(Config.FileName, "<settings />");
+        PublicVars.QuestNoColor = PublicVars.QuestABColor = "0";
+        var f = new QPrintOption();
+        f.Shown += (s, e) => { ((RadioButton)f.Controls.Find("R1", true)[0]).Checked = true; ((Button)f.Controls.Find("bnOK", true)[0]).PerformClick(); };
+        Assert.Equal(DialogResult.Yes, f.ShowDialog());
+        Assert.Equal(new[] { "1", "0" }, new[] { Config.ReadStrSetting("QuestNoColor"), PublicVars.QuestABColor });
+        var paper = new Aspose.Words.Document();
+        AsposePrinter.SPrint(paper, DbConnect.Select("Select * From vEPrintPaperContent Where PaperID=@0 Order By OrderNo", PublicVars.CurPaperInfo.ID).Rows[0], 1, false, 2);
+        var runs = paper.GetChildNodes(Aspose.Words.NodeType.Run, true).Cast<Aspose.Words.Run>().ToList();
+        Assert.Equal(System.Drawing.Color.Blue, runs.First(r => r.Text == "Câu 1: ").Font.Color);
+        Assert.Equal(System.Drawing.Color.Black, runs.First(r => r.Text == "A. ").Font.Color);
     }
 }

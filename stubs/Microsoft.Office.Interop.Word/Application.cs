@@ -147,16 +147,14 @@ namespace Microsoft.Office.Interop.Word
         bool pending;
         void Refresh()
         {
-            if (view == null || syncing && !view.InvokeRequired || view.IsDisposed || pending) return;
+            if (view == null || syncing || view.IsDisposed || pending) return;
             if (view.IsHandleCreated) { pending = true; view.BeginInvoke(new Action(Show)); } else Show();
         }
         void Show()
         {
             pending = false;
             syncing = true;
-            string rtf;
-            lock (doc.T) rtf = RtfText.Write(doc.Items(0, doc.T.Length), null, true);
-            view.Rtf = rtf;
+            view.Rtf = RtfText.Write(doc.Items(0, doc.T.Length), null, true);
             shown = view.Text;
             syncing = false;
         }

@@ -63,21 +63,18 @@ namespace Microsoft.Office.Interop.Word
                     case RtfKind.FieldEnd: if (open.Count > 0) { var o = open.Pop(); newFields.Add((o.Item1, o.Item2)); newFields.Add((sb.Length, null)); } break;
                 }
             int delta = sb.Length - (e - s);
-            lock (T) // a print screen edits from its own thread while the window shows the text
+            T.Remove(s, e - s).Insert(s, sb.ToString());
+            F.RemoveRange(s, e - s);
+            F.InsertRange(s, fs);
+            lock (live)
             {
-                T.Remove(s, e - s).Insert(s, sb.ToString());
-                F.RemoveRange(s, e - s);
-                F.InsertRange(s, fs);
-                lock (live)
-                {
-                    live.RemoveAll(w => !w.TryGetTarget(out _));
-                    foreach (var w in live)
-                        if (w.TryGetTarget(out var r)) { r.s = Move(r.s, s, e, sb.Length); r.e = Move(r.e, s, e, sb.Length); }
-                }
-                for (int i = 0; i < newFields.Count; i += 2)
-                    fields.Add(new Field(newFields[i].Item2, new Range(this, s + newFields[i].Item1, s + newFields[i + 1].Item1)));
-                fields.Sort((a, b) => a.Result.Start.CompareTo(b.Result.Start));
+                live.RemoveAll(w => !w.TryGetTarget(out _));
+                foreach (var w in live)
+                    if (w.TryGetTarget(out var r)) { r.s = Move(r.s, s, e, sb.Length); r.e = Move(r.e, s, e, sb.Length); }
             }
+            for (int i = 0; i < newFields.Count; i += 2)
+                fields.Add(new Field(newFields[i].Item2, new Range(this, s + newFields[i].Item1, s + newFields[i + 1].Item1)));
+            fields.Sort((a, b) => a.Result.Start.CompareTo(b.Result.Start));
             Changed?.Invoke();
             return sb.Length;
         }

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
-using System.Threading;
 using System.Windows.Forms;
 using ElteLor.Windows.Forms;
 using SelvaRa.WordApp;
@@ -10,12 +9,13 @@ using SelvaRa.WordApp;
 namespace SelvaRa.Print
 {
     /// <summary>
-    /// Nền của các màn hình in: mở mẫu trong oWeb, dựng nội dung (LoadContent) ở luồng riêng khi form hiện, lưu ra tệp.
+    /// Nền của các màn hình in: mở mẫu trong oWeb, dựng nội dung (LoadContent) khi form hiện, lưu ra tệp.
+    /// Trong lúc dựng, mỗi lần thanh tiến trình đổi, form nhận thao tác để người dùng có thể dừng (BrokenByUser).
     /// </summary>
     public class PrintForm : FormBase
     {
         public WordControl oWeb;
-        public ProgressBar progressBar;
+        public PrintProgress progressBar;
         public MirenoMenuButton bnExit, bnPrint, bnPageSetup, bnStopPrint;
         private Panel panelButtons;
         private PrintDocument printDoc = new PrintDocument();
@@ -38,36 +38,30 @@ namespace SelvaRa.Print
         public virtual void LoadContent()
         {
             contentLoaded = true;
-            Invoke(new Action(() => bnPrint.Enabled = bnPageSetup.Enabled = true));
+            bnPrint.Enabled = bnPageSetup.Enabled = true;
         }
 
         public void SaveFile(string path, string message, bool bShowMessage)
         {
             Directory.CreateDirectory(Path.GetDirectoryName(path));
             oWeb.oWordDoc.SaveAs2(path, Microsoft.Office.Interop.Word.WdSaveFormat.wdFormatDocument);
-            Invoke(new Action(() =>
-            {
-                statusBarPanel1.Text = message.Replace("\n", " ");
-                if (bShowMessage && message != "") MsgBox.Show(message);
-            }));
+            statusBarPanel1.Text = message.Replace("\n", " ");
+            if (bShowMessage && message != "") MsgBox.Show(message);
         }
 
         protected override void OnShown(EventArgs e)
         {
             base.OnShown(e);
             if (oWeb.oWordDoc == null) return;
-            Thread t = new Thread(() =>
+            BeginInvoke(new Action(() =>
             {
                 try { LoadContent(); }
                 catch (Exception ex)
                 {
                     if (BrokenByUser || IsDisposed) return;
-                    try { Invoke(new Action(() => MsgBox.Show("Lỗi in đề thi\n" + ex.Message))); } catch { }
+                    MsgBox.Show("Lỗi in đề thi\n" + ex.Message);
                 }
-            });
-            t.SetApartmentState(ApartmentState.STA);
-            t.IsBackground = true;
-            t.Start();
+            }));
         }
 
         protected override void OnFormClosing(FormClosingEventArgs e)
@@ -107,11 +101,20 @@ namespace SelvaRa.Print
             }
         }
 
+        public class PrintProgress : ProgressBar
+        {
+            public new int Value
+            {
+                get { return base.Value; }
+                set { base.Value = value; Application.DoEvents(); }
+            }
+        }
+
         private void InitializeComponent()
         {
             oWeb = new WordControl(null);
             panelButtons = new Panel();
-            progressBar = new ProgressBar();
+            progressBar = new PrintProgress();
             bnExit = new MirenoMenuButton();
             bnPrint = new MirenoMenuButton();
             bnPageSetup = new MirenoMenuButton();
