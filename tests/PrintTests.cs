@@ -8,7 +8,7 @@ using SelvaRa.Common;
 using SelvaRa.Print;
 using Xunit;
 
-public class PrintTests
+public partial class PrintTests
 {
     static byte[] R(string s) => Encoding.UTF8.GetBytes(@"{\rtf1\ansi " + string.Concat(s.Select(c => c > 127 ? "\\u" + (int)c + "?" : c == '{' || c == '}' ? "\\" + c : c.ToString())) + "}");
     static readonly Guid P101 = Guid.NewGuid(), P102 = Guid.NewGuid();
