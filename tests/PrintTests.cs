@@ -76,6 +76,17 @@ public partial class PrintTests
     }
 
     [Fact]
+    public void AnswerSheetOfAPartSubjectNumbersFromItsStart()
+    {
+        NewPaper();
+        DbConnect.ExecSql("Update Subject Set StartGroup=21");
+        PublicVars.CurPaper = "TOAN";
+        string text = Print(new PrintCard(Template("phieutraloi_mobile.doc")) { PaperID = P101.ToString() }, "phieutraloi_mobile.doc");
+        Assert.Contains("No.23:", text);
+        Assert.DoesNotContain("No.24", text);
+    }
+
+    [Fact]
     public void AnswerKeysGiveEachPapersAnswers()
     {
         NewPaper();

@@ -135,7 +135,7 @@ namespace SelvaRa.Print
                         {
                             paperID++;
                             mobileTable.Cell(i, j).Range.Text = "No." + paperID.ToString().PadLeft(2, '0') + ":";
-                            if (paperID == dtSwap.Rows.Count)
+                            if (paperID == dtSwap.Rows.Count + Math.Max(0, PublicVars.CurPaperInfo.Start - 1))
                                 break;
                         }
                     }
