@@ -97,7 +97,7 @@ namespace SelvaRa.Lists
             base.statusBarPanel1.BeginInit();
             base.statusBarPanel2.BeginInit();
             base.lblTitle.SuspendLayout();
-            this.bindData.BeginInit();
+            ((ISupportInitialize)this.bindData).BeginInit();
             base.SuspendLayout();
             base.LineLabel.Location = new Point(-8, 220);
             base.shadow.ForeColor = Color.Blue;
@@ -214,7 +214,7 @@ namespace SelvaRa.Lists
             base.statusBarPanel1.EndInit();
             base.statusBarPanel2.EndInit();
             base.lblTitle.ResumeLayout(false);
-            this.bindData.EndInit();
+            ((ISupportInitialize)this.bindData).EndInit();
             base.ResumeLayout(false);
             base.PerformLayout();
         }
@@ -230,14 +230,14 @@ namespace SelvaRa.Lists
             {
                 if (!this.edited || (this.OldNbr != this.txtNbr.Text))
                 {
-                    if (PubFuncs.CheckNbrExist(this.SubjID.ToString().ToUpper().Replace("-", "") + this.txtNbr.Text, "QClass", "HEX(SubjectID)+ClassNbr", DbConnect.CnMain))
+                    if (PubFuncs.CheckNbrExist(BitConverter.ToString(this.SubjID.ToByteArray()).Replace("-", "") + this.txtNbr.Text, "QClass", "HEX(SubjectID)||ClassNbr", DbConnect.CnMain))
                     {
                         MsgBox.Show("Mã đơn vị kiến thức đã có rồi!", new string[0]);
                         this.txtNbr.Focus();
                         return;
                     }
                 }
-                else if (this.txtDescr.Text.Trim() == "")
+                if (this.txtDescr.Text.Trim() == "")
                 {
                     MsgBox.Show("Tên đơn vị kiến thức không được để trống!", new string[0]);
                     this.txtDescr.Focus();

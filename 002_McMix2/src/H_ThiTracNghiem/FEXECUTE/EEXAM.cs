@@ -124,7 +124,7 @@ namespace SelvaRa.Exam
 			{
 				try
 				{					
-					Directory.CreateDirectory(PublicVars.DataDir + "\\" + dbeExamNbr.Text);
+					Directory.CreateDirectory(Path.Combine(PublicVars.DataDir, dbeExamNbr.Text));
 				}
 				catch (Exception ex) {}
 				if (File.Exists(DbConnect.CombinePath(PublicVars.DataDir, new string[] { dbeExamNbr.Text, "mcpart.dll" })))

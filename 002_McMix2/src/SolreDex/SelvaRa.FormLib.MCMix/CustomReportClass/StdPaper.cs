@@ -5,7 +5,6 @@ using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
 using ElteLor.Windows.Forms;
-using SelvaRa.FormLib;
 using System.IO;
 using System.Data.SQLite;
 using System.Data.Common;

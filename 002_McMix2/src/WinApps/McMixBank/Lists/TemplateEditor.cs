@@ -126,7 +126,7 @@ namespace SelvaRa.Lists
         {
             OpenFileDialog of = new OpenFileDialog();
             of.Filter = "MS Word(*.doc, *.docx)|*.doc*";
-            of.InitialDirectory = PublicVars.CurDir + "\\Templates";
+            of.InitialDirectory = Path.Combine(PublicVars.CurDir, "Templates");
             of.Title = "Nạp Trang Mẫu";
             DialogResult res = of.ShowDialog();
             if (res == DialogResult.OK) txtFile.Text = of.FileName;
@@ -143,7 +143,7 @@ namespace SelvaRa.Lists
                 try
                 {
                     Byte[] toxic = (Byte[])l.Row.Field<Byte[]>("Content");
-                    FileStream fso = new FileStream(PublicVars.CurDir + "\\Temp\\tmp.doc", FileMode.Create);
+                    FileStream fso = new FileStream(Path.Combine(PublicVars.CurDir, "Temp", "tmp.doc"), FileMode.Create);
                     fso.Write(toxic, 0, toxic.Length);
                     fileName = fso.Name;
                     fso.Close();
