@@ -13,8 +13,14 @@ using SelvaRa.Lists;
 using SelvaRa.Sample;
 using Xunit;
 
-public class ExamsTests
+public class ExamsTests : IDisposable
 {
+    // closes the screens a test opened
+    public void Dispose()
+    {
+        foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose();
+    }
+
     static T Get<T>(object o, string name)
     {
         for (Type t = o.GetType(); t != null; t = t.BaseType)

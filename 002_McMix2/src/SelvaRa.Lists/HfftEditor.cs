@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using ElteLor.Windows.Forms;
 using SelvaRa.Common;
@@ -49,7 +50,10 @@ namespace SelvaRa.Lists
                 txtDescr.Focus();
                 return;
             }
-            object content = wcContent.oWordDoc.Content.ToClipboard();
+            string file = Path.GetTempFileName();
+            wcContent.oWordDoc.SaveAs2(file);
+            byte[] content = File.ReadAllBytes(file);
+            File.Delete(file);
             if (HfftID == Guid.Empty)
             {
                 HfftID = Guid.NewGuid();
