@@ -1,14 +1,18 @@
+using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using McScanner;
 using SelvaRa.Scanner.Define.Forms;
 using SelvaRa.Scanner.Define.Objects;
+using SelvaRa.Scanner.Solution;
 using SelvaRa.Scanner.Tools;
 
 namespace SelvaRa.Scanner
 {
 	/// <summary>
-	/// A scanned sheet shown over its template: each page's image under the template's fields.
+	/// A scanned sheet shown over its template: each page's image with the template's fields moved as far as its
+	/// marks are, and the marks read crossed in the fields.
 	/// </summary>
 	public class ViewForm : Form
 	{
@@ -39,9 +43,23 @@ namespace SelvaRa.Scanner
 		{
 			set
 			{
+				Common.LoadCommonParams();
 				McTemplate t = (McTemplate)new XmlSerializationManager().DeSerialize(value);
-				for (int i = 0; i < t.Pages.Count && i < listFiles.Length; i++) t.Pages[i].ImageFile = listFiles[i];
-				Text = "Xem Ảnh Bài Thi: " + (listFiles.Length > 0 ? Path.GetFileName(listFiles[0]) : "");
+				ScannerUtils util = new ScannerUtils(t);
+				DataRow dr = util.CreateTableResult().NewRow();
+				string err = "";
+				for (int i = 0; i < t.Pages.Count && i < listFiles.Length; i++)
+				{
+					PubVars.ErrCode = ErrorCode.None;
+					PrepareExec pe = new PrepareExec(new LockBitmap(listFiles[i]), new PageParams(t.Pages[i], util.GetStartFieldIdx(i)));
+					pe.ScanResult(dr, true);
+					t.Pages[i].ImageFile = listFiles[i];
+					t.Pages[i].Diff = new Point(pe.Dx, pe.Dy);
+					if (PubVars.ErrCode != ErrorCode.None)
+						err += string.Format(" - Trang {0}: {1}", i + 1, PubVars.ErrCode == ErrorCode.MarkNotFound ? "không thấy dấu nhận dạng" : "lệch quá giới hạn");
+				}
+				PubVars.ErrCode = ErrorCode.None;
+				Text = "Xem Ảnh Bài Thi: " + (listFiles.Length > 0 ? Path.GetFileName(listFiles[0]) : "") + err;
 				designer.OpenTemplate(t);
 			}
 		}
