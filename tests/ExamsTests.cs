@@ -237,4 +237,94 @@ public class ExamsTests : IDisposable
         Assert.Empty(unit("C1", "Hàm số"));
         Assert.Equal(new[] { "00", "C1" }, DbConnect.Select("Select ClassNbr From QClass Where SubjectID=@0 Order By ClassNbr", DbConnect.CnMain, s.SubjectID).Rows.Cast<DataRow>().Select(r => r[0]));
     }
+
+    // an exam HK1 whose subject LY draws on the bank subject TOAN (units 00 and C1)
+    static Guid ExamWithBankSubject()
+    {
+        Fresh();
+        Run(() => Ok(Exam("HK1", "Học kỳ I")));
+        Guid bank = Guid.NewGuid();
+        DbConnect.ExecSql("Insert Into Subject(SubjectID,SubjectNbr,Descr) Values(@0,'TOAN','Toán');Insert Into QClass(ClassID,ClassNbr,Descr,SubjectID) Values(@1,'00','Chưa phân loại',@0),(@2,'C1','Hàm số',@0)",
+            DbConnect.CnMain, bank, Guid.NewGuid(), Guid.NewGuid());
+        return bank;
+    }
+
+    static StdPaper Paper(string code, string name, int count, Guid bank)
+    {
+        StdPaper f = Open(new StdPaper());
+        Set(f, "txtNbr", code);
+        Set(f, "txtDescr", name);
+        Get<NumericUpDown>(f, "nNoOfQuestions").Value = count;
+        Get<NumericUpDown>(f, "nTime").Value = 45;
+        Get<ComboBox>(f, "cboParentSubj").SelectedValue = bank;
+        return f;
+    }
+
+    [Fact]
+    public void StandardPaperAddRefuseAndEdit()
+    {
+        Guid bank = ExamWithBankSubject();
+        StdPaper f = Paper("LY", "Vật lý", 40, bank);
+        Assert.Empty(Run(() => Ok(f)));
+        DataRow r = DbConnect.Select("Select * From Subject").Rows[0];
+        Assert.Equal(new object[] { f.SubjectID, "LY", "Vật lý", 40, 45, bank, PublicVars.DefaultTemplate, PublicVars.DefaultHeader, PublicVars.DefaultFooter },
+            new[] { r["SubjectID"], r["SubjectNbr"], r["Descr"], r["NoOfQuestions"], r["ExecutingTimeAmt"], r["ParentID"], r["TemplateID"], r["HeaderID"], r["FooterID"] });
+        Assert.Equal(new[] { "00", "C1" }, DbConnect.Select("Select ClassNbr From QClass Where SubjectID=@0 Order By ClassNbr", f.SubjectID).Rows.Cast<DataRow>().Select(c => c[0]));
+        Assert.Equal(new[] { "Mã môn/đề thi chuẩn đã có rồi!" }, Run(() => Ok(Paper("LY", "Trùng", 40, bank))));
+        Assert.Equal(new[] { "Tên môn/đề thi chuẩn không được để trống!" }, Run(() => Ok(Paper("HOA", "", 40, bank))));
+        Assert.Equal(new[] { "Vui lòng nhập số câu hỏi của đề thi!" }, Run(() => Ok(Paper("HOA", "Hóa", 0, bank))));
+        Assert.Equal(1, Count("Select * From Subject", DbConnect.Connection));
+
+        StdPaper e = Open(new StdPaper { SubjectID = f.SubjectID });
+        Assert.Equal(40m, Get<NumericUpDown>(e, "nNoOfQuestions").Value);
+        Set(e, "txtDescr", "Vật lý 12");
+        Get<NumericUpDown>(e, "nNoOfQuestions").Value = 30;
+        Assert.Empty(Run(() => Ok(e)));
+        Assert.Equal(1, Count("Select * From Subject Where Descr='Vật lý 12' And NoOfQuestions=30 And ParentID=@0", DbConnect.Connection, bank));
+    }
+
+    [Fact]
+    public void GroupCountOfTheStandardPaper()
+    {
+        Guid bank = ExamWithBankSubject();
+        Run(() => Ok(Paper("LY", "Vật lý", 3, bank)));
+        for (int i = 1; i <= 3; i++)
+            DbConnect.ExecSql("Insert Into Question(QuestionID,SubjectID,QuestionNbr) Select @0,SubjectID,@1 From Subject", Guid.NewGuid(), "00000" + i);
+        PublicVars.CurPaper = "LY";
+        EStdPaper f = Open(new EStdPaper());
+        f.dbeGroupCount.Value = 2;
+        Run(() => Ok(f));
+        Assert.Equal(DialogResult.Yes, f.DialogResult);
+        Assert.Equal(2, DbConnect.Select("Select GroupCount From Subject").Rows[0][0]);
+        Assert.Equal(new object[] { 1, 2 }, DbConnect.Select("Select GroupNo From SamplePaperGroup Order By GroupNo").Rows.Cast<DataRow>().Select(g => g[0]));
+        Assert.Equal(3, Count("Select * From Question Where GroupNo=2", DbConnect.Connection));
+    }
+
+    [Fact]
+    public void CatalogueImportsExcelAndRefusesToDeleteWhatExamsUse()
+    {
+        Guid bank = ExamWithBankSubject();
+        Run(() => Ok(Paper("LY", "Vật lý", 40, bank)));
+        DataTable t = new DataTable("data");
+        foreach (string c in new[] { "mamon", "tenmon", "madv", "tendv" }) t.Columns.Add(c);
+        t.Rows.Add("hoa", "Hóa học", "H1", "Nguyên tử");
+        t.Rows.Add("hoa", "Hóa học", "H2", "Phản ứng");
+        t.Rows.Add("toan", "Toán", "T1", "Đạo hàm");
+        t.Rows.Add("toan", "", "00", "Trùng mã");
+        string xlsx = Path.Combine(PublicVars.DataDir, "monhoc.xlsx");
+        DraraRio.Data.ExternalData.Export(t, xlsx);
+        var f = Open(new SelvaRa.Lists.SubjectList());
+        var said = Run(() => Call(f, "bnSubAdd_Click", null, null), d =>
+        {
+            Get<ComboBox>(Get<OpenFileDialog>(d, "owner"), "fileNameComboBox").Text = xlsx;
+            d.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+        });
+        Assert.Equal("Đã nhập 1 môn học và 3 đơn vị kiến thức", said.Last());
+        Assert.Equal(new[] { "HOA 00", "HOA H1", "HOA H2", "TOAN 00", "TOAN C1", "TOAN T1" }, DbConnect.Select("Select s.SubjectNbr||' '||c.ClassNbr From Subject s Join QClass c On c.SubjectID=s.SubjectID Order By 1", DbConnect.CnMain).Rows.Cast<DataRow>().Select(r => r[0]));
+
+        f.tvMain.ClearSelection();
+        f.tvMain.FindNodeAdv(bank).IsSelected = true;
+        Assert.Equal(new[] { "Xóa các mục đã chọn?", "Môn học đã được ra đề thi, phải xóa ở các kỳ thi trước!" }, Run(() => Call(f, "mnuitDelete_Click", null, null)));
+        Assert.Equal(3, Count("Select * From QClass Where SubjectID=@0", DbConnect.CnMain, bank));
+    }
 }
