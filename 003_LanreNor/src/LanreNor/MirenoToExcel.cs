@@ -351,7 +351,8 @@ namespace ElteLor.Data
     {
       CSV = 1,
       Excel = 2,
-      Xml = 3
+      Xml = 3,
+      XLSX = 4
     }
   }
 }

@@ -422,9 +422,9 @@ namespace SelvaRa
 			DataTable dt;
 			foreach (var node in tvSubject.SelectedNodes)
 			{
-				dt = DbConnect.Select("Select LockedYN From SwapPaper Where " + idName + "=@0", (node.Tag as BaseNode).Guid);
-				if (dt.Rows.Count == 0) return true;
-				if (StringFunctions.AsString(dt.Rows[0]["LockedYN"]) == "true") return false;
+				dt = DbConnect.Select("Select Locked From Subject Where " + idName + "=@0", (node.Tag as BaseNode).Guid);
+				if (dt.Rows.Count == 0) continue;
+				if (StringFunctions.AsString(dt.Rows[0]["Locked"]) == "1") return false;
 			}
 			return true;
 		}
@@ -447,8 +447,8 @@ namespace SelvaRa
 
 		void bnHelp_Click(object sender, EventArgs e)
 		{
-			var runPath = PublicVars.CurDir + @"\SumatraPDF.exe";
-			var docPath = PublicVars.CurDir + @"\";
+			var runPath = Path.Combine(PublicVars.CurDir, "SumatraPDF.exe");
+			var docPath = PublicVars.CurDir + Path.DirectorySeparatorChar;
 			docPath += FullFunction == AppVersion.McTestLite ? @"huongdan_McTestLite.pdf" : @"HuongDan_mcMIX.pdf";
 			if (!File.Exists(runPath))
 			{
@@ -676,7 +676,7 @@ namespace SelvaRa
 				DbConnect.ExecSql("Delete From SamplePaperGroup Where PaperID=@0", node.Guid);
 				DbConnect.ExecSql("Delete From dethi Where mamon=@0", node.Nbr);
 				DbConnect.ExecSql("Delete From hoanvi Where mamon=@0", node.Nbr);
-				string path = PublicVars.CurDir + @"\data\" + PublicVars.CurExam;
+				string path = PublicVars.ExamDir;
 				var s = PublicVars.CurExam + "_" + node.Nbr + "_*.*";
 				var bkf = Directory.GetFiles(path, s);
 				foreach (string f in bkf)
