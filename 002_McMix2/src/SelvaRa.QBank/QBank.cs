@@ -5,6 +5,7 @@ using Aga.Controls.Tree;
 using Aga.Controls.Tree.NodeControls;
 using ElteLor.Windows.Forms;
 using SelvaRa.Common;
+using SelvaRa.Question;
 using SelvaRa.TreeHelper;
 
 namespace SelvaRa.QBank
@@ -30,13 +31,14 @@ namespace SelvaRa.QBank
                 tvMain.Columns.Add(new TreeColumn { Header = heads[i], Width = i == 0 ? 200 : 90 });
                 tvMain.NodeControls.Add(new NodeTextBox { DataPropertyName = props[i], Column = i, ToolTipProvider = i == 0 ? new ToolTipProvider() : null });
             }
+            tvMain.NodeMouseDoubleClick += (s, e) => bnEdit_Click(null, null);
             tvMain.DeleteKeyDown += bnDelete_Click;
             lblCount = new MirenoLabel { AutoSize = true, ForeColor = Color.Navy, Location = new Point(10, 528), Anchor = AnchorStyles.Bottom | AnchorStyles.Left };
             Controls.Add(tvMain);
             Controls.Add(lblCount);
-            string[] texts = { "Xóa câu hỏi" };
-            EventHandler[] clicks = { bnDelete_Click };
-            for (int i = 0; i < 1; i++)
+            string[] texts = { "Thêm câu hỏi", "Sửa câu hỏi", "Xóa câu hỏi" };
+            EventHandler[] clicks = { bnAdd_Click, bnEdit_Click, bnDelete_Click };
+            for (int i = 0; i < 3; i++)
             {
                 var b = new MirenoMenuButton { Text = texts[i], Location = new Point(400 + 100 * i, 522), Size = new Size(95, 26), ForeColor = Color.Navy,
                     Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
@@ -65,6 +67,23 @@ namespace SelvaRa.QBank
                 + (currClassID == Guid.Empty ? "" : " And ClassID=@1") + " Order By QuestionNbr", true, null, PublicVars.CurPaperInfo.SubID, currClassID);
             QuestionCount = DbConnect.Select("Select 0 From Question Where OSubjectID=@0 And ifnull(GroupYN,0)<>1", DbConnect.CnMain, PublicVars.CurPaperInfo.SubID).Rows.Count;
             lblCount.Text = "Số câu hỏi: " + QuestionCount;
+        }
+
+        private void bnAdd_Click(object sender, EventArgs e)
+        {
+            QEditor qe = new QEditor { QuestionID = Guid.NewGuid(), IsEdited = false };
+            if (currClassID != Guid.Empty) qe.classID = currClassID;
+            qe.dbedQuestionID.Text = PubFuncs.QGetNextNbr(PublicVars.CurPaperInfo.SubID, DbConnect.CnMain);
+            ShowForm(qe);
+            LoadList();
+        }
+
+        private void bnEdit_Click(object sender, EventArgs e)
+        {
+            QuestionNode n = tvMain.SelectedDataNode as QuestionNode;
+            if (n == null || n.QuestionType == QuestionType.qtChild) return;
+            QEditor qe = new QEditor { CurrentQuestion = n, IsEdited = true, QuestionID = n.Guid };
+            if (ShowForm(qe) == DialogResult.Yes) LoadList();
         }
 
         private void bnDelete_Click(object sender, EventArgs e)
