@@ -23,6 +23,8 @@ namespace ElteLor.Windows.Forms
             panelHeader.Controls.Add(lblTitle);
             Controls.Add(panelHeader);
             Controls.Add(stInfo);
+            // Mono: a closed dialog left to the finalizer (Dispose(false)) resets its owner off the UI thread and ends the program
+            System.GC.SuppressFinalize(this);
         }
     }
 }
