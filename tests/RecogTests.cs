@@ -121,6 +121,7 @@ namespace McMix.Tests
             McTemplate t = Template(out f);
             Read(t, Sheet("123456", "ABCD", false));
             Assert.Equal(ErrorCode.MarkNotFound, PubVars.ErrCode);
+            PubVars.ErrCode = ErrorCode.None;
         }
 
         [Fact]
