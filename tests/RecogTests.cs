@@ -105,6 +105,21 @@ namespace McMix.Tests
         }
 
         [Fact]
+        public void ScannedImagesBecomeTheBatchPagesAfterThoseItHas()
+        {
+            PublicVars.DataDir = Path.Combine(Path.GetTempPath(), "recog-" + Guid.NewGuid().ToString("N"));
+            PublicVars.CurExam = "KT1";
+            PublicVars.CurPaperInfo = new SubPaper { Nbr = "TOAN" };
+            string src = Directory.CreateDirectory(Path.Combine(PublicVars.DataDir, "scan")).FullName;
+            foreach (string f in new[] { "b.PNG", "a.jpg", "note.txt" }) File.WriteAllText(Path.Combine(src, f), f);
+            Assert.Equal(2, PaperScan.Scan(src, "1"));
+            Assert.Equal(4, PaperScan.Scan(src, "1"));
+            string[] pages = Progress.Images(Path.Combine(Progress.ScanDir, "1"));
+            Assert.Equal(new[] { "00001.jpg", "00002.png", "00003.jpg", "00004.png" }, pages.Select(Path.GetFileName));
+            Assert.Equal("b.PNG", File.ReadAllText(pages[3]));
+        }
+
+        [Fact]
         public void FilledSheetIsReadAlsoWhenShifted()
         {
             string f;
@@ -120,8 +135,9 @@ namespace McMix.Tests
             string f;
             McTemplate t = Template(out f);
             Read(t, Sheet("123456", "ABCD", false));
-            Assert.Equal(ErrorCode.MarkNotFound, PubVars.ErrCode);
+            ErrorCode err = PubVars.ErrCode;
             PubVars.ErrCode = ErrorCode.None;
+            Assert.Equal(ErrorCode.MarkNotFound, err);
         }
 
         [Fact]

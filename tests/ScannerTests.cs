@@ -148,6 +148,21 @@ namespace McMix.Tests
         }
 
         [Fact]
+        public void OverlappingFieldsAreSavedOnlyWhenTheUserAgrees()
+        {
+            McDesigner d = Designer(Sheet());
+            Draw(d, 100, 100, 200, 250);
+            Draw(d, 150, 150, 250, 300);
+            string file = Path.Combine(PublicVars.CurDir, "Data", "Templates", Guid.NewGuid().ToString("N") + ".tpl");
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            d.AttachDocument(file, d.Document);
+            Answering(DialogResult.No, d.SaveDocument);
+            Assert.False(File.Exists(file));
+            Answering(DialogResult.Yes, d.SaveDocument);
+            Assert.True(File.Exists(file));
+        }
+
+        [Fact]
         public void MarksAreFoundOnlyWhereASolidSquareIs()
         {
             LockBitmap b = new LockBitmap(Sheet());

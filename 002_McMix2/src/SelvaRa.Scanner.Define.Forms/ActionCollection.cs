@@ -22,10 +22,12 @@ namespace SelvaRa.Scanner.Define.Forms
 		}
 
 		/// <summary>
-		/// Takes each action's text and tool tip from the section of the localization file (ids: name, name + "ToolTip").
+		/// Takes each action's text and tool tip from the section of the localization file (ids: name, name + "ToolTip");
+		/// the file named by the StringFile setting is loaded on the first call.
 		/// </summary>
 		public void Localize(string section)
 		{
+			LocalizationManager.Register();
 			foreach (Action a in List)
 			{
 				a.Text = LocalizationManager.GetString(section, a.Name, a.Text, true);

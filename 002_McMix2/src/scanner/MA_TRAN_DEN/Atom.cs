@@ -613,7 +613,7 @@ namespace SelvaRa.Scanner.Tools
 				{
 					try
 					{
-						Load(strfile);
+						Load(System.IO.Path.Combine(PubVars.CurrentDir, strfile));
 						return;
 					}
 					catch
