@@ -43,7 +43,7 @@ namespace SelvaRa.Question
         public static void SynSubject(Guid sub)
         {
             var dt = DbConnect.Select("Select * From QClass Where SubjectID=@0", DbConnect.CnMain, sub);
-            var clss = DbConnect.Select("Select ClassID From QClass Where SubjectID=@0", sub).AsEnumerable().Select(r => r[0]).ToList();
+            var clss = DbConnect.Select("Select ClassID From QClass").AsEnumerable().Select(r => r[0]).ToList();
             var rows = dt.AsEnumerable().Where(r => !clss.Contains(r["ClassID"])).ToArray();
             foreach (var r in rows)
             {

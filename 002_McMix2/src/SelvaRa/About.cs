@@ -20,7 +20,7 @@ namespace SelvaRa
 			FormBorderStyle = FormBorderStyle.FixedDialog;
 			MinimizeBox = MaximizeBox = ShowInTaskbar = false;
 			Button ok = new Button { Text = "Đồng ý", DialogResult = DialogResult.OK, Location = new Point(270, 75) };
-			Controls.Add(new Label { Text = PublicVars.ProductInfo(CommForVersion.FullVersion).Key + "\nPhiên bản " + PublicVars.ProductVersion, Location = new Point(12, 12), Size = new Size(336, 50) });
+			Controls.Add(new Label { Text = FormBase.ProductInfo.Key + "\nPhiên bản " + PublicVars.ProductVersion, Location = new Point(12, 12), Size = new Size(336, 50) });
 			Controls.Add(ok);
 			AcceptButton = CancelButton = ok;
 		}

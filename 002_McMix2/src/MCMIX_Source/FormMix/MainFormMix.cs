@@ -106,6 +106,8 @@ namespace SelvaRa
 		public MainFormMix()
 		{
 			InitializeComponent();
+			// Mono: a dialog left to the finalizer (message boxes, file dialogs) resets its owner off the UI thread and ends the program
+			Application.Idle += (s, e) => { foreach (Form f in Application.OpenForms) GC.SuppressFinalize(f); };
 		}
 
 		// kiểm tra có phiên bản mới
