@@ -1,10 +1,16 @@
+using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using System.Linq;
 using System.Text;
 using Microsoft.Office.Interop.Word;
 using SelvaRa.Common;
 using SelvaRa.Print;
+using SelvaRa.Question;
+using SelvaRa.TreeHelper;
 using SelvaRa.WordApp;
 using Xunit;
 
@@ -64,6 +70,75 @@ namespace McMix.Tests
             ms = new MemoryStream();
             paper.Save(ms, new Aspose.Words.Saving.DocSaveOptions());
             Assert.Contains("A. Hà Nội", new Aspose.Words.Document(new MemoryStream(ms.ToArray())).GetText());
+        }
+            // exam KT1 with paper TOAN101 and the question editor that SBank's "Thêm" opens
+        static QEditor Editor()
+        {
+            PublicVars.DataDir = Path.Combine(Path.GetTempPath(), "mcmix-docs-" + Guid.NewGuid().ToString("N"));
+            DbConnect.CopySampleData(Directory.CreateDirectory(Path.Combine(PublicVars.DataDir, "KT1")).FullName + "/" + DbConnect.ExamFile);
+            DbConnect.ExecSql("Insert Into Exam(ExamID,ExamNbr,Descr) Values(@0,'KT1','Học kỳ I')", DbConnect.CnMain, Guid.NewGuid());
+            PublicVars.CurExam = "KT1";
+            DbConnect.ResetConnecttion();
+            DbConnect.ExecSql("Insert Into Subject(SubjectID,SubjectNbr,Descr,NoOfQuestions) Values(@0,'TOAN101','Toán 10',6)", Guid.NewGuid());
+            ToolTipProvider.conn = DbConnect.Connection;
+            PublicVars.CurPaper = "TOAN101";
+            var qe = new QEditor { QuestionID = Guid.NewGuid() };
+            qe.dbedQuestionID.Text = SelvaRa.PubFuncs.QGetNextNbr(PublicVars.CurPaperInfo.ID, null);
+            qe.Show();
+            System.Windows.Forms.Application.DoEvents();
+            return qe;
+        }
+
+        static Document Doc(QEditor qe) => ((WordControl)typeof(QEditor).GetField("oWeb", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(qe)).oWordDoc;
+
+        // "Lưu" clicked; gives the texts of the message boxes and dialogs shown (each closed)
+        static List<string> Save(QEditor qe)
+        {
+            var seen = new List<string>();
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    seen.Add(f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) as string ?? f.Text);
+                    f.DialogResult = DialogResult.OK;
+                }
+            };
+            t.Start();
+            try { typeof(QEditor).GetMethod("bnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(qe, new object[] { null, null }); }
+            finally { t.Stop(); qe.Close(); }
+            return seen;
+        }
+
+        static string Txt(object rtf) => Encoding.UTF8.GetString(((byte[])rtf).ToRtf("txt"));
+
+        [Fact]
+        public void QuestionTypedInTheEditorKeepsItsUnderlinedKeyAndItalicOption()
+        {
+            var qe = Editor();
+            var view = (RichTextBox)Doc(qe).ActiveWindow.View;
+            view.Focus();
+            // typed key by key; Ctrl+U / Ctrl+I around an option's letter, as a user of Word marks the key and an unshuffled option
+            foreach (var k in new object[] { "Câu 1: Thủ đô của Việt Nam?\nA. Huế\n", Keys.U, "B.", Keys.U, " Hà Nội\n", Keys.I, "C.", Keys.I, " Đà Nẵng\nD. Vinh" })
+                if (k is string s) foreach (char c in s) view.SelectedText = c.ToString();
+                else typeof(Control).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { new Message(), Keys.Control | (Keys)k });
+            Assert.Empty(Save(qe));
+            var r = DbConnect.Select("Select * From Question").Rows[0];
+            Assert.Equal(2L, r["TheAnswer"]);
+            Assert.Equal(new object[] { true, true, false, true }, new[] { r["Answer1SwapYN"], r["Answer2SwapYN"], r["Answer3SwapYN"], r["Answer4SwapYN"] });
+            Assert.Equal("Thủ đô của Việt Nam?", Txt(r["Question"]));
+            Assert.Equal("Hà Nội", Txt(r["Answer2"]));
+        }
+
+        [Fact]
+        public void OptionInATableOfAnImportedFileIsRefusedAndNothingSaved()
+        {
+            var qe = Editor();
+            string file = Path.Combine(PublicVars.DataDir, "bang.doc");
+            File.WriteAllText(file, @"{\rtf1\ansi C\u226?u 1: 2 + 2 = ?\par\trowd\cellx3000\cellx6000\pard\intbl A. 3\cell\pard\intbl {\ul B.} 4\cell\row\pard\par}");
+            QEditor.OpenWord(Doc(qe), file);
+            Assert.StartsWith("Ký hiệu A. không được đặt trong table", Save(qe).Single());
+            Assert.Equal(0, DbConnect.Select("Select * From Question").Rows.Count);
         }
     }
 }

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Aspose.Words;
 
@@ -89,7 +90,7 @@ namespace Microsoft.Office.Interop.Word
     public class Window
     {
         readonly Document doc;
-        RichTextBox view;
+        TypedBox view;
         internal Form form;
         bool syncing;
         string shown = "";
@@ -137,7 +138,7 @@ namespace Microsoft.Office.Interop.Word
             get
             {
                 if (view != null) return view;
-                view = new RichTextBox { Dock = DockStyle.Fill, HideSelection = false, AcceptsTab = true, Font = new System.Drawing.Font(TextFmt.Default.Name, TextFmt.Default.Size) };
+                view = new TypedBox { w = this, Dock = DockStyle.Fill, HideSelection = false, AcceptsTab = true, Font = new System.Drawing.Font(TextFmt.Default.Name, TextFmt.Default.Size) };
                 view.TextChanged += Typed;
                 Refresh();
                 return view;
@@ -154,9 +155,60 @@ namespace Microsoft.Office.Interop.Word
         {
             pending = false;
             syncing = true;
+            int ss = view.SelectionStart, sl = view.SelectionLength;
             view.Rtf = RtfText.Write(doc.Items(0, doc.T.Length), null, true);
+            view.Select(ss, sl);
             shown = view.Text;
             syncing = false;
+        }
+
+        TextFmt next;
+        int nextAt = -1;
+        /// <summary>Ctrl+B/I/U as in Word: the selection's characters, or those typed next at the caret.</summary>
+        internal void Toggle(FontStyle st)
+        {
+            int ss = view.SelectionStart, sl = view.SelectionLength;
+            if (sl == 0)
+            {
+                next = (nextAt == ss ? next : doc.FmtAt(Math.Max(0, ss - 1))).With(x => { x.B ^= st == FontStyle.Bold; x.I ^= st == FontStyle.Italic; x.U = st != FontStyle.Underline ? x.U : x.U == 0 ? 1 : 0; });
+                nextAt = ss;
+                return;
+            }
+            var font = new Range(doc, ss, ss + sl).Font;
+            if (st == FontStyle.Bold) font.Bold = font.Bold == -1 ? 0 : -1;
+            else if (st == FontStyle.Italic) font.Italic = font.Italic == -1 ? 0 : -1;
+            else font.Underline = font.Underline == WdUnderline.wdUnderlineSingle ? WdUnderline.wdUnderlineNone : WdUnderline.wdUnderlineSingle;
+        }
+
+        class TypedBox : RichTextBox
+        {
+            internal Window w;
+            // Mono's X11 keyboard: its input method may fail to open (it tests a pointer as a bool), and it drops the characters of
+            // keys outside its layout (ă, ơ, đ...) but holds the text it read from the key event: type that text here
+            static readonly object kb = Type.GetType("System.Windows.Forms.XplatUIX11, System.Windows.Forms")?.GetField("Keyboard", BindingFlags.NonPublic | BindingFlags.Static)?.GetValue(null);
+            static object Kb(string name, bool call = false) => call ? kb.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(kb, null)
+                : kb.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(kb);
+            protected override void OnHandleCreated(EventArgs e)
+            {
+                base.OnHandleCreated(e);
+                if (kb == null) return;
+                Kb("EnsureLayoutInitialized", true);
+                for (int i = 0; i < 4 && (IntPtr)Kb("xim") == IntPtr.Zero; i++) Kb("SetupXIM", true);
+            }
+            protected override bool ProcessCmdKey(ref Message m, Keys k)
+            {
+                if (kb != null && (k == Keys.NoName || k == Keys.None))
+                {
+                    string typed = Kb("lookup_buffer")?.ToString();
+                    if (!string.IsNullOrEmpty(typed)) SelectedText = typed;
+                    return true;
+                }
+                if (k == (Keys.Control | Keys.A)) { SelectAll(); return true; }
+                var st = k == (Keys.Control | Keys.B) ? FontStyle.Bold : k == (Keys.Control | Keys.I) ? FontStyle.Italic : k == (Keys.Control | Keys.U) ? FontStyle.Underline : FontStyle.Regular;
+                if (st == FontStyle.Regular) return base.ProcessCmdKey(ref m, k);
+                w.Toggle(st);
+                return true;
+            }
         }
 
         void Typed(object sender, EventArgs e)
@@ -169,20 +221,25 @@ namespace Microsoft.Office.Interop.Word
             while (q < now.Length - p && q < old.Length - p && now[now.Length - 1 - q] == old[old.Length - 1 - q]) q++;
             var items = new List<RtfItem>();
             int ss = view.SelectionStart, sl = view.SelectionLength;
+            bool key = now.Length - q - p == 1, redraw = false; // a key typed takes the formatting before it (or Ctrl+B/I/U's), as in Word
             syncing = true;
             for (int i = p; i < now.Length - q; i++)
             {
                 view.Select(i, 1);
                 var f = view.SelectionFont ?? view.Font;
                 var c = view.SelectionColor;
-                items.Add(now[i] == '\n' ? new RtfItem(RtfKind.Par) : new RtfItem(RtfKind.Text, now[i].ToString(), new TextFmt
-                { B = f.Bold, I = f.Italic, U = f.Underline ? 1 : 0, Size = f.Size, Name = f.Name, C = c.ToArgb() == Color.Black.ToArgb() || c.IsSystemColor ? Color.Empty : c }));
+                var vf = new TextFmt { B = f.Bold, I = f.Italic, U = f.Underline ? 1 : 0, Size = f.Size, Name = f.OriginalFontName ?? f.Name, C = c.ToArgb() == Color.Black.ToArgb() || c.IsSystemColor ? Color.Empty : c };
+                var tf = p == nextAt ? next : key && doc.T.Length > 0 ? doc.FmtAt(p - 1) : vf;
+                redraw |= tf.B != vf.B || tf.I != vf.I || (tf.U != 0) != (vf.U != 0);
+                items.Add(now[i] == '\n' ? new RtfItem(RtfKind.Par) : new RtfItem(RtfKind.Text, now[i].ToString(), tf));
             }
             view.Select(ss, sl);
             int e0 = Math.Min(old.Length - q, doc.T.Length);
             doc.Insert(Math.Min(p, e0), e0, items);
             shown = now;
             syncing = false;
+            if (items.Count > 0) nextAt = -1;
+            if (redraw) Refresh();
         }
     }
 }

@@ -50,15 +50,17 @@ namespace Microsoft.Office.Interop.Word
             var fs = new List<TextFmt>();
             var newFields = new List<(int, string)>();
             var open = new Stack<(int, string)>();
+            var rows = new List<(int, int)>();
             bool row = false;
             foreach (var it in items)
                 switch (it.Kind)
                 {
                     case RtfKind.Text: sb.Append(it.Text.Replace("\n", "")); fs.AddRange(Enumerable.Repeat(it.F, it.Text.Replace("\n", "").Length)); break;
-                    case RtfKind.RowStart: row = true; break;
+                    case RtfKind.RowStart: row = true; rows.Add((sb.Length, 0)); break;
                     case RtfKind.Par: sb.Append(row ? '\v' : '\r'); fs.Add(fs.LastOrDefault() ?? FmtAt(s)); break;
                     case RtfKind.Cell: sb.Append('\t'); fs.Add(fs.LastOrDefault() ?? FmtAt(s)); break;
-                    case RtfKind.Row: row = false; if (sb.Length > 0 && sb[sb.Length - 1] == '\t') sb[sb.Length - 1] = '\r'; else { sb.Append('\r'); fs.Add(FmtAt(s)); } break;
+                    case RtfKind.Row: row = false; if (sb.Length > 0 && sb[sb.Length - 1] == '\t') sb[sb.Length - 1] = '\r'; else { sb.Append('\r'); fs.Add(FmtAt(s)); }
+                        if (rows.Count > 0) rows[rows.Count - 1] = (rows[rows.Count - 1].Item1, sb.Length); break;
                     case RtfKind.FieldStart: open.Push((sb.Length, it.Text)); break;
                     case RtfKind.FieldEnd: if (open.Count > 0) { var o = open.Pop(); newFields.Add((o.Item1, o.Item2)); newFields.Add((sb.Length, null)); } break;
                 }
@@ -75,6 +77,12 @@ namespace Microsoft.Office.Interop.Word
             for (int i = 0; i < newFields.Count; i += 2)
                 fields.Add(new Field(newFields[i].Item2, new Range(this, s + newFields[i].Item1, s + newFields[i + 1].Item1)));
             fields.Sort((a, b) => a.Result.Start.CompareTo(b.Result.Start));
+            tables.RemoveAll(t => t.Range.Start == t.Range.End);
+            for (int i = 0, j; i < rows.Count; i = j + 1) // rows read one after another make a table
+            {
+                for (j = i; j + 1 < rows.Count && rows[j + 1].Item1 == rows[j].Item2; j++) ;
+                if (rows[j].Item2 > rows[i].Item1) tables.Add(new Table(this, s + rows[i].Item1, s + rows[j].Item2));
+            }
             Changed?.Invoke();
             return sb.Length;
         }

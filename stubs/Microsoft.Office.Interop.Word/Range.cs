@@ -26,9 +26,11 @@ namespace Microsoft.Office.Interop.Word
             get => D.T.ToString(s, e - s);
             set { int n = D.Insert(s, e, Items(value ?? "")); e = s + n; }
         }
+        internal TextFmt fmt; // a font set on an empty range: the text written into it takes it
+        internal TextFmt FmtHere => fmt ?? D.FmtAt(s > 0 && s == D.T.Length ? s - 1 : s);
         List<RtfItem> Items(string text) => text.Replace("\r\n", "\r").Replace('\n', '\r').Split('\r').SelectMany((t, i) => i == 0
-            ? new[] { new RtfItem(RtfKind.Text, t, D.FmtAt(s > 0 && s == D.T.Length ? s - 1 : s)) }
-            : new[] { new RtfItem(RtfKind.Par), new RtfItem(RtfKind.Text, t, D.FmtAt(s)) }).ToList();
+            ? new[] { new RtfItem(RtfKind.Text, t, FmtHere) }
+            : new[] { new RtfItem(RtfKind.Par), new RtfItem(RtfKind.Text, t, fmt ?? D.FmtAt(s)) }).ToList();
         public Font Font { get => new Font(this); set { } }
         Find find;
         public Find Find => find ?? (find = new Find(this));
@@ -147,12 +149,13 @@ namespace Microsoft.Office.Interop.Word
         T Get<T>(Func<TextFmt, T> f, T undefined)
         {
             var d = r.D;
-            if (r.End <= r.Start) return f(d.FmtAt(r.Start > 0 && r.Start == d.T.Length ? r.Start - 1 : r.Start));
+            if (r.End <= r.Start) return f(r.FmtHere);
             var v = d.F.Skip(r.Start).Take(r.End - r.Start).Select(f).Distinct().ToList();
             return v.Count == 1 ? v[0] : undefined;
         }
         void Set(Action<TextFmt> a)
         {
+            r.fmt = r.End <= r.Start ? r.FmtHere.With(a) : null;
             for (int i = r.Start; i < r.End; i++) r.D.F[i] = r.D.F[i].With(a);
             r.D.Insert(r.Start, r.Start, new List<RtfItem>());
         }

@@ -21,7 +21,7 @@ namespace Microsoft.Office.Interop.Word
         public Table Add(Range Range, int NumRows, int NumColumns, ref object DefaultTableBehavior, ref object AutoFitBehavior)
         {
             Range.Text = string.Concat(Enumerable.Repeat(new string('\t', NumColumns - 1) + "\r", NumRows));
-            var t = new Table(d, Range.Start, NumRows, NumColumns);
+            var t = new Table(d, Range.Start, Range.Start + NumRows * NumColumns);
             d.tables.Add(t);
             return t;
         }
@@ -31,13 +31,18 @@ namespace Microsoft.Office.Interop.Word
     {
         readonly Range[,] cells;
         readonly Range all;
-        internal Table(Document d, int start, int rows, int cols)
+        /// <summary>The rows of text [start, end): each ends with a paragraph mark, its cells split by tabs.</summary>
+        internal Table(Document d, int start, int end)
         {
-            cells = new Range[rows, cols];
-            for (int r = 0, p = start; r < rows; r++)
-                for (int c = 0; c < cols; c++, p++) cells[r, c] = new Range(d, p, p);
-            all = new Range(d, start, start + rows * cols);
-            Rows = new RangeList<Row>(Enumerable.Range(0, rows).Select(i => new Row()));
+            var rows = d.T.ToString(start, end - start - 1).Split('\r').Select(r => r.Split('\t')).ToList();
+            int cols = rows.Max(r => r.Length);
+            cells = new Range[rows.Count, cols];
+            for (int r = 0, p = start; r < rows.Count; r++)
+                for (int c = 0; c < cols; c++)
+                    if (c < rows[r].Length) { cells[r, c] = new Range(d, p, p + rows[r][c].Length); p += rows[r][c].Length + 1; }
+                    else cells[r, c] = new Range(d, p - 1, p - 1);
+            all = new Range(d, start, end);
+            Rows = new RangeList<Row>(Enumerable.Range(0, rows.Count).Select(i => new Row()));
             Columns = new Columns(Enumerable.Range(0, cols).Select(i => new Column()));
         }
         public Range Range => all;
