@@ -44,7 +44,7 @@ public partial class PrintTests
     {
         NewPaper();
         var list = DbConnect.Select("Select QuestionID From Question Order By QuestionNbr").Rows.Cast<System.Data.DataRow>().Select(r => new SelvaRa.TreeHelper.QuestionNode(r[0].ToString())).ToArray();
-        InOrder(Print(new PrintBank { printDetail = false, list = list }, "_DEGOC.doc"),
+        InOrder(Print(new PrintBank { printDetail = false, list = list }, "DEGOC.doc"),
             "Kỳ thi: HỌC KỲ I", "Môn thi: TOÁN", "000001: Thủ đô?", "[<O a=`1`", "[<br>]", "000002: 2 + 2 = ?", "[<O a=`3`", "000003: Số chẵn?");
     }
 

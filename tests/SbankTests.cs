@@ -127,6 +127,19 @@ public class SbankTests
     }
 
     [Fact]
+    public void GroupHeadersBecomeThePaperGroupsAndTheQuestionNumberIsStripped()
+    {
+        NewPaper();
+        var sb = Paper(RtfFile(new[] { "[<g>]Phần I[</g>]" }.Concat(Questions.Take(12)).Concat(new[] { "[<g>]Phần II[</g>]" }).Concat(Questions.Skip(13)).ToArray()));
+        var g = DbConnect.Select("Select GroupNo, Content From SamplePaperGroup Order By GroupNo").Rows.Cast<DataRow>();
+        Assert.Equal(new[] { "1:Phần I", "2:Phần II" }, g.Select(r => r[0] + ":" + Encoding.UTF8.GetString(((byte[])r[1]).ToRtf("txt"))));
+        Assert.Equal(2, Convert.ToInt32(DbConnect.Select("Select GroupCount From Subject").Rows[0][0]));
+        Assert.Equal(new[] { "000001:1", "000002:1", "000003:2" }, Rows().Rows.Cast<DataRow>().Where(r => !(r["ChildYN"] is bool c && c)).Select(r => r["QuestionNbr"] + ":" + r["GroupNo"]));
+        Assert.StartsWith("Đọc đoạn văn", Encoding.UTF8.GetString(((byte[])Rows().Rows[2]["Content"]).ToRtf("txt")));
+        Assert.Equal(new[] { "1", "2" }, Get<MirenoTree>(sb, "tvMain").DataNodes.OfType<GroupNode>().Select(n => n.Id));
+    }
+
+    [Fact]
     public void MalformedFileIsRefusedAndNothingSaved()
     {
         NewPaper();
@@ -154,14 +167,19 @@ public class SbankTests
     }
 
     [Fact]
-    public void DeleteRemovesTheGroupQuestionWithItsChildrenAndRenumbers()
+    public void DeleteRemovesTheSelectedQuestionsWithTheirChildrenAndRenumbersInPaperOrder()
     {
         NewPaper();
-        var sb = Paper();
+        var sb = Paper(RtfFile(Questions.Concat(new[] { "[<br>]", "Câu 4: 1 + 1 bằng", "A. 1", @"{\ul B.} 2", "C. 3", "D. 4" }).ToArray()));
         var tv = Get<MirenoTree>(sb, "tvMain");
-        tv.SelectedNode = tv.Root.Nodes[2];
-        Assert.Equal(new[] { "Xóa các câu hỏi đang chọn?" }, Msgs(() => Call(sb, "mnuQuestDelete_Click", null, null), DialogResult.Yes));
-        Assert.Equal(new[] { "000001|100", "000002|200" }, Rows().Rows.Cast<DataRow>().Select(x => x["QuestionNbr"] + "|" + x["TestOrderNo"]));
+        var drag = new DataObject(new[] { tv.Root.Nodes[3] });
+        Call(sb, "MoveToMain", tv.Root.Nodes[0], new DragEventArgs(drag, 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move));
+        Call(sb, "tvMain_DragDrop", tv, new DragEventArgs(drag, 0, 0, 0, DragDropEffects.Move, DragDropEffects.None));
+        tv.SelectedNode = tv.Root.Nodes[1];
+        tv.Root.Nodes[3].IsSelected = true; // 000001 and the group question 000003
+        Assert.Equal(new[] { "Câu hỏi đã được hoán vị, lưu lại?", "Xóa các câu hỏi đang chọn?" },
+            Msgs(() => Call(sb, "mnuQuestDelete_Click", null, null), DialogResult.Yes));
+        Assert.Equal(new[] { "000004|100", "000002|200" }, Rows().Rows.Cast<DataRow>().Select(x => x["QuestionNbr"] + "|" + x["TestOrderNo"]));
         Assert.Equal(2, tv.DataNodes.Count);
     }
 
@@ -233,5 +251,19 @@ public class SbankTests
         Assert.NotNull(r["000004"]["CustomAnswer"] as byte[]);
         Get<TextBox>(im, "txtFile").Text = RtfFile("không phải file export");
         Assert.StartsWith("File câu hỏi không đúng định dạng!", Msgs(() => Call(im, "bnOK_Click", null, null)).Single());
+    }
+
+    [Fact]
+    public void TheSavedOriginalPaperOpensInTheWordView()
+    {
+        NewPaper();
+        var sb = Paper();
+        var org = Get<ToolStripMenuItem>(sb, "mnuOpenFileOrg");
+        Assert.Equal(new[] { "Chưa in đề thi gốc." }, Msgs(() => Call(sb, "mnuOpenFileOrg_Click", org, null)));
+        File.WriteAllText(Path.Combine(PublicVars.ExamDir, "KT1_TOAN101_DEGOC.doc"), @"{\rtf1 De goc TOAN101\par}");
+        Call(sb, "mnuOpenFileOrg_Click", org, null);
+        var word = Application.OpenForms.Cast<Form>().Single(f => f.Text == "KT1_TOAN101_DEGOC.doc - Word");
+        Assert.StartsWith("De goc TOAN101", word.Controls[0].Text);
+        word.Close();
     }
 }

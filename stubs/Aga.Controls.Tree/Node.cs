@@ -9,8 +9,8 @@ namespace Aga.Controls.Tree
         private Node _parent;
         internal TreeModel _model;
 
-        public Node() { Nodes = new NodeCollection(this); }
-        public Node(string text) : this() { Text = text; }
+        public Node() : this("") { }
+        public Node(string text) { Nodes = new NodeCollection(this); Text = text; }
 
         public Collection<Node> Nodes { get; }
         public Node Parent => _parent;

@@ -311,9 +311,9 @@ namespace SelvaRa.Question
                             oDoc.SetRange(breaks[b - 1] + BreakTag.Length, rng.End);
                         else
                             oDoc.SetRange(breaks[b - 1] + BreakTag.Length, breaks[b]);
-                        oDoc.Start = WordCommon.LTrimRange(oDoc, false);
-                        oDoc.End = WordCommon.RTrimRange(oDoc, false);
                     }
+                    oDoc.Start = WordCommon.LTrimRange(oDoc, false);
+                    oDoc.End = WordCommon.RTrimRange(oDoc, false);
                     string st_range = oDoc.Text;
                     if(st_range.TrimAll()!="")
                     {

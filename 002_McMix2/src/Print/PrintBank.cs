@@ -131,7 +131,7 @@ namespace SelvaRa.Print
             base.LoadContent();
             if (SelvaRa.TreeHelper.ToolTipProvider.conn.Equals(DbConnect.Connection))
             {
-                string filename = AsposePrinter.GetFileSave(@"_DEGOC.doc");
+                string filename = AsposePrinter.GetFileSave(@"DEGOC.doc");
 
                 SaveFile(filename, "Đã lưu đề thi gốc vào " + filename, false);
             }

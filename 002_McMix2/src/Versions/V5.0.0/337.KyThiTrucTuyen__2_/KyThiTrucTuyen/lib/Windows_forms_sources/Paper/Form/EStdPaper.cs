@@ -122,7 +122,7 @@ namespace SelvaRa.Exam
         public static void SaveQuestions(string pGroup)
         {
             
-            DataTable tb = DbConnect.Select("Select * From Question Where SubjectID=@0", PublicVars.CurPaperInfo.ID);
+            DataTable tb = DbConnect.Select("Select * From Question Where SubjectID=@0 Order By TestOrderNo", PublicVars.CurPaperInfo.ID);
             int num = 100;
             SQLiteConnection conn = DbConnect.Connection;
             if (conn.State != ConnectionState.Open) conn.Open();
