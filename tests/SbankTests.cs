@@ -194,6 +194,7 @@ public class SbankTests
         q.TheAnswer = "D";
         q.A1Swap = false;
         Call(sb, "bnSaveAnswer_Click", null, null);
+        Assert.True(Get<Control>(sb, "bnFormatTemplate").Visible); // hidden in answer mode, back after saving
         var r = Rows().Rows[1];
         Assert.Equal(4L, r["TheAnswer"]);
         Assert.Equal(false, r["Answer1SwapYN"]);

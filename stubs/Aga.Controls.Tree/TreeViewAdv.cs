@@ -466,6 +466,7 @@ namespace Aga.Controls.Tree
             {
                 _dragReady = false;
                 _pending = null;
+                _tip.Hide(this);
                 ItemDrag?.Invoke(this, new ItemDragEventArgs(MouseButtons.Left, _selection.ToArray()));
             }
             else if (e.Button == MouseButtons.None && ShowNodeToolTips)

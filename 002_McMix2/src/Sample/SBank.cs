@@ -633,6 +633,7 @@ namespace SelvaRa.Question
             AnswerModified = false;
             SaveAnswers(tvMain.DataNodes);
             SetVisibleButton(true);
+            bnFormatTemplate.Visible = true;
             EnableCommands();
         }
 
@@ -1032,7 +1033,8 @@ namespace SelvaRa.Question
             {
                 string filename = System.IO.Path.Combine(PublicVars.ExamDir, tb.Rows[0][1].AsString());
                 System.IO.File.WriteAllBytes(filename, tb.Rows[0][0] as byte[]);
-                System.Diagnostics.Process.Start(filename);
+                bool unix = Environment.OSVersion.Platform == PlatformID.Unix; // Mono cannot shell-open a document: the desktop's opener does
+                System.Diagnostics.Process.Start(unix ? "xdg-open" : filename, unix ? "\"" + filename + "\"" : "");
             }
         }
 
