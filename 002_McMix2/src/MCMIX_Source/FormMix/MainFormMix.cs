@@ -107,7 +107,7 @@ namespace SelvaRa
 		{
 			InitializeComponent();
 			// Mono: a dialog left to the finalizer (message boxes, file dialogs) resets its owner off the UI thread and ends the program
-			Application.Idle += (s, e) => { foreach (Form f in Application.OpenForms) GC.SuppressFinalize(f); };
+			new System.Windows.Forms.Timer { Interval = 100, Enabled = true }.Tick += (s, e) => { foreach (Form f in Application.OpenForms) GC.SuppressFinalize(f); };
 		}
 
 		// kiểm tra có phiên bản mới
