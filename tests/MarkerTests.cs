@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using ElteLor.Windows.Forms;
 using SelvaRa.Common;
 using SelvaRa.Marker;
 using Xunit;
@@ -38,7 +39,7 @@ public class MarkerTests
         return DbConnect.Select("Select diem From baithi Order By mautin").Rows.Cast<DataRow>().Select(r => r["diem"] is DBNull ? -1 : (double)r["diem"]).ToArray();
     }
 
-    static List<string> Msgs(Action act)
+    static List<string> Msgs(Action act, DialogResult answer = DialogResult.OK)
     {
         var seen = new List<string>();
         var t = new Timer { Interval = 50 };
@@ -47,13 +48,18 @@ public class MarkerTests
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
             {
                 seen.Add(f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f) as string);
-                f.DialogResult = DialogResult.OK;
+                f.DialogResult = answer;
             }
         };
         t.Start();
         try { act(); } finally { t.Stop(); }
         return seen;
     }
+
+    static object Call(object o, string name) => o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, name.EndsWith("_Click") ? new object[] { null, null } : null);
+    static T F<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+    static T Shown<T>(T f) where T : Form { Msgs(() => { f.Show(); Application.DoEvents(); }); return f; }
+    static DataRow Row(int mautin) => DbConnect.Select("Select * From baithi Where mautin=@0 Order By xoa", mautin).Rows[0];
 
     [Fact]
     public void ImportReadsResultLinesOfTheBatchAndStopsAt20InTrial()
@@ -149,6 +155,10 @@ public class MarkerTests
         Assert.Equal(new double[] { 6, 3 }, Mark());
         Assert.Equal(new double[] { 6, 6 }, Mark(false));
         Assert.Equal(6, DbConnect.Select("Select ketqua From baithi Where mautin=2").Rows[0][0].ParseInt());
+        // a code with no key scores 0 with no right answers
+        DbConnect.ExecSql("Update baithi Set made='999' Where mautin=2");
+        Assert.Equal(new double[] { 6, 0 }, Mark());
+        Assert.Equal(0, DbConnect.Select("Select ketqua From baithi Where mautin=2").Rows[0][0].ParseInt());
     }
 
     [Fact]
@@ -164,5 +174,91 @@ public class MarkerTests
         src.Rows[1]["dapan"] = "b";
         Assert.Equal(10, DbTools.ImportDapan(src));
         Assert.Equal("CbCCCCCCCC", string.Concat(DbConnect.Select("Select dapan From dapan Order By cauhoi").Rows.Cast<DataRow>().Select(r => r[0])));
+    }
+
+    [Fact]
+    public void TaskListFlagsFiltersDeletesCorrectsCodesAndUndoes()
+    {
+        NewSubject(false);
+        DbConnect.ExecSql("Insert Into dethi(mamon,made) Values('TOAN','101'),('TOAN','102')");
+        DbConnect.ExecSql("Insert Into ttlo(mamon,sbdmin,sbdmax,thieu) Values('TOAN',1,5,0),('TOAN',4,4,1)");
+        DbConnect.ExecSql("Update Subject Set clogic=1");
+        Sheets("ABCDAB----", "ABCDABCDAB", "ABCDAB----", "ABCDAB----", "ABCDAB----");
+        // sheet 2: a code one letter off 101, both optional parts answered; sheet 3: the SBD of sheet 1; sheet 4: in the skipped range
+        DbConnect.ExecSql("Update baithi Set made='181' Where mautin=2");
+        DbConnect.ExecSql("Update baithi Set sbdc='000001' Where mautin=3");
+        TaskList tl = Shown(new TaskList());
+        MirenoDataGridView grid = F<MirenoDataGridView>(tl, "grid");
+        DataTable tb = (DataTable)grid.DataSource;
+        Assert.Equal(new[] { "X   2", " XX 0", "X   2", "   X2", "    2" }, tb.Rows.Cast<DataRow>().Select(r => string.Concat(new[] { "loitrung", "loide", "loibl", "loisbd" }.Select(c => r[c] is DBNull || r[c].ToString() == "" ? " " : "X")) + r["slblk"]));
+        Call(tl, "bnLogicFilter_Click");
+        Assert.Equal(4, grid.RowCount);
+        Call(tl, "bnLogicFilter_Click");
+        Assert.Equal(new[] { "Đã sửa tự động được (1) mã đề." }, Msgs(() => Call(tl, "bnDynEdit_Click")));
+        Assert.Equal("101", Row(2)["made1"]);
+        grid.CurrentCell = grid[0, 2];
+        Msgs(() => Call(tl, "bnDelete_Click"), DialogResult.Yes);
+        Assert.Equal(-1, Row(3)["xoa"].ParseInt());
+        Assert.Equal(DBNull.Value, tb.Rows[0]["loitrung"]);
+        Msgs(() => Call(tl, "bnUndo_Click"), DialogResult.Yes);
+        Assert.Equal(new object[] { 0, "" }, new[] { Row(3)["xoa"].ParseInt(), Row(2)["made1"] });
+        tl.Close();
+    }
+
+    [Fact]
+    public void EditorWarnsOfADuplicateSbdAndSavesTheEdit()
+    {
+        NewSubject();
+        Sheets("ABCDAB----", "ABCDAB----");
+        TaskList tl = Shown(new TaskList());
+        MirenoDataGridView grid = F<MirenoDataGridView>(tl, "grid");
+        grid.CurrentCell = grid[0, 1];
+        EditorForm ed = Shown(new EditorForm { CurRow = grid.CurrentRow });
+        F<TextBox>(ed, "txtCodeNew").Text = "000001";
+        Assert.Equal(new[] { "Số báo danh trùng! Tiếp tục?" }, Msgs(() => Call(ed, "RunCmdDefault"), DialogResult.No));
+        Assert.Equal("", Row(2)["sbd1"].ToString());
+        F<TextBox>(ed, "txtCodeNew").Text = "000009";
+        Assert.Empty(Msgs(() => Call(ed, "RunCmdDefault")));
+        Assert.Equal("000009", Row(2)["sbd1"]);
+        ed.Close();
+        tl.Close();
+    }
+
+    [Fact]
+    public void ResultsExportHoldsAddedSheetsAndTheGridShowsHundredths()
+    {
+        NewSubject();
+        DbConnect.ExecSql("Update Subject Set RoundMode=100, Minus=10");
+        Sheets("BBCDABCD--");
+        DbConnect.ExecSql("Insert Into baithi(mamon,mautin,sbd1,made1,traloi1,xoa) Values('TOAN',2,'000002','101','ABCDAB----',1)");
+        // wrong Q1 costs 0.5: 5 - 0.5 + part 1 (2) = 6.5, less 10% = 5.85; the added sheet 6 -> 5.4
+        DbTools.DoMark("TOAN", true);
+        MakeScore ms = Shown(new MakeScore());
+        Assert.Equal("N2", F<DataGridViewTextBoxColumn>(ms, "sldbl").DefaultCellStyle.Format);
+        Msgs(() => Call(ms, "bnExport_Click"));
+        DataTable x = DraraRio.Data.ExcelHelper.ToDataTable(Path.Combine(PublicVars.ExamDir, "KT1_TOAN_KQ.xls"));
+        Assert.Equal(new[] { "000002 5.4", "000001 5.85" }, x.Rows.Cast<DataRow>().Select(r => r["sbd"] + " " + r["diem"]));
+        ms.Close();
+    }
+
+    [Fact]
+    public void OptionScreensRefuseOverlapsAndSaveWhatMarkingReads()
+    {
+        NewSubject();
+        ExamSubOptions ex = Shown(new ExamSubOptions());
+        F<NumericUpDown>(ex, "nFrom2").Value = 8;
+        Assert.Equal(new[] { "Các khoảng tùy chọn không được chồng nhau!" }, Msgs(() => ex.bnOK1.PerformClick()));
+        F<NumericUpDown>(ex, "nFrom1").Value = 1;
+        Msgs(() => ex.bnOK1.PerformClick());
+        ScoreSubOption so = Shown(new ScoreSubOption());
+        F<RadioButton>(so, "R3").Checked = F<RadioButton>(so, "rr01").Checked = true;
+        Msgs(() => so.bnOK1.PerformClick());
+        DbTools.LoadOption("");
+        Assert.Equal(new[] { 1, 8, 3, 100 }, new[] { DbTools.From1, DbTools.From2, DbTools.MarkOpt, DbTools.RoundMode });
+        CodeDefine cd = Shown(new CodeDefine());
+        F<NumericUpDown>(cd, "nCodeMin").Value = 9;
+        F<NumericUpDown>(cd, "nCodeMax").Value = 5;
+        Assert.Equal(new[] { "Số báo danh lớn nhất phải lớn hơn!" }, Msgs(() => cd.bnOK1.PerformClick()));
+        cd.Close();
     }
 }

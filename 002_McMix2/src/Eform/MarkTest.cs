@@ -347,6 +347,7 @@ namespace SelvaRa.Marker
             int num2 = 0;
             object[] array = new object[dapan.Count];
             dapan.Values.CopyTo(array, 0);
+            bt["ketqua"] = 0;
             do
             {
                 try

@@ -454,7 +454,7 @@ namespace SelvaRa.Marker
 
             DataTable dt = dr.Table;
             string sbd = StringFunctions.AsString(dr["sbd"]);
-            if (dt.AsEnumerable().Where(r => StringFunctions.AsString(r["sbd"]) == sbd).Count() > 1)
+            if (dt.AsEnumerable().Where(r => r.RowState != DataRowState.Deleted && StringFunctions.AsString(r["sbd"]) == sbd).Count() > 1)
 				dr["loitrung"] = "X";
 			else
 				dr["loitrung"] = DBNull.Value;
@@ -791,7 +791,7 @@ namespace SelvaRa.Marker
 		private int AutoCorrectSwaps()
 		{
 		    var dr = (DataTable) grid.DataSource;
-		    DataRow[] drr = dr.Select("loide=true");
+		    DataRow[] drr = dr.Select("loide='X'");
             DataTable dsde = DbConnect.Select("Select * From dethi Where mamon=@0", PublicVars.CurSubjectGroup.Nbr);
 			int count = 0;
 			foreach (DataRow r in drr)

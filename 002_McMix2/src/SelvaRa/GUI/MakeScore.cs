@@ -78,7 +78,7 @@ namespace SelvaRa.Marker
             EnableWithSwap();
             if (DbTools.RoundMode == 4) sldbl.DefaultCellStyle.Format = "N2";
             else if (DbTools.RoundMode == 1) sldbl.DefaultCellStyle.Format = "N0";
-            else sldbl.DefaultCellStyle.Format = "N1";
+            else sldbl.DefaultCellStyle.Format = DbTools.RoundMode == 100 ? "N2" : DbTools.RoundMode == 1000 ? "N3" : "N1";
             if (PublicVars.CurPaperInfo.IsGroup)
             {
                 sldbl.HeaderText = "Tổng điểm";
@@ -290,7 +290,7 @@ namespace SelvaRa.Marker
                 DbTools.LoadOption("");
                 if (DbTools.RoundMode == 4) sldbl.DefaultCellStyle.Format = "N2";
                 else if (DbTools.RoundMode == 1) sldbl.DefaultCellStyle.Format = "N0";
-                else sldbl.DefaultCellStyle.Format = "N1";
+                else sldbl.DefaultCellStyle.Format = DbTools.RoundMode == 100 ? "N2" : DbTools.RoundMode == 1000 ? "N3" : "N1";
             }
         }
 
@@ -388,7 +388,7 @@ namespace SelvaRa.Marker
         private void bnExport_Click(object sender, EventArgs e)
         {
             DataTable tb = DbConnect.Select("Select mamon,locham, mautin,sbd,made,diem,diemtotal,ketqua socaudung From vBaithi " +
-                    "Where ifnull(xoa,0) = 0 and mamon=@0 Or " +
+                    "Where ifnull(xoa,0) >= 0 and mamon=@0 Or " +
                     "mamon in (select subjectnbr from subject where subjectgroupid in " +
                         "(select subjectid from subject where subjectnbr=@0)) and " +
                     "ifnull(xoa,0)>=0 Order by mamon,locham,sbd,mautin", PublicVars.CurPaperInfo.Nbr);

@@ -404,7 +404,7 @@ namespace SelvaRa.Marker
             }
         private bool CodeRepeat(string code)
             {
-            if(DbConnect.Select("Select * From vbaithi Where ifnull(xoa,0)=0 and mamon=@0 And sbd=@1 And sbd <> @2",PublicVars.CurPaperInfo .Nbr ,code,this.txtCodeOld .Text).Rows.Count>1)
+            if(DbConnect.Select("Select * From vbaithi Where ifnull(xoa,0)=0 and mamon=@0 And sbd=@1 And sbd <> @2",PublicVars.CurPaperInfo .Nbr ,code,this.txtCodeOld .Text).Rows.Count>0)
                 {
                 return true;
                 }
