@@ -130,6 +130,34 @@ Values(@0,@1,@2,@3,@4,@4,@4,@4,@5,@6,@7,@8,@9,@10,@11,@12,1,@13,@14,@15,@16)",
     }
 
     [Fact]
+    public void MixingIsRefusedWhileThePlannedCountDiffersFromTheEnteredOne()
+    {
+        NewPaper();
+        DbConnect.ExecSql("Update Subject Set NoOfQuestions=9");
+        PublicVars.CurPaper = "TOAN";
+        var sb = new SelvaRa.Question.SBank();
+        sb.Show();
+        Assert.StartsWith("Số câu hỏi dự kiến chưa bằng số câu nhập", Msgs(() => Call(sb, "bnSwap_Click", null, null)).Single());
+        Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is SwapList);
+        sb.Close();
+    }
+
+    [Fact]
+    public void KeepingTheOptionsInPlaceMixesOnlyTheQuestions()
+    {
+        NewPaper();
+        var f = new SwapList();
+        f.Show();
+        Get<CheckBox>(f, "chkLock").Checked = true;
+        Call(f, "chkLock_Click", null, null);
+        f.Close();
+        PublicVars.CurPaper = "TOAN";
+        Gen(3);
+        Assert.Equal(new[] { "12345" }, Rows("Select Distinct Answer1||Answer2||Answer3||Answer4||Answer5 From SwapPaperQuestion").Select(r => r[0]));
+        Assert.Equal(27, Rows("Select * From SwapPaperQuestion").Length);
+    }
+
+    [Fact]
     public void SwapListSavesTheEditedPaperBeforeAnotherIsShownThenExportsLocksAndDeletes()
     {
         NewPaper();

@@ -22,11 +22,12 @@ public partial class PrintTests
     {
         NewPaper();
         DbConnect.ExecSql("Update PrintTemplate Set Content=@0", DbConnect.CnMain, Encoding.UTF8.GetBytes(@"{\rtf1\ansi{\header Ma mon: \{MAMON\}\par}\par}"));
-        DbConnect.ExecSql("Update HFFT Set Content=@0 Where headerYN=1", DbConnect.CnMain, R("ĐỀ THI {TENMON} ({MAMON}) - {TENKYTHI} - mã đề {MADE}, {SOCAUHOI} câu"));
+        DbConnect.ExecSql("Update HFFT Set Content=@0 Where headerYN=1", DbConnect.CnMain, R("ĐỀ THI {TENMON} ({MAMON}) - {TENKYTHI} - mã đề {MADE}, {SOCAUHOI} câu, {EXECTIME} ngày {EXECDATE}"));
         DbConnect.ExecSql("Update HFFT Set Content=@0 Where headerYN=0", DbConnect.CnMain, R("HẾT {MAMON}"));
-        DbConnect.ExecSql("Update Subject Set TemplateID=@0,HeaderID=@1,FooterID=@2", PublicVars.DefaultTemplate, PublicVars.DefaultHeader, PublicVars.DefaultFooter);
+        DbConnect.ExecSql("Update Subject Set TemplateID=@0,HeaderID=@1,FooterID=@2,ExecuteDate=@3,ExecuteTime=@4", PublicVars.DefaultTemplate, PublicVars.DefaultHeader, PublicVars.DefaultFooter,
+            new DateTime(2026, 12, 15), new TimeSpan(7, 30, 0)); // as TemplateEdit writes them
         string text = Print(new PrintStdSwap { PaperID = PublicVars.CurPaperInfo.ID, NumPages = 1, SwapOrStd = "Std" }, "DECHUAN.doc");
-        InOrder(text, "ĐỀ THI Toán (TOAN) - Học kỳ I - mã đề TOAN, 3 câu", "Câu 1: Thủ đô?", "A. Hà Nội", "D. Đà Lạt", "Câu 2: 2 + 2 = ?", "Câu 3: Số chẵn?", "HẾT TOAN");
+        InOrder(text, "ĐỀ THI Toán (TOAN) - Học kỳ I - mã đề TOAN, 3 câu, 07:30 ngày 15/12/2026", "Câu 1: Thủ đô?", "A. Hà Nội", "D. Đà Lạt", "Câu 2: 2 + 2 = ?", "Câu 3: Số chẵn?", "HẾT TOAN");
         Assert.Contains("Ma mon: TOAN", File.ReadAllText(Path.Combine(PublicVars.ExamDir, "KT1_TOAN_DECHUAN.doc")));
     }
 
@@ -37,6 +38,40 @@ public partial class PrintTests
         string[] text = new[] { P101, P102 }.Select((p, i) => Print(new PrintStdSwap { SwapOrStd = "Swap", PaperID = p, CloseWhenLoaded = i == 0, NumPages = i + 1 }, (101 + i) + ".doc")).ToArray();
         InOrder(text[0], "Câu 1: Thủ đô?", "A. Hà Nội", "Câu 3: Số chẵn?");
         InOrder(text[1], "Câu 1: Số chẵn?", "A. 5", "B. 3", "C. 2", "D. 1", "Câu 2: 2 + 2 = ?", "A. 22", "Câu 3: Thủ đô?", "A. Đà Lạt", "D. Hà Nội");
+    }
+
+    [Fact]
+    public void StopDuringAShuffledPaperEndsTheRun()
+    {
+        NewPaper();
+        var f = new SelvaRa.Sample.SwapList();
+        f.Show();
+        var list = (Aga.Controls.Tree.MirenoTree)typeof(SelvaRa.Sample.SwapList).GetField("tvList", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(f);
+        foreach (var n in list.Root.Nodes) n.IsSelected = true;
+        Timer t = new Timer { Interval = 1 };
+        // the user stops the first paper while it is built (a paper built to the end is closed, so a run not stopped ends too)
+        t.Tick += (s, e) =>
+        {
+            foreach (var p in Application.OpenForms.OfType<PrintStdSwap>().ToList())
+                if (!p.bnStopPrint.Enabled) p.Close(); else if (p.progressBar.Value > 0 && !p.BrokenByUser) p.bnStopPrint.PerformClick();
+        };
+        t.Start();
+        f.GetType().GetMethod("bnPrint_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, new object[] { null, null });
+        t.Dispose();
+        f.Close();
+        Assert.False(File.Exists(Path.Combine(PublicVars.ExamDir, "KT1_TOAN_102.doc")));
+    }
+
+    [Fact]
+    public void OnlinePaperMarksItsQuestionsAndOptions()
+    {
+        NewPaper();
+        var f = new PrintStdSwap { SwapOrStd = "Swap", PaperID = P102, ForWeb = true };
+        f.ShowDialog(); // closes itself once built; the code saves no file, so the shown document is read here
+        string file = Path.Combine(PublicVars.DataDir, "web.doc");
+        f.oWeb.oWordDoc.SaveAs2(file);
+        InOrder(new Aspose.Words.Document(file).GetText(), "MÃ ĐỀ", P102.ToString("N").ToUpper(), "SỐ CÂU HỎI", "\"http://bq,1_1,0\"", "Câu 1: Số chẵn?", "\"http://eq,1_1,0\"",
+            "\"http://ba,1,1\"", "A. 5", "\"http://ea,1,1\"", "\"http://ba,1,2\"", "B. 3", "\"http://bq,3_3,0\"", "Câu 3: Thủ đô?", "D. Hà Nội", "\"http://ea,3,4\"");
     }
 
     [Fact]

@@ -45,7 +45,12 @@ public partial class PrintTests
     {
         Timer t = new Timer { Interval = 100 };
         DateTime end = DateTime.Now.AddSeconds(60);
-        t.Tick += (s, e) => { if (f.statusBarPanel1.Text != "" || DateTime.Now > end) f.Close(); };
+        // past the deadline an error message left open ("Lỗi in đề thi ...") is closed too, so a failed print fails the test
+        t.Tick += (s, e) =>
+        {
+            if (DateTime.Now > end) foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.GetType().Name == "MessageBoxForm").ToList()) m.Close();
+            if (f.statusBarPanel1.Text != "" || DateTime.Now > end) f.Close();
+        };
         f.Shown += (s, e) => t.Start();
         f.ShowDialog();
         t.Dispose();

@@ -363,7 +363,7 @@ namespace SelvaRa.Print
 					ngay = d.Day.AsString().PadLeft(2, '0') + "/" + d.Month.AsString().PadLeft(2, '0') + "/" + d.Year;
 				}
 				if (dr["ExecuteTime"] != DBNull.Value)
-					tgian = dr["ExecuteTime"].AsString();
+					tgian = ((DateTime)dr["ExecuteTime"]).ToString("HH:mm");
 				if (dr["ExecutingTimeAmt"] != DBNull.Value)
 					tgAmt = dr["ExecutingTimeAmt"].AsString();
 			}

@@ -333,7 +333,7 @@ order by OrderNo
                     DateTime ms = (DateTime)dr["ExecuteDate"];
                     ngay = StringFunctions.AsString(ms.Day).PadLeft(2, '0') + "/" + StringFunctions.AsString(ms.Month).PadLeft(2, '0') + "/" + StringFunctions.AsString(ms.Year);
                 }
-                if (dr["ExecuteTime"] != DBNull.Value) tgian = StringFunctions.AsString(dr["ExecuteTime"]);
+                if (dr["ExecuteTime"] != DBNull.Value) tgian = ((DateTime)dr["ExecuteTime"]).ToString("HH:mm");
                 if (dr["ExecutingTimeAmt"] != DBNull.Value) tgAmt = StringFunctions.AsString(dr["ExecutingTimeAmt"]);
             }
 
