@@ -220,6 +220,8 @@ public class MarkerTests
         F<TextBox>(ed, "txtCodeNew").Text = "000009";
         Assert.Empty(Msgs(() => Call(ed, "RunCmdDefault")));
         Assert.Equal("000009", Row(2)["sbd1"]);
+        // the edit log (ResultPrinter.PrintReport reads vBienban) lists the changed number only
+        Assert.Equal(new object[] { 2L }, DbConnect.Select("Select gid From vBienban Where mautin=2").Rows.Cast<DataRow>().Select(r => r[0]).ToArray());
         ed.Close();
         tl.Close();
     }

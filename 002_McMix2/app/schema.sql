@@ -114,11 +114,11 @@ CREATE VIEW vBaithi AS SELECT mamon, mautin, ifnull(nullif(sbd1,''),sbdc) sbd, i
   '' loide, '' loisbd, '' loitrung, '' loibl, 0 slblk, 0 sldbl FROM baithi;
 -- Biên bản sửa bài làm: 1 sửa trả lời, 2 sửa số báo danh, 3 sửa mã đề, 4 thêm bài, 5 xóa bài
 CREATE VIEW vBienban AS SELECT 1 gid, b.mamon, b.mautin, b.sbdc sbd, b.made, b.traloi1 traloi, s.Descr descr FROM baithi b
-  LEFT JOIN Subject s ON s.SubjectNbr=b.mamon WHERE ifnull(b.traloi1,'')<>'' AND ifnull(b.xoa,0)=0
+  LEFT JOIN Subject s ON s.SubjectNbr=b.mamon WHERE ifnull(b.traloi1,'')<>ifnull(b.traloi,'') AND ifnull(b.traloi1,'')<>'' AND ifnull(b.xoa,0)=0
   UNION ALL SELECT 2, b.mamon, b.mautin, b.sbdc||' -> '||b.sbd1, b.made, NULL, s.Descr FROM baithi b
-  LEFT JOIN Subject s ON s.SubjectNbr=b.mamon WHERE ifnull(b.sbd1,'')<>'' AND ifnull(b.xoa,0)=0
+  LEFT JOIN Subject s ON s.SubjectNbr=b.mamon WHERE ifnull(b.sbd1,'')<>ifnull(b.sbdc,'') AND ifnull(b.sbd1,'')<>'' AND ifnull(b.xoa,0)=0
   UNION ALL SELECT 3, b.mamon, b.mautin, b.sbdc, b.made||' -> '||b.made1, NULL, s.Descr FROM baithi b
-  LEFT JOIN Subject s ON s.SubjectNbr=b.mamon WHERE ifnull(b.made1,'')<>'' AND ifnull(b.xoa,0)=0
+  LEFT JOIN Subject s ON s.SubjectNbr=b.mamon WHERE ifnull(b.made1,'')<>ifnull(b.made,'') AND ifnull(b.made1,'')<>'' AND ifnull(b.xoa,0)=0
   UNION ALL SELECT CASE b.xoa WHEN 1 THEN 4 ELSE 5 END, b.mamon, b.mautin, ifnull(b.sbd1,b.sbdc), ifnull(b.made1,b.made), ifnull(b.traloi1,b.traloi), s.Descr
   FROM baithi b LEFT JOIN Subject s ON s.SubjectNbr=b.mamon WHERE b.xoa IN (1,-1);
 
