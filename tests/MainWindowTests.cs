@@ -142,4 +142,18 @@ public class MainWindowTests : IDisposable
             PublicVars.RegCoName1 = old[0]; PublicVars.RegCoName2 = old[1]; PublicVars.Kyten = old[2]; PublicVars.RegInfoLine1 = old[3]; PublicVars.RegInfoLine2 = old[4];
         }
     }
+
+    [Fact]
+    public void CandidatesListSavesTheRowsTypedSkippingBlankOnes()
+    {
+        Start().Dispose();
+        DbConnect.ExecSql("Insert Into Student(StudentCode,StudentName,ClassName) Values('001','Nguyễn Văn An','10A1'),('','','')");
+        var f = new SelvaRa.Online.Students();
+        f.Show();
+        CurrencyManager cm = (CurrencyManager)f.BindingContext[Get<DataTable>(f, "tbStudent")];
+        cm.AddNew();
+        ((DataRowView)cm.Current)["StudentCode"] = "002"; // the row still being typed
+        Call(f, "RunCmdDefault");
+        Assert.Equal(new object[] { "001", "002" }, DbConnect.Select("Select StudentCode From Student Order By 1").Rows.Cast<DataRow>().Select(r => r[0]));
+    }
 }

@@ -37,9 +37,10 @@ namespace SelvaRa.Online
         protected override void RunCmdDefault()
         {
             grid.EndEdit();
+            BindingContext[tbStudent].EndCurrentEdit();
             DbConnect.ExecSql("Delete From Student");
             foreach (DataRow r in tbStudent.Rows)
-                if (r.RowState != DataRowState.Deleted)
+                if (r.RowState != DataRowState.Deleted && r["StudentCode"].AsString().Trim() != "")
                     DbConnect.ExecSql("Insert Into Student (StudentCode, StudentName, Birthday, ClassName, text1) Values (@0, @1, @2, @3, @4)", r.ItemArray);
             DialogResult = DialogResult.Yes;
         }
