@@ -22,6 +22,16 @@ namespace McMix.Tests
         }
 
         [Fact]
+        public void NumberBoxTakesASingleTypedDigit()
+        {
+            MirenoNumericUpDown n = new MirenoNumericUpDown { Maximum = 100 };
+            n.Value = 5;
+            n.GetType().GetMethod("UpdateEditText", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(n, null);
+            n.Controls[1].Text = "2";
+            Assert.Equal(2, n.Value);
+        }
+
+        [Fact]
         public void GridFiltersItsTableAndDeletesSelectedRows()
         {
             DataTable t = new DataTable();
