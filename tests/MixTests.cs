@@ -180,7 +180,7 @@ Values(@0,@1,@2,@3,@4,@4,@4,@4,@5,@6,@7,@8,@9,@10,@11,@12,1,@13,@14,@15,@16)",
         Assert.Single(Rows("Select * From dethi Where mamon='TOAN' And made=@0", made));
 
         Msgs(() => Call(f, "bnExport_Click", null, null));
-        DataTable keys = DraraRio.Data.ExternalData.ReadData(Path.Combine(PublicVars.ExamDir, "KT1_TOAN_dapancacmade.xls"), "Table1", "YES");
+        DataTable keys = DraraRio.Data.ExternalData.ReadData(Path.Combine(PublicVars.ExamDir, "KT1_TOAN_dapancacmade.xls"), "data", "YES"); // the sheet DbTools.DoImport reads
         Assert.Equal(16, keys.Rows.Count);
         Assert.Equal(Rows("Select dapanhv From _SwapInfo Where SWPaperNbr=@0 Order By cautron", made).Select(r => r[0]),
             keys.Rows.Cast<DataRow>().Where(r => r["made"].ToString() == made).Select(r => r["dapan"]));

@@ -14,6 +14,7 @@ namespace DraraRio.Data
 
         public static void Export(DataTable table, string file)
         {
+            if (table.TableName == "") table.TableName = "data"; // the sheet the program's imports read (DbTools.DoImport)
             ExcelHelper.ToExcel(table, file, Path.GetExtension(file).ToLower() == ".xls" ? ExportFormat.Excel2003 : ExportFormat.Excel2007);
         }
     }
