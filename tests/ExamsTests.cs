@@ -12,6 +12,7 @@ using SelvaRa.Exam;
 using SelvaRa.Lists;
 using SelvaRa.Sample;
 using Xunit;
+using static Dialogs;
 
 public class ExamsTests : IDisposable
 {
@@ -19,16 +20,6 @@ public class ExamsTests : IDisposable
     public void Dispose()
     {
         foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose();
-    }
-
-    static T Get<T>(object o, string name)
-    {
-        for (Type t = o.GetType(); t != null; t = t.BaseType)
-        {
-            FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-            if (f != null) return (T)f.GetValue(o);
-        }
-        throw new MissingFieldException(name);
     }
 
     static void Call(object o, string method, params object[] args)

@@ -12,6 +12,7 @@ using SelvaRa.Common;
 using SelvaRa.Question;
 using SelvaRa.TreeHelper;
 using Xunit;
+using static Dialogs;
 
 public class MainWindowTests : IDisposable
 {
@@ -20,27 +21,7 @@ public class MainWindowTests : IDisposable
         foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose();
     }
 
-    static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-
     static void Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
-
-    // runs act, answering each message box with Yes; gives the texts shown
-    static List<string> Msgs(Action act)
-    {
-        var seen = new List<string>();
-        var t = new Timer { Interval = 50 };
-        t.Tick += (s, e) =>
-        {
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-            {
-                seen.Add(Get<string>(f, "msgbox_text"));
-                f.DialogResult = DialogResult.Yes;
-            }
-        };
-        t.Start();
-        try { act(); } finally { t.Dispose(); }
-        return seen;
-    }
 
     // a fresh data folder with exams KT2 and KT1 (subjects TOAN10, LY10), started as Program.Main starts the main window
     static MainFormMix Start()
@@ -97,7 +78,7 @@ public class MainWindowTests : IDisposable
         Assert.Equal(new[] { "Môn/Đề thi đã bị khóa, cần mở khóa trước khi xóa!" }, Msgs(() => Call(f, "bnSubDelete_Click", null, null)));
         Assert.Equal(2, DbConnect.Select("Select * From Subject").Rows.Count);
         DbConnect.ExecSql("Update Subject Set Locked = 0 Where SubjectID=@0", toan);
-        Assert.Equal(new[] { "Xóa môn/đề thi đã chọn?" }, Msgs(() => Call(f, "bnSubDelete_Click", null, null)));
+        Assert.Equal(new[] { "Xóa môn/đề thi đã chọn?" }, Msgs(() => Call(f, "bnSubDelete_Click", null, null), DialogResult.Yes));
         Assert.Equal(new object[] { "LY10" }, DbConnect.Select("Select SubjectNbr From Subject").Rows.Cast<DataRow>().Select(r => r[0]));
         Assert.Empty(DbConnect.Select("Select * From Question").Rows);
         Assert.False(File.Exists(file));

@@ -9,6 +9,7 @@ using ElteLor.Windows.Forms;
 using SelvaRa.Common;
 using SelvaRa.Marker;
 using Xunit;
+using static Dialogs;
 
 public class MarkerTests
 {
@@ -39,25 +40,7 @@ public class MarkerTests
         return DbConnect.Select("Select diem From baithi Order By mautin").Rows.Cast<DataRow>().Select(r => r["diem"] is DBNull ? -1 : (double)r["diem"]).ToArray();
     }
 
-    static List<string> Msgs(Action act, DialogResult answer = DialogResult.OK)
-    {
-        var seen = new List<string>();
-        var t = new Timer { Interval = 50 };
-        t.Tick += (s, e) =>
-        {
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-            {
-                seen.Add(f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f) as string);
-                f.DialogResult = answer;
-            }
-        };
-        t.Start();
-        try { act(); } finally { t.Stop(); }
-        return seen;
-    }
-
     static object Call(object o, string name) => o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, name.EndsWith("_Click") ? new object[] { null, null } : null);
-    static T F<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
     static T Shown<T>(T f) where T : Form { Msgs(() => { f.Show(); Application.DoEvents(); }); return f; }
     static DataRow Row(int mautin) => DbConnect.Select("Select * From baithi Where mautin=@0 Order By xoa", mautin).Rows[0];
 
@@ -188,7 +171,7 @@ public class MarkerTests
         DbConnect.ExecSql("Update baithi Set made='181' Where mautin=2");
         DbConnect.ExecSql("Update baithi Set sbdc='000001' Where mautin=3");
         TaskList tl = Shown(new TaskList());
-        MirenoDataGridView grid = F<MirenoDataGridView>(tl, "grid");
+        MirenoDataGridView grid = Get<MirenoDataGridView>(tl, "grid");
         DataTable tb = (DataTable)grid.DataSource;
         Assert.Equal(new[] { "X   2", " XX 0", "X   2", "   X2", "    2" }, tb.Rows.Cast<DataRow>().Select(r => string.Concat(new[] { "loitrung", "loide", "loibl", "loisbd" }.Select(c => r[c] is DBNull || r[c].ToString() == "" ? " " : "X")) + r["slblk"]));
         Call(tl, "bnLogicFilter_Click");
@@ -211,13 +194,13 @@ public class MarkerTests
         NewSubject();
         Sheets("ABCDAB----", "ABCDAB----");
         TaskList tl = Shown(new TaskList());
-        MirenoDataGridView grid = F<MirenoDataGridView>(tl, "grid");
+        MirenoDataGridView grid = Get<MirenoDataGridView>(tl, "grid");
         grid.CurrentCell = grid[0, 1];
         EditorForm ed = Shown(new EditorForm { CurRow = grid.CurrentRow });
-        F<TextBox>(ed, "txtCodeNew").Text = "000001";
+        Get<TextBox>(ed, "txtCodeNew").Text = "000001";
         Assert.Equal(new[] { "Số báo danh trùng! Tiếp tục?" }, Msgs(() => Call(ed, "RunCmdDefault"), DialogResult.No));
         Assert.Equal("", Row(2)["sbd1"].ToString());
-        F<TextBox>(ed, "txtCodeNew").Text = "000009";
+        Get<TextBox>(ed, "txtCodeNew").Text = "000009";
         Assert.Empty(Msgs(() => Call(ed, "RunCmdDefault")));
         Assert.Equal("000009", Row(2)["sbd1"]);
         // the edit log (ResultPrinter.PrintReport reads vBienban) lists the changed number only
@@ -236,7 +219,7 @@ public class MarkerTests
         // wrong Q1 costs 0.5: 5 - 0.5 + part 1 (2) = 6.5, less 10% = 5.85; the added sheet 6 -> 5.4
         DbTools.DoMark("TOAN", true);
         MakeScore ms = Shown(new MakeScore());
-        Assert.Equal("N2", F<DataGridViewTextBoxColumn>(ms, "sldbl").DefaultCellStyle.Format);
+        Assert.Equal("N2", Get<DataGridViewTextBoxColumn>(ms, "sldbl").DefaultCellStyle.Format);
         Msgs(() => Call(ms, "bnExport_Click"));
         DataTable x = DraraRio.Data.ExcelHelper.ToDataTable(Path.Combine(PublicVars.ExamDir, "KT1_TOAN_KQ.xls"));
         Assert.Equal(new[] { "000002 5.4", "000001 5.85" }, x.Rows.Cast<DataRow>().Select(r => r["sbd"] + " " + r["diem"]));
@@ -248,18 +231,18 @@ public class MarkerTests
     {
         NewSubject();
         ExamSubOptions ex = Shown(new ExamSubOptions());
-        F<NumericUpDown>(ex, "nFrom2").Value = 8;
+        Get<NumericUpDown>(ex, "nFrom2").Value = 8;
         Assert.Equal(new[] { "Các khoảng tùy chọn không được chồng nhau!" }, Msgs(() => ex.bnOK1.PerformClick()));
-        F<NumericUpDown>(ex, "nFrom1").Value = 1;
+        Get<NumericUpDown>(ex, "nFrom1").Value = 1;
         Msgs(() => ex.bnOK1.PerformClick());
         ScoreSubOption so = Shown(new ScoreSubOption());
-        F<RadioButton>(so, "R3").Checked = F<RadioButton>(so, "rr01").Checked = true;
+        Get<RadioButton>(so, "R3").Checked = Get<RadioButton>(so, "rr01").Checked = true;
         Msgs(() => so.bnOK1.PerformClick());
         DbTools.LoadOption("");
         Assert.Equal(new[] { 1, 8, 3, 100 }, new[] { DbTools.From1, DbTools.From2, DbTools.MarkOpt, DbTools.RoundMode });
         CodeDefine cd = Shown(new CodeDefine());
-        F<NumericUpDown>(cd, "nCodeMin").Value = 9;
-        F<NumericUpDown>(cd, "nCodeMax").Value = 5;
+        Get<NumericUpDown>(cd, "nCodeMin").Value = 9;
+        Get<NumericUpDown>(cd, "nCodeMax").Value = 5;
         Assert.Equal(new[] { "Số báo danh lớn nhất phải lớn hơn!" }, Msgs(() => cd.bnOK1.PerformClick()));
         cd.Close();
     }

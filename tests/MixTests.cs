@@ -13,6 +13,7 @@ using SelvaRa.Exam;
 using SelvaRa.Sample;
 using SelvaRa.TreeHelper;
 using Xunit;
+using static Dialogs;
 
 public class MixTests
 {
@@ -54,28 +55,6 @@ Values(@0,@1,@2,@3,@4,@4,@4,@4,@5,@6,@7,@8,@9,@10,@11,@12,1,@13,@14,@15,@16)",
         return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(o, args);
     }
 
-    static T Get<T>(object o, string name)
-    {
-        return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
-    }
-
-    // runs act, answering each message box with `answer`; gives the texts shown
-    static List<string> Msgs(Action act, DialogResult answer = DialogResult.OK)
-    {
-        var seen = new List<string>();
-        var t = new Timer { Interval = 50 };
-        t.Tick += (s, e) =>
-        {
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-            {
-                seen.Add(f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f) as string);
-                f.DialogResult = answer;
-            }
-        };
-        t.Start();
-        try { act(); } finally { t.Stop(); }
-        return seen;
-    }
 
     static List<string> Gen(int count, DialogResult answer = DialogResult.OK)
     {

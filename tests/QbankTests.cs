@@ -9,6 +9,7 @@ using SelvaRa;
 using SelvaRa.Common;
 using SelvaRa.QBank;
 using Xunit;
+using static Dialogs;
 
 public class QbankTests
 {
@@ -36,28 +37,6 @@ public class QbankTests
             && m.GetParameters().Select(p => p.ParameterType).SequenceEqual(args.Select((a, i) => a?.GetType() ?? m.GetParameters()[i].ParameterType))).Invoke(o, args);
     }
 
-    static T Get<T>(object o, string name)
-    {
-        return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
-    }
-
-    // runs act, answering each message box with `answer`; gives the texts shown
-    static List<string> Msgs(Action act, DialogResult answer = DialogResult.OK)
-    {
-        var seen = new List<string>();
-        var t = new Timer { Interval = 50 };
-        t.Tick += (s, e) =>
-        {
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-            {
-                seen.Add(f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f) as string);
-                f.DialogResult = answer;
-            }
-        };
-        t.Start();
-        try { act(); } finally { t.Stop(); }
-        return seen;
-    }
 
     [Fact]
     public void MatrixAddRefusesDuplicateCodeCapsTheSizeInTrialAndSavesCountsPerUnit()

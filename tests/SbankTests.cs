@@ -14,6 +14,7 @@ using SelvaRa.Question;
 using SelvaRa.TreeHelper;
 using SelvaRa.WordApp;
 using Xunit;
+using static Dialogs;
 
 public class SbankTests
 {
@@ -41,28 +42,6 @@ public class SbankTests
             .First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(o, args);
     }
 
-    static T Get<T>(object o, string name)
-    {
-        return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
-    }
-
-    // runs act, answering each message box with `answer`; gives the texts shown
-    static List<string> Msgs(Action act, DialogResult answer = DialogResult.OK)
-    {
-        var seen = new List<string>();
-        var t = new Timer { Interval = 50 };
-        t.Tick += (s, e) =>
-        {
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-            {
-                seen.Add(f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f) as string);
-                f.DialogResult = answer;
-            }
-        };
-        t.Start();
-        try { act(); } finally { t.Stop(); }
-        return seen;
-    }
 
     // an RTF question file: paragraphs with \ul (key) and \i (not shuffled) groups, Vietnamese as \uN?
     static string RtfFile(params string[] paras)
