@@ -146,6 +146,49 @@ public class SbankTests
     }
 
     [Fact]
+    public void QuestionsSavedAfterTheBankWasOpenGoToThePaper()
+    {
+        NewPaper();
+        new SelvaRa.QBank.QBank().Show();   // "Ngân hàng câu hỏi" points the editor at the bank
+        new SBank().Show();
+        var qe = Editor();
+        QEditor.OpenWord(Doc(qe), RtfFile(Questions));
+        Assert.Empty(Msgs(() => Call(qe, "bnSave_Click", null, null)));
+        Assert.Equal(5, qe.InputCount);
+        Assert.Equal(5, Rows().Rows.Count);
+        Assert.Equal(0, DbConnect.Select("Select * From Question", DbConnect.CnMain).Rows.Count);
+    }
+
+    // the bank holds the paper's questions as taken from it earlier; an edit through QEditor is carried by "Đồng bộ nội dung mới nhất"
+    [Fact]
+    public void AnEditedQuestionIsSyncedIntoTheBankAndAnEditedBankQuestionIntoThePaper()
+    {
+        NewPaper();
+        var nodes = Get<MirenoTree>(Paper(), "tvMain").DataNodes;
+        DbConnect.ExecSql("Update Question Set QVersion='20240101'");
+        DbConnect.ExecSql("Attach Database @0 As p", DbConnect.CnMain, Path.Combine(PublicVars.DataDir, "KT1", DbConnect.ExamFile));
+        DbConnect.ExecSql("Insert Into Question Select * From p.Question", DbConnect.CnMain);
+        DbConnect.ExecSql("Detach Database p; Update Question Set OSubjectID=@0", DbConnect.CnMain, Bank);
+        Func<System.Data.SQLite.SQLiteConnection, string, string> text = (cn, nbr) => Encoding.UTF8.GetString(((byte[])DbConnect.Select("Select Content From Question Where QuestionNbr=@0", cn, nbr).Rows[0][0]).ToRtf("txt"));
+        Action<QuestionNode> edit = n =>
+        {
+            var qe = Editor(n);
+            Doc(qe).Content.InsertBefore("Sửa: ");
+            Msgs(() => Call(qe, "bnSave_Click", null, null));
+            var f = new SelvaRa.QBank.QSyn();
+            f.Show();
+            f.radSynOption1.Checked = true;
+            Call(f, "RunCmdDefault");
+            f.Close();
+        };
+        edit((QuestionNode)nodes[0]);
+        Assert.StartsWith("Sửa: Thủ đô", text(DbConnect.CnMain, "000001"));
+        new SelvaRa.QBank.QBank().Show();
+        edit((QuestionNode)nodes[1]);
+        Assert.StartsWith("Sửa: 2 + 3", text(DbConnect.Connection, "000002"));
+    }
+
+    [Fact]
     public void DeleteRemovesTheSelectedQuestionsWithTheirChildrenAndRenumbersInPaperOrder()
     {
         NewPaper();

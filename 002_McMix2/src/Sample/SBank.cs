@@ -54,6 +54,7 @@ namespace SelvaRa.Question
         private void SBank_Load(object sender, EventArgs e)
         {
             Program.StartWait(this);
+            SelvaRa.TreeHelper.ToolTipProvider.conn = DbConnect.Connection;
             
             if (PublicVars.CurPaperInfo.SubID != Guid.Empty) SynSubject(PublicVars.CurPaperInfo.SubID);
             lblSubject.Text = PublicVars.CurPaperInfo.Descr;

@@ -1052,7 +1052,7 @@ namespace SelvaRa.Question
             // 
             // sqlUpdateCommand
             // 
-            this.sqlUpdateCommand.CommandText = "UPDATE [Question] SET  [Content] = ?, [Question] = ?, [NoOfAnswers] = ?, [TheAnswer] = ?, [Answer1] = ?, [Answer2] = ?, [Answer3] = ?, [Answer4] = ?, [Answer5] = ?, [Answer1SwapYN] = ?, [Answer2SwapYN] = ?, [Answer3SwapYN] = ?, [Answer4SwapYN] = ?, [Answer5SwapYN] = ?, [MaxAnswerLen] = ?, [SkipAnswersYN] = ?, [GroupYN] = ?, [ChildYN] = ?, [NoOfChildren] = ?, [ChildSwapYN] = ?, [ChildOrderNo] = ?, [ClassID]=?, [DiffID]=?, [TestOrderNo]=? WHERE ([QuestionID] = ? And [SubjectID] = ?)";
+            this.sqlUpdateCommand.CommandText = "UPDATE [Question] SET  [Content] = ?, [Question] = ?, [NoOfAnswers] = ?, [TheAnswer] = ?, [Answer1] = ?, [Answer2] = ?, [Answer3] = ?, [Answer4] = ?, [Answer5] = ?, [Answer1SwapYN] = ?, [Answer2SwapYN] = ?, [Answer3SwapYN] = ?, [Answer4SwapYN] = ?, [Answer5SwapYN] = ?, [MaxAnswerLen] = ?, [SkipAnswersYN] = ?, [GroupYN] = ?, [ChildYN] = ?, [NoOfChildren] = ?, [ChildSwapYN] = ?, [ChildOrderNo] = ?, [ClassID]=?, [DiffID]=?, [TestOrderNo]=?, [QVersion]=? WHERE ([QuestionID] = ? And [SubjectID] = ?)";
             this.sqlUpdateCommand.Parameters.AddRange(new System.Data.SQLite.SQLiteParameter[] {
             new System.Data.SQLite.SQLiteParameter("@Content", System.Data.DbType.Binary, 0, "Content"),
             new System.Data.SQLite.SQLiteParameter("@Question", System.Data.DbType.Binary, 0, "Question"),
@@ -1078,6 +1078,7 @@ namespace SelvaRa.Question
             new System.Data.SQLite.SQLiteParameter("@ClassID", System.Data.DbType.Guid, 0, "ClassID"),
             new System.Data.SQLite.SQLiteParameter("@DiffID", System.Data.DbType.Int32, 0, "DiffID"),
             new System.Data.SQLite.SQLiteParameter("@TestOrderNo", System.Data.DbType.Int32, 0, "TestOrderNo"),
+            new System.Data.SQLite.SQLiteParameter("@QVersion", System.Data.DbType.String, 0, "QVersion"),
             new System.Data.SQLite.SQLiteParameter("@Original_QuestionID", System.Data.DbType.Guid, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "QuestionID", System.Data.DataRowVersion.Original, null),
             new System.Data.SQLite.SQLiteParameter("@Original_SubjectID", System.Data.DbType.Guid, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "SubjectID", System.Data.DataRowVersion.Original, null)});
             // 
