@@ -189,6 +189,33 @@ public class MarkerTests
     }
 
     [Fact]
+    public void FirstTaskListOpeningFlagsOnlyCodesNoMixedPaperHas()
+    {
+        NewSubject(false);
+        Guid sid = PublicVars.CurPaperInfo.ID;
+        DbConnect.ExecSql("Insert Into SwapPaper(PaperID,PaperNbr,SubjectID) Values(@0,'101',@2),(@1,'102',@2)", Guid.NewGuid(), Guid.NewGuid(), sid);
+        Sheets("ABCDAB----", "ABCDAB----", "ABCDAB----");
+        DbConnect.ExecSql("Update baithi Set made='102' Where mautin=2");
+        DbConnect.ExecSql("Update baithi Set made='999' Where mautin=3");
+        TaskList tl = Shown(new TaskList());
+        DataTable tb = (DataTable)Get<MirenoDataGridView>(tl, "grid").DataSource;
+        Assert.Equal(new[] { "", "", "X" }, tb.Rows.Cast<DataRow>().Select(r => r["loide"].ToString()));
+        tl.Close();
+    }
+
+    [Fact]
+    public void ConversionTableOfASubjectWithNoSavedOptionsRunsUpToTen()
+    {
+        NewSubject();
+        DbConnect.ExecSql("Update Subject Set MaxPoint=NULL");
+        FrmQuiDiem f = Shown(new FrmQuiDiem());
+        Msgs(() => f.bnOK1.PerformClick());
+        // the table runs 0 = 0 ... 10 = 10, so 6 right answers keep their 6 points
+        Sheets("ABCDAB----");
+        Assert.Equal(new[] { 6.0 }, Mark());
+    }
+
+    [Fact]
     public void EditorWarnsOfADuplicateSbdAndSavesTheEdit()
     {
         NewSubject();

@@ -260,6 +260,8 @@ namespace SelvaRa.Marker
 	                }
 	            }
                 DbTools.SynSwapCode(true);
+                dsdethi = LoadDethi();
+                UpdateDethi(ref tb);
 
                 lblExam.Text = PublicVars.CurExamDescr;
 				lblSubject.Text = PublicVars.CurPaperInfo.Descr;

@@ -158,7 +158,7 @@ namespace SelvaRa.Scanner
 			if (i < 0) return;
 			using (ViewForm v = new ViewForm { ListFiles = files.Skip(i).Take(r["Pages"].ParseInt()).ToArray(), Template = Common.ReadSetting("Template", resultFile + ".log") })
 			{
-				v.Designer.WholePageEvent(null, null);
+				v.Shown += (s, a) => v.Designer.WholePageEvent(null, null);
 				v.ShowDialog(this);
 			}
 		}
