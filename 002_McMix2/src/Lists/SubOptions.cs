@@ -24,7 +24,7 @@ namespace SelvaRa.Lists
 		private System.Windows.Forms.RadioButton R3;
 		private System.Windows.Forms.RadioButton R2;
 		private System.Windows.Forms.RadioButton R1;
-		private System.Windows.Forms.NumericUpDown nNo2;
+		private ElteLor.Windows.Forms.MirenoNumericUpDown nNo2;
 		private System.Windows.Forms.GroupBox groupBox1;
 		private System.Windows.Forms.RadioButton rad3;
 		private System.Windows.Forms.RadioButton rad2;
@@ -32,11 +32,11 @@ namespace SelvaRa.Lists
 		private System.Windows.Forms.RadioButton rad0;
 		private ElteLor.Windows.Forms.MirenoLabel mirenoLabel8;
 		private ElteLor.Windows.Forms.MirenoLabel mirenoLabel4;
-		private System.Windows.Forms.NumericUpDown nFrom2;
+		private ElteLor.Windows.Forms.MirenoNumericUpDown nFrom2;
 		private ElteLor.Windows.Forms.MirenoLabel mirenoLabel7;
 		private ElteLor.Windows.Forms.MirenoLabel mirenoLabel9;
-		private System.Windows.Forms.NumericUpDown nFrom1;
-		private System.Windows.Forms.NumericUpDown nNo1;
+		private ElteLor.Windows.Forms.MirenoNumericUpDown nFrom1;
+		private ElteLor.Windows.Forms.MirenoNumericUpDown nNo1;
 		private ElteLor.Windows.Forms.MirenoLabel mirenoLabel1;
 		private ElteLor.Windows.Forms.MirenoLabel mirenoLabel2;
 		private ElteLor.Windows.Forms.MirenoLabel lblSubID;
@@ -188,7 +188,7 @@ namespace SelvaRa.Lists
 			this.R3 = new System.Windows.Forms.RadioButton();
 			this.R2 = new System.Windows.Forms.RadioButton();
 			this.R1 = new System.Windows.Forms.RadioButton();
-			this.nNo2 = new System.Windows.Forms.NumericUpDown();
+			this.nNo2 = new ElteLor.Windows.Forms.MirenoNumericUpDown();
 			this.groupBox1 = new System.Windows.Forms.GroupBox();
 			this.rad3 = new System.Windows.Forms.RadioButton();
 			this.rad2 = new System.Windows.Forms.RadioButton();
@@ -196,11 +196,11 @@ namespace SelvaRa.Lists
 			this.rad0 = new System.Windows.Forms.RadioButton();
 			this.mirenoLabel8 = new ElteLor.Windows.Forms.MirenoLabel();
 			this.mirenoLabel4 = new ElteLor.Windows.Forms.MirenoLabel();
-			this.nFrom2 = new System.Windows.Forms.NumericUpDown();
+			this.nFrom2 = new ElteLor.Windows.Forms.MirenoNumericUpDown();
 			this.mirenoLabel7 = new ElteLor.Windows.Forms.MirenoLabel();
 			this.mirenoLabel9 = new ElteLor.Windows.Forms.MirenoLabel();
-			this.nFrom1 = new System.Windows.Forms.NumericUpDown();
-			this.nNo1 = new System.Windows.Forms.NumericUpDown();
+			this.nFrom1 = new ElteLor.Windows.Forms.MirenoNumericUpDown();
+			this.nNo1 = new ElteLor.Windows.Forms.MirenoNumericUpDown();
 			this.mirenoLabel1 = new ElteLor.Windows.Forms.MirenoLabel();
 			this.mirenoLabel2 = new ElteLor.Windows.Forms.MirenoLabel();
 			this.lblSubID = new ElteLor.Windows.Forms.MirenoLabel();

@@ -12,7 +12,7 @@ namespace SelvaRa.Exam {
     private void InitializeComponent() {
       System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(GenSwap));
       this.mirenoLabel2 = new ElteLor.Windows.Forms.MirenoLabel();
-      this.nCount = new System.Windows.Forms.NumericUpDown();
+      this.nCount = new ElteLor.Windows.Forms.MirenoNumericUpDown();
       this.panelHeader.SuspendLayout();
       ((System.ComponentModel.ISupportInitialize)(this.statusBarPanel1)).BeginInit();
       ((System.ComponentModel.ISupportInitialize)(this.statusBarPanel2)).BeginInit();
@@ -147,6 +147,6 @@ namespace SelvaRa.Exam {
     }
 
     private ElteLor.Windows.Forms.MirenoLabel mirenoLabel2;
-    private System.Windows.Forms.NumericUpDown nCount;
+    private ElteLor.Windows.Forms.MirenoNumericUpDown nCount;
   }
 }

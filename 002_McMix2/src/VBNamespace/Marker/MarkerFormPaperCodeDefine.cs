@@ -19,10 +19,10 @@ namespace SelvaRa.Marker
 		private SQLiteCommand sqlDeleteCommand1;
 		private SQLiteDataAdapter SQLiteDataAdapter;
 		private System.Windows.Forms.BindingSource bindData;
-		private NumericUpDown nCodeMax;
+		private MirenoNumericUpDown nCodeMax;
 		private MirenoLabel mirenoLabel7;
 		private MirenoLabel mirenoLabel9;
-		private NumericUpDown nCodeMin;
+		private MirenoNumericUpDown nCodeMin;
 		protected MirenoMenuButton bnBreakCode;
 		/// <summary> 
 		/// Required designer variable.
@@ -136,10 +136,10 @@ namespace SelvaRa.Marker
 			this.sqlDeleteCommand1 = new System.Data.SQLite.SQLiteCommand();
 			this.SQLiteDataAdapter = new System.Data.SQLite.SQLiteDataAdapter();
 			this.bindData = new System.Windows.Forms.BindingSource(this.components);
-			this.nCodeMax = new System.Windows.Forms.NumericUpDown();
+			this.nCodeMax = new ElteLor.Windows.Forms.MirenoNumericUpDown();
 			this.mirenoLabel7 = new ElteLor.Windows.Forms.MirenoLabel();
 			this.mirenoLabel9 = new ElteLor.Windows.Forms.MirenoLabel();
-			this.nCodeMin = new System.Windows.Forms.NumericUpDown();
+			this.nCodeMin = new ElteLor.Windows.Forms.MirenoNumericUpDown();
 			this.bnBreakCode = new ElteLor.Windows.Forms.MirenoMenuButton();
 			this.panelHeader.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.statusBarPanel1)).BeginInit();

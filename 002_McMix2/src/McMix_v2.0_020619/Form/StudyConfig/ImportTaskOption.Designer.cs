@@ -30,19 +30,19 @@ namespace SelvaRa.Marker
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ImportTaskOption));
-            this.pnsbd = new System.Windows.Forms.NumericUpDown();
+            this.pnsbd = new ElteLor.Windows.Forms.MirenoNumericUpDown();
             this.mirenoLabel1 = new ElteLor.Windows.Forms.MirenoLabel();
             this.mirenoLabel2 = new ElteLor.Windows.Forms.MirenoLabel();
-            this.pnmade = new System.Windows.Forms.NumericUpDown();
+            this.pnmade = new ElteLor.Windows.Forms.MirenoNumericUpDown();
             this.bnSaveAll = new ElteLor.Windows.Forms.MirenoMenuButton();
-            this.pnimage = new System.Windows.Forms.NumericUpDown();
+            this.pnimage = new ElteLor.Windows.Forms.MirenoNumericUpDown();
             this.mirenoLabel5 = new ElteLor.Windows.Forms.MirenoLabel();
-            this.pfimage = new System.Windows.Forms.NumericUpDown();
+            this.pfimage = new ElteLor.Windows.Forms.MirenoNumericUpDown();
             this.mirenoLabel7 = new ElteLor.Windows.Forms.MirenoLabel();
-            this.pftraloi = new System.Windows.Forms.NumericUpDown();
+            this.pftraloi = new ElteLor.Windows.Forms.MirenoNumericUpDown();
             this.mirenoLabel9 = new ElteLor.Windows.Forms.MirenoLabel();
-            this.pfmade = new System.Windows.Forms.NumericUpDown();
-            this.pfsbd = new System.Windows.Forms.NumericUpDown();
+            this.pfmade = new ElteLor.Windows.Forms.MirenoNumericUpDown();
+            this.pfsbd = new ElteLor.Windows.Forms.MirenoNumericUpDown();
             this.mirenoLabel11 = new ElteLor.Windows.Forms.MirenoLabel();
             this.mirenoLabel12 = new ElteLor.Windows.Forms.MirenoLabel();
             this.mirenoLabel13 = new ElteLor.Windows.Forms.MirenoLabel();
@@ -538,17 +538,17 @@ namespace SelvaRa.Marker
 
         private ElteLor.Windows.Forms.MirenoLabel mirenoLabel1;
         private ElteLor.Windows.Forms.MirenoLabel mirenoLabel2;
-        public System.Windows.Forms.NumericUpDown pnsbd;
-        public System.Windows.Forms.NumericUpDown pnmade;
+        public ElteLor.Windows.Forms.MirenoNumericUpDown pnsbd;
+        public ElteLor.Windows.Forms.MirenoNumericUpDown pnmade;
         private ElteLor.Windows.Forms.MirenoMenuButton bnSaveAll;
-        public System.Windows.Forms.NumericUpDown pnimage;
+        public ElteLor.Windows.Forms.MirenoNumericUpDown pnimage;
         private ElteLor.Windows.Forms.MirenoLabel mirenoLabel5;
-        public System.Windows.Forms.NumericUpDown pfimage;
+        public ElteLor.Windows.Forms.MirenoNumericUpDown pfimage;
         private ElteLor.Windows.Forms.MirenoLabel mirenoLabel7;
-        public System.Windows.Forms.NumericUpDown pftraloi;
+        public ElteLor.Windows.Forms.MirenoNumericUpDown pftraloi;
         private ElteLor.Windows.Forms.MirenoLabel mirenoLabel9;
-        public System.Windows.Forms.NumericUpDown pfmade;
-        public System.Windows.Forms.NumericUpDown pfsbd;
+        public ElteLor.Windows.Forms.MirenoNumericUpDown pfmade;
+        public ElteLor.Windows.Forms.MirenoNumericUpDown pfsbd;
         private ElteLor.Windows.Forms.MirenoLabel mirenoLabel11;
         private ElteLor.Windows.Forms.MirenoLabel mirenoLabel12;
         private ElteLor.Windows.Forms.MirenoLabel mirenoLabel13;

@@ -66,10 +66,10 @@ namespace SelvaRa.Marker
             this.sqlDeleteCommand1 = new System.Data.SQLite.SQLiteCommand();
             this.SQLiteDataAdapter = new System.Data.SQLite.SQLiteDataAdapter();
             this.bindData = new System.Windows.Forms.BindingSource(this.components);
-            this.nPointMin = new System.Windows.Forms.NumericUpDown();
+            this.nPointMin = new ElteLor.Windows.Forms.MirenoNumericUpDown();
             this.mirenoLabel7 = new ElteLor.Windows.Forms.MirenoLabel();
             this.mirenoLabel9 = new ElteLor.Windows.Forms.MirenoLabel();
-            this.nPointPlus = new System.Windows.Forms.NumericUpDown();
+            this.nPointPlus = new ElteLor.Windows.Forms.MirenoNumericUpDown();
             this.panelHeader.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.statusBarPanel1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.statusBarPanel2)).BeginInit();
@@ -341,7 +341,7 @@ namespace SelvaRa.Marker
         private System.Windows.Forms.BindingSource bindData;
         private ElteLor.Windows.Forms.MirenoLabel mirenoLabel7;
         private ElteLor.Windows.Forms.MirenoLabel mirenoLabel9;
-        public System.Windows.Forms.NumericUpDown nPointMin;
-        public System.Windows.Forms.NumericUpDown nPointPlus;
+        public ElteLor.Windows.Forms.MirenoNumericUpDown nPointMin;
+        public ElteLor.Windows.Forms.MirenoNumericUpDown nPointPlus;
     }
 }

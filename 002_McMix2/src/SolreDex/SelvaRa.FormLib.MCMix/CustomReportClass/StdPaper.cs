@@ -45,10 +45,10 @@ namespace SelvaRa.Lists
         private MirenoTextBox txt5;
         private MirenoLabel mirenoLabel15;
         private System.Windows.Forms.Panel panel1;
-        private NumericUpDown nTime;
+        private MirenoNumericUpDown nTime;
         private MirenoLabel lblTime;
         private MirenoLabel mirenoLabel16;
-        private NumericUpDown nNoOfQuestions;
+        private MirenoNumericUpDown nNoOfQuestions;
         private MirenoLabel mirenoLabel5;
         private MirenoLabel lblType;
         private RadioButton rad0;
@@ -56,7 +56,7 @@ namespace SelvaRa.Lists
         private RadioButton rad2;
         private string oldNbr = null;
         private System.Windows.Forms.Panel panel2;
-        private NumericUpDown nStartGroup;
+        private MirenoNumericUpDown nStartGroup;
         private MirenoLabel lblStartGroup;
         private MirenoLabel lblSubName;
         private ComboBox cboSubGroup;
