@@ -41,6 +41,15 @@ public partial class PrintTests
     }
 
     [Fact]
+    public void ShuffledPaperWithTheShippedDefaultsShowsItsCodeAndExam()
+    {
+        NewPaper();
+        DbConnect.ExecSql("Update Subject Set TemplateID=@0,HeaderID=@1,FooterID=@2,ExecutingTimeAmt=45", PublicVars.DefaultTemplate, PublicVars.DefaultHeader, PublicVars.DefaultFooter);
+        InOrder(Print(new PrintStdSwap { SwapOrStd = "Swap", PaperID = P102 }, "102.doc"),
+            "ĐỀ THI Học kỳ I", "Môn: Toán", "Thời gian làm bài: 45 phút", "Mã đề: 102", "Câu 1: Số chẵn?", "Câu 3: Thủ đô?", "- - - HẾT - - -");
+    }
+
+    [Fact]
     public void StopDuringAShuffledPaperEndsTheRun()
     {
         NewPaper();

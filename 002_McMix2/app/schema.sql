@@ -124,6 +124,11 @@ CREATE VIEW vBienban AS SELECT 1 gid, b.mamon, b.mautin, b.sbdc sbd, b.made, b.t
 
 INSERT INTO DiffDegree VALUES (1,'Dễ'), (2,'Trung bình dễ'), (3,'Trung bình'), (4,'Trung bình khó'), (5,'Khó');
 -- Mẫu trang in, đầu trang, chân trang mặc định (PublicVars.DefaultTemplate/DefaultHeader/DefaultFooter)
-INSERT INTO PrintTemplate (TemplateID, Descr) VALUES (X'00000000000000000000000000000001', 'Mẫu mặc định');
-INSERT INTO HFFT (HFFTID, Descr, headerYN) VALUES (X'00000000000000000000000000000002', 'Đầu trang mặc định', 1),
-  (X'00000000000000000000000000000003', 'Chân trang mặc định', 0);
+-- (RTF; đầu trang: {dethi_text1} / {dethi_text2} / ĐỀ THI {TENKYTHI} / Môn: {TENMON} / Thời gian làm bài: {EXECTIMEAMT} phút - Ngày thi: {EXECDATE} {EXECTIME}
+--  / {dethi_text3} {dethi_text4} {dethi_text5} / Mã đề: {MADE}; chân trang: - - - HẾT - - -)
+INSERT INTO PrintTemplate (TemplateID, Descr, Content) VALUES (X'00000000000000000000000000000001', 'Mẫu mặc định', CAST('{\rtf1\ansi }' AS BLOB));
+INSERT INTO HFFT (HFFTID, Descr, headerYN, Content) VALUES (X'00000000000000000000000000000002', 'Đầu trang mặc định', 1, CAST('{\rtf1\ansi
+\{dethi_text1\}\par \{dethi_text2\}\par \u272?\u7872? THI \{TENKYTHI\}\par M\u244?n: \{TENMON\}\par
+Th\u7901?i gian l\u224?m b\u224?i: \{EXECTIMEAMT\} ph\u250?t - Ng\u224?y thi: \{EXECDATE\} \{EXECTIME\}\par
+\{dethi_text3\} \{dethi_text4\} \{dethi_text5\}\par M\u227? \u273?\u7873?: \{MADE\}\par}' AS BLOB)),
+  (X'00000000000000000000000000000003', 'Chân trang mặc định', 0, CAST('{\rtf1\ansi - - - H\u7870?T - - -\par}' AS BLOB));
