@@ -67,11 +67,16 @@ public partial class PrintTests
     {
         NewPaper();
         var f = new PrintStdSwap { SwapOrStd = "Swap", PaperID = P102, ForWeb = true };
-        f.ShowDialog(); // closes itself once built; the code saves no file, so the shown document is read here
+        f.ShowDialog(); // closes itself once built and saved as a web page, which keeps no markers: the shown document is read here
         string file = Path.Combine(PublicVars.DataDir, "web.doc");
         f.oWeb.oWordDoc.SaveAs2(file);
         InOrder(new Aspose.Words.Document(file).GetText(), "MÃ ĐỀ", P102.ToString("N").ToUpper(), "SỐ CÂU HỎI", "\"http://bq,1_1,0\"", "Câu 1: Số chẵn?", "\"http://eq,1_1,0\"",
             "\"http://ba,1,1\"", "A. 5", "\"http://ea,1,1\"", "\"http://ba,1,2\"", "B. 3", "\"http://bq,3_3,0\"", "Câu 3: Thủ đô?", "D. Hà Nội", "\"http://ea,3,4\"");
+        string web = Path.Combine(PublicVars.ExamDir, "KT1_TOAN_102.htm"); // the web page, stored in SwapPaper with the paper's answers
+        InOrder(System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(web), "<.*?>", ""), "MÃ MÔN", "TOAN", "MÃ ĐỀ", P102.ToString("N").ToUpper(), "SỐ CÂU HỎI", "Câu 1: Số chẵn?", "A. 5", "Câu 3: Thủ đô?", "D. Hà Nội");
+        var row = DbConnect.Select("Select Content, LockedBy From SwapPaper Where PaperID=@0", P102).Rows[0];
+        Assert.Equal(File.ReadAllBytes(web), row["Content"]);
+        Assert.Equal("CBD", row["LockedBy"]);
     }
 
     [Fact]

@@ -1,5 +1,5 @@
 // Stand-in for the Microsoft Word host (Microsoft.Office.Interop.Word): a document is text with character formatting,
-// read and written as RTF whatever the file's extension; tables are rows of text, no layout.
+// read and written as RTF whatever the file's extension (saved in a web format, as HTML); tables are rows of text, no layout.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -21,6 +21,7 @@ namespace Microsoft.Office.Interop.Word
         internal Window window;
         Section section;
         string path;
+        bool web; // saved as a web page (SaveAs with wdFormatHTML or wdFormatWebArchive): HTML made from the RTF
 
         public Document(Application app = null)
         {
@@ -137,13 +138,14 @@ namespace Microsoft.Office.Interop.Word
             var st = new Dictionary<string, List<RtfItem>>();
             if (section != null)
                 foreach (var h in new[] { ("header", section.Headers[0].story), ("footer", section.Footers[0].story) }) st[h.Item1] = h.Item2.Items(0, h.Item2.T.Length);
-            File.WriteAllText(path, RtfText.Write(Items(0, T.Length), st));
+            var rtf = RtfText.Write(Items(0, T.Length), st);
+            File.WriteAllText(path, web ? RtfText.ToHtml(rtf) : rtf);
         }
         public void SaveAs(ref object FileName, ref object FileFormat, ref object LockComments, ref object Password, ref object AddToRecentFiles,
             ref object WritePassword, ref object ReadOnlyRecommended, ref object EmbedTrueTypeFonts, ref object SaveNativePictureFormat,
             ref object SaveFormsData, ref object SaveAsAOCELetter, ref object Encoding, ref object InsertLineBreaks,
-            ref object AllowSubstitutions, ref object LineEnding, ref object AddBiDiMarks) => SaveAs2(FileName.ToString());
-        public void SaveAs2(object FileName, object FileFormat = null) { path = Path.GetFullPath(FileName.ToString()); Save(); }
+            ref object AllowSubstitutions, ref object LineEnding, ref object AddBiDiMarks) => SaveAs2(FileName.ToString(), FileFormat);
+        public void SaveAs2(object FileName, object FileFormat = null) { path = Path.GetFullPath(FileName.ToString()); web = FileFormat is WdSaveFormat f && (f == WdSaveFormat.wdFormatHTML || f == WdSaveFormat.wdFormatWebArchive); Save(); }
         public void Close(ref object SaveChanges, ref object OriginalFormat, ref object RouteDocument) => Application.Documents.Remove(this);
     }
 

@@ -310,6 +310,11 @@ order by OrderNo
                 var bShowMessage = SwapOrStd != "Swap" && !PublicVars.CurPaperInfo.HasSwapPaper;
                 SaveFile(filePath, msg, bShowMessage);
             }
+            else
+            {
+                htmPath = AsposePrinter.GetFileSave(made + ".htm");
+                SaveHTML(oWeb.oWordDoc, htmPath);
+            }
 
             if (CloseWhenLoaded || ForWeb)
             {
