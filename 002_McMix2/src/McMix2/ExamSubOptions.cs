@@ -21,18 +21,18 @@ namespace SelvaRa.Marker {
         private DataTable tbSubj = new DataTable();
         private BindingSource bindData;
         private ElteLor.Windows.Forms.MirenoLabel mirenoLabel6;
-        private System.Windows.Forms.NumericUpDown nNo2;
+        private ElteLor.Windows.Forms.MirenoNumericUpDown nNo2;
         private ElteLor.Windows.Forms.MirenoLabel mirenoLabel8;
-        private System.Windows.Forms.NumericUpDown nFrom2;
+        private ElteLor.Windows.Forms.MirenoNumericUpDown nFrom2;
         private ElteLor.Windows.Forms.MirenoLabel mirenoLabel7;
         private ElteLor.Windows.Forms.MirenoLabel mirenoLabel9;
-        private System.Windows.Forms.NumericUpDown nFrom1;
-        private System.Windows.Forms.NumericUpDown nNo1;
+        private ElteLor.Windows.Forms.MirenoNumericUpDown nFrom1;
+        private ElteLor.Windows.Forms.MirenoNumericUpDown nNo1;
         private ElteLor.Windows.Forms.MirenoLabel mirenoLabel3;
         private ElteLor.Windows.Forms.MirenoLabel mirenoLabel1;
         private ElteLor.Windows.Forms.MirenoCheckBox chkSkipSwapCheck;
         private ElteLor.Windows.Forms.MirenoLabel mirenoLabel2;
-        private System.Windows.Forms.NumericUpDown nNoQuests;
+        private ElteLor.Windows.Forms.MirenoNumericUpDown nNoQuests;
         private System.ComponentModel.IContainer components = null;
 
         public ExamSubOptions() {
@@ -129,7 +129,7 @@ namespace SelvaRa.Marker {
             base.Dispose(disposing);
         }
 
-        private static NumericUpDown SetupNumber(NumericUpDown box, string name, Point location, Size size, int tabIndex) {
+        private static NumericUpDown SetupNumber(ElteLor.Windows.Forms.MirenoNumericUpDown box, string name, Point location, Size size, int tabIndex) {
             box.Font = new Font("Tahoma", 8F, FontStyle.Regular, GraphicsUnit.Point, 0);
             box.ForeColor = Color.Navy;
             box.Location = location;
@@ -187,18 +187,18 @@ namespace SelvaRa.Marker {
             SQLiteDataAdapter = new SQLiteDataAdapter();
             bindData = new BindingSource(components);
             mirenoLabel6 = new ElteLor.Windows.Forms.MirenoLabel();
-            nNo2 = new NumericUpDown();
+            nNo2 = new ElteLor.Windows.Forms.MirenoNumericUpDown();
             mirenoLabel8 = new ElteLor.Windows.Forms.MirenoLabel();
-            nFrom2 = new NumericUpDown();
+            nFrom2 = new ElteLor.Windows.Forms.MirenoNumericUpDown();
             mirenoLabel7 = new ElteLor.Windows.Forms.MirenoLabel();
             mirenoLabel9 = new ElteLor.Windows.Forms.MirenoLabel();
-            nFrom1 = new NumericUpDown();
-            nNo1 = new NumericUpDown();
+            nFrom1 = new ElteLor.Windows.Forms.MirenoNumericUpDown();
+            nNo1 = new ElteLor.Windows.Forms.MirenoNumericUpDown();
             mirenoLabel3 = new ElteLor.Windows.Forms.MirenoLabel();
             mirenoLabel1 = new ElteLor.Windows.Forms.MirenoLabel();
             chkSkipSwapCheck = new ElteLor.Windows.Forms.MirenoCheckBox();
             mirenoLabel2 = new ElteLor.Windows.Forms.MirenoLabel();
-            nNoQuests = new NumericUpDown();
+            nNoQuests = new ElteLor.Windows.Forms.MirenoNumericUpDown();
             panelHeader.SuspendLayout();
             ((ISupportInitialize)statusBarPanel1).BeginInit();
             ((ISupportInitialize)statusBarPanel2).BeginInit();

@@ -20,7 +20,7 @@ namespace SelvaRa.Scanner
 	{
 		private readonly TextBox txtFile = new TextBox { Location = new Point(110, 10), Width = 220 };
 		private readonly ComboBox cboMau = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(110, 38), Width = 190 };
-		private readonly NumericUpDown numPage = new NumericUpDown { Location = new Point(310, 38), Width = 50, Minimum = 1 };
+		private readonly MirenoNumericUpDown numPage = new MirenoNumericUpDown { Location = new Point(310, 38), Width = 50, Minimum = 1 };
 
 		public DoScanFile()
 		{
