@@ -310,7 +310,7 @@ namespace DocHelper {
 			catch (Exception e){}
 			
 			object col = 0;
-			try{oRange.GetType().InvokeMember("get_Information", System.Reflection.BindingFlags.InvokeMethod, null, oRange, new object[]{Microsoft.Office.Interop.Word.WdInformation.wdHorizontalPositionRelativeToPage});}
+			try{col = oRange.GetType().InvokeMember("get_Information", System.Reflection.BindingFlags.InvokeMethod, null, oRange, new object[]{Microsoft.Office.Interop.Word.WdInformation.wdHorizontalPositionRelativeToPage});}
 			catch (Exception e){}
 			cols = (int)Math.Round(Math.Floor(Conversion.Val(col)));
 
@@ -319,7 +319,7 @@ namespace DocHelper {
 			catch (Exception e){}
 
 			col = 10000;
-			try{oRange.GetType().InvokeMember("get_Information", System.Reflection.BindingFlags.InvokeMethod, null, oRange, new object[]{Microsoft.Office.Interop.Word.WdInformation.wdHorizontalPositionRelativeToPage});}
+			try{col = oRange.GetType().InvokeMember("get_Information", System.Reflection.BindingFlags.InvokeMethod, null, oRange, new object[]{Microsoft.Office.Interop.Word.WdInformation.wdHorizontalPositionRelativeToPage});}
 			catch (Exception e){}
 			equalWidth = (int)Math.Round(Math.Round(Conversion.Val(col)));
 
