@@ -80,7 +80,7 @@ namespace DocHelper
         {
             if (string.IsNullOrEmpty(fileName)) fileName = "Blank.doc";
             string docFileFullPath = PublicVars.ExeDir + "\\" + DocDir + "\\" + fileName;
-            string tempFileFullPath = PublicVars.ExeDir + "\\" + TempDir + "\\" + fileName;
+            string tempFileFullPath = PublicVars.ExeDir + "\\" + TempDir + "\\" + System.IO.Path.GetFileName(fileName);
             if (fileName.IndexOf("\\") >= 0) docFileFullPath = fileName;
             try
             {
@@ -117,7 +117,7 @@ namespace DocHelper
         public static void LTrimRange(Range range)
         {
             if (range == null || range.Text == null) return;
-            while (range != null && "\r\n\t ".IndexOf(range.Characters.First.Text[0]) >= 0)
+            while (range != null && range.Start < range.End && "\r\n\t ".IndexOf(range.Characters.First.Text[0]) >= 0)
             {
                 Range leftPart = range;
                 leftPart.Start = leftPart.Start + 1;
@@ -126,7 +126,7 @@ namespace DocHelper
         public static void RTrimRange(Range range)
         {
             if (range == null || range.Text == null) return;
-            while (range != null && "\r\n\t ".IndexOf(range.Characters.Last.Text[0]) >= 0)
+            while (range != null && range.Start < range.End && "\r\n\t ".IndexOf(range.Characters.Last.Text[0]) >= 0)
             {
                 Range rightPart = range;
                 rightPart.End = rightPart.End - 1;
