@@ -61,7 +61,7 @@ namespace SelvaRa.Scanner.Define.Objects
 
         public override IContainerControl FindParent(McControl c)
         {
-            if (!PageBounds.Contains(c.PageLocation))
+            if (c == this || !PageBounds.Contains(c.PageLocation))
                 return null;
             IContainerControl hitControl;
 
