@@ -94,6 +94,7 @@ namespace SelvaRa.Scanner.Define.Objects {
 			this.GridStep = page.GridStep;
 			this.MetricUnit = page.MetricUnit;
 			this.Name = page.Name;
+			this.Title = page.Title;
 			this.SnapToGrid = page.SnapToGrid;
 			this.ShowGrid = page.ShowGrid;
 			this.IsTemplate = page.IsTemplate;
