@@ -20,7 +20,11 @@ namespace SelvaRa.Question
 
 		internal static int ToInt(string answer)
 		{
-			return AString.IndexOf(StringFunctions.UpperCase(answer)) + 1;
+			string upper = StringFunctions.UpperCase(answer);
+			if (upper == "") {
+				return 0;
+			}
+			return AString.IndexOf(upper) + 1;
 		}
 
 
