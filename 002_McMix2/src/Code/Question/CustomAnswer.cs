@@ -29,7 +29,7 @@ namespace SelvaRa.Question
 		public static bool HasCustomAnswer(string samplepaperid)
 		{
 			System.Data.DataTable data;
-			data = DbConnect.Select("Select CustomAnswer From Question qu Where SubjectID=@0 And ifnull(GroupYN,0) <> 1 And ifnull(ChildYN,0) <> 1 And ifnull(SkipAnswersYN,0)=1", PublicVars.CurPaperInfo.ID);
+			data = DbConnect.Select("Select CustomAnswer From Question qu Where SubjectID=@0 And ifnull(GroupYN,0) <> 1 And ifnull(ChildYN,0) <> 1 And ifnull(SkipAnswersYN,0)=1", new Guid(samplepaperid));
 			
 			return HasCustomAnswer(data).Count > 0;
 		}
