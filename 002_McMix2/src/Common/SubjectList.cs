@@ -134,6 +134,7 @@ namespace SelvaRa.Common
             Node node = tvLeft.SelectedDataNode;
             tvLeft.DataNodes.Remove(node);
             tvMain.DataNodes.Add(node);
+            if (ListChange != null) ListChange(tvMain, null);
         }
 
         private void tvMain_NodeMouseDoubleClick(object sender, TreeNodeAdvMouseEventArgs e)
@@ -141,6 +142,7 @@ namespace SelvaRa.Common
             Node node = tvMain.SelectedDataNode;
             tvMain.DataNodes.Remove(node);
             tvLeft.DataNodes.Add(node);
+            if (ListChange != null) ListChange(tvLeft, null);
         }
     }
 }
