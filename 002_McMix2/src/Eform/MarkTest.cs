@@ -548,7 +548,7 @@ namespace SelvaRa.Marker
                         MsgBox.Show("Không tìm thấy câu hỏi " + i.AsString(), FormBase.ProductInfo.Value);
                         return false;
                     }
-                    if ("abcde".IndexOf(((string)rowArray[0]["dapan"].AsString()).LowerCase()) < 0)
+                    if (("abcde".IndexOf(((string)rowArray[0]["dapan"].AsString()).LowerCase()) < 0) || ((string)rowArray[0]["dapan"].AsString()).Length != 1)
                     {
                         MsgBox.Show("Đáp án câu hỏi " + i.AsString() + " không đúng (nhập ABCDE).", FormBase.ProductInfo.Value);
                         return false;
@@ -993,6 +993,10 @@ namespace SelvaRa.Marker
                     flag = true;
                     SkipSwapCheck = ((nullable.GetValueOrDefault() == flag) && nullable.HasValue);
                     RoundMode = StringFunctions.ParseInt(table.Rows[0]["RoundMode"], 0);
+                    if (RoundMode <= 0)
+                    {
+                        RoundMode = 2;
+                    }
                     nNoOfAnswers = StringFunctions.ParseInt(table.Rows[0]["NoOfAnswers"], 0);
                 }
             }
