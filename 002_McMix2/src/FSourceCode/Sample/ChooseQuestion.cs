@@ -212,7 +212,7 @@ namespace SelvaRa.Sample
 				if (pNode.Parent == (nodes[0].Tag as BaseNode).Parent) //cùng cấp
 				{
 					System.Collections.ArrayList lst = new System.Collections.ArrayList(nodes);
-					if (nodes.Length == col.Count || lst.Contains(dest)) return;
+					if (nodes.Length == col.Count || lst.Contains(dest) || lst.Contains(dest.Parent)) return;
 
 					foreach(TreeNodeAdv n in nodes)
 					{
