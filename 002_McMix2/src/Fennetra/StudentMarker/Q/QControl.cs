@@ -31,6 +31,10 @@ namespace SelvaRa.Marker
             {
                 if (i > NoOfAnswer + 1) 
                     return null;
+                else if (i == NoOfAnswer)
+                    return A6;
+                else if (i == NoOfAnswer + 1)
+                    return A7;
                 else if (i == 0)
                     return A1;
                 else if (i == 1)
