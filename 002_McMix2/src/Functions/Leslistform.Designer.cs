@@ -414,6 +414,7 @@ namespace SelvaRa.Lists
 							DbConnect.ExecSql("insert into qclass(subjectid,classid,classnbr,descr) values(@0,@1,@2,@3)",
 								DbConnect.CnMain, s.id, Guid.NewGuid(), "00", "Chưa phân loại");
 							c++;
+							fs.Add(s);
 						}
 					}
 				}
