@@ -371,9 +371,9 @@ namespace SelvaRa.Scanner.Define.Forms
             {
                 if (this.dragMode != DragMode.Move)
                 {
-                    if (this.resizeRectOld != this.resizeRect)
+                    if (this.resizeRectOld != Selection.Main.Bounds)
                     {
-                        Designer.AddCommand(new ChangePropertyCommand(Selection.Main, "Bounds", this.resizeRect, this.resizeRectOld));
+                        Designer.AddCommand(new ChangePropertyCommand(Selection.Main, "Bounds", Selection.Main.Bounds, this.resizeRectOld));
                     }
                 }
                 else
