@@ -78,7 +78,7 @@ namespace SelvaRa.Marker
             {
                 tb.Columns.Add("d" + idx, typeof(System.Double));
                 DataTable tb1 = DbConnect.Select("Select locham,mautin,mamon,descr||' ('||mamon||')' as monthi,sbd,made,traloi,diem,diemtotal,0.0 as d1,@1 as kythi,@2 as ngaythi From vBaithi a, Subject b Where a.mamon=b.SubjectNbr And mamon=@0 And ifnull(xoa,0) <> -1 Order By mautin" + (SelvaRa.Scanner.PubVars.IsValid || SelvaRa.Scanner.PubVars.UseSD ? "" : " limit 20 "), listSub[i].Nbr, PublicVars.CurExamDescr, PublicVars.NgayThi);
-                if (tb.Rows.Count > 0)
+                if (tb1.Rows.Count > 0)
                 {
                     var join1 = from d in tb1.AsEnumerable()
                                 join s in tb.AsEnumerable() on d["sbd"] equals s["sbd"] into lj
@@ -87,7 +87,7 @@ namespace SelvaRa.Marker
                                 select d;
                     foreach (var r in join1)
                     {
-                        tb.Rows.Add(r.ItemArray);
+                        tb.Rows.Add(r.ItemArray)["diem"] = 0.0;
                     }
                 }
 
