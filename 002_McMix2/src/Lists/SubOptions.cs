@@ -85,11 +85,11 @@ namespace SelvaRa.Lists
 			bindData.Filter="[SubjectID]=Convert('"+SubjectID+"','System.Guid')";
 			try
 			{
-				int mo=StringFunctions.ParseInt(tbSubj.Rows[0]["RoundMode"],0);
+				int mo=StringFunctions.ParseInt(((DataRowView)bindData[0])["RoundMode"],0);
 				if (mo==1) rad0.Checked=true; else if (mo==10) rad1.Checked=true;
 				else if (mo==4) rad2.Checked=true; else rad3.Checked=true;
-				MarkOpt=StringFunctions.ParseInt(tbSubj.Rows[0]["MarkOpt"],0);
-				oldNbr=StringFunctions.AsString(tbSubj.Rows[0]["SubjectNbr"]);
+				MarkOpt=StringFunctions.ParseInt(((DataRowView)bindData[0])["MarkOpt"],0);
+				oldNbr=StringFunctions.AsString(((DataRowView)bindData[0])["SubjectNbr"]);
 			}
 			catch {}
 			nFrom1.DataBindings.Add("Value",bindData,"From1",true,DataSourceUpdateMode.OnValidation);
