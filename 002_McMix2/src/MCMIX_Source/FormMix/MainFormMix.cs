@@ -222,7 +222,7 @@ namespace SelvaRa
 							   Nbr = StringFunctions.AsString(cr["SubjectNbr"]),
 							   Descr = StringFunctions.AsString(cr["Descr"]),
 							   NoOfQuestion = StringFunctions.AsString(cr["NoOfQuestions"]),
-							   RealNumOfQuests = StringFunctions.AsString(PublicVars.CountQuestions(node.Guid)),
+							   RealNumOfQuests = StringFunctions.AsString(PublicVars.CountQuestions(cr.Field<Guid?>("SubjectID") ?? Guid.Empty)),
 							   StartQuestionNo = cr.Field<long?>("StartGroup") ?? 0
 						   };
 					if (cnode.NoOfQuestion == "0") cnode.NoOfQuestion = cnode.RealNumOfQuests;
