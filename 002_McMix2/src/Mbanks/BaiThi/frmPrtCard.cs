@@ -92,7 +92,7 @@ namespace SelvaRa.Print
                 range.Font.Name = "Calibri";
                 range.Font.Size = 13;
                 // <MADE> mã đề <MADE>
-                range.Text = string.Format("<{0}> {1} <{0}>", tagMADE, dtSwap.Rows[0]["SWPaperNbr"]);
+                range.Text = string.Format("<{0}> {1} <{0}>", tagMADE, dtSwap.Rows.Count > 0 ? dtSwap.Rows[0]["SWPaperNbr"] : (object)"");
 
                 if (IsAnswer)
                 {
@@ -291,7 +291,7 @@ namespace SelvaRa.Print
                 range = oWeb.oWordDoc.Paragraphs.Last.Range;
                 range.Font.Name = "Courier New";
                 range.Font.Size = 14;
-                range.Text = string.Format("<{0}>{1}<{0}>", tagMADE, dtSwap.Rows[0]["SWPaperNbr"]);
+                range.Text = string.Format("<{0}>{1}<{0}>", tagMADE, dtSwap.Rows.Count > 0 ? dtSwap.Rows[0]["SWPaperNbr"] : (object)"");
 
                 if (IsAnswer)
                 {
@@ -305,6 +305,8 @@ namespace SelvaRa.Print
                 else
                 {
                     Microsoft.Office.Interop.Word.Table mobileTable;
+                    AsposePrinter.NewLine(oWeb.oWordDoc);
+                    range = oWeb.oWordDoc.Paragraphs.Last.Range;
                     Int32 rows = (dtSwap.Rows.Count);
                     Int32 cols = 4;
                     rows = rows / cols + (rows % cols > 0 ? 1 : 0);
