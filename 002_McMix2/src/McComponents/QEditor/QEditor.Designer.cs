@@ -1084,7 +1084,7 @@ namespace SelvaRa.Question
             // 
             // sqlDeleteCommand
             // 
-            this.sqlDeleteCommand.CommandText = "DELETE FROM [Question] WHERE ([QuestionID] = Original_QuestionID)";
+            this.sqlDeleteCommand.CommandText = "DELETE FROM [Question] WHERE ([QuestionID] = @Original_QuestionID)";
             this.sqlDeleteCommand.Parameters.AddRange(new System.Data.SQLite.SQLiteParameter[] {
             new System.Data.SQLite.SQLiteParameter("@Original_QuestionID", System.Data.DbType.Guid, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "QuestionID", System.Data.DataRowVersion.Original, null)});
             // 
