@@ -275,7 +275,7 @@ namespace SelvaRa.Question
                 if (r == DialogResult.Yes)
                 {
                     bnSave_Click(null, null);
-                    result = true;
+                    result = base.DialogResult == DialogResult.Yes || OrginalText.Trim() == oWeb.oWordDoc.Content.Text.Trim();
                 }
                 else
                     result = r == DialogResult.No;
@@ -358,11 +358,11 @@ namespace SelvaRa.Question
                         }
                         if (CurrentQuestion != null)
                         {
-                            CurrentQuestion.A1Swap = (bool?)drs[0]["Answer1SwapYN"] ?? false;
-                            CurrentQuestion.A2Swap = (bool?)drs[0]["Answer2SwapYN"] ?? false;
-                            CurrentQuestion.A3Swap = (bool?)drs[0]["Answer3SwapYN"] ?? false;
-                            CurrentQuestion.A4Swap = (bool?)drs[0]["Answer4SwapYN"] ?? false;
-                            CurrentQuestion.A5Swap = (bool?)drs[0]["Answer5SwapYN"] ?? false;
+                            CurrentQuestion.A1Swap = drs[0].Field<bool?>("Answer1SwapYN") ?? false;
+                            CurrentQuestion.A2Swap = drs[0].Field<bool?>("Answer2SwapYN") ?? false;
+                            CurrentQuestion.A3Swap = drs[0].Field<bool?>("Answer3SwapYN") ?? false;
+                            CurrentQuestion.A4Swap = drs[0].Field<bool?>("Answer4SwapYN") ?? false;
+                            CurrentQuestion.A5Swap = drs[0].Field<bool?>("Answer5SwapYN") ?? false;
                             CurrentQuestion.TheAnswer = AnswerHelper.ChangeToABC(drs[0].Field<long?>("TheAnswer"));
                         }
                         
