@@ -1196,16 +1196,16 @@ namespace SelvaRa.Scanner.Define.Forms
 					switch (e.KeyCode) 
 					{
 						case Keys.Left: 
-	                        ViewController.PanView(Document.GridStep, 0);
+	                        ViewController.PanView(GridStep, 0);
 							break; 
 						case Keys.Up: 
-	                        ViewController.PanView(0, Document.GridStep);
+	                        ViewController.PanView(0, GridStep);
 							break; 
 						case Keys.Right: 
-	                        ViewController.PanView(-Document.GridStep, 0);
+	                        ViewController.PanView(-GridStep, 0);
 							break; 
 						case Keys.Down: 
-	                        ViewController.PanView(0,  -Document.GridStep);
+	                        ViewController.PanView(0,  -GridStep);
 							break;
 					}
 				}
