@@ -369,6 +369,7 @@ WHERE hv.Mamon=@0 AND hv.Made=@1 AND not Exists (select 0 from hoanvi where mamo
 		private void mnuitmManualSwapAnswers_Click(object sender, System.EventArgs e)
 		{
 			SwapAnswers frm=new SwapAnswers();
+            if (!(tvSwap.SelectedDataNode is QuestionNode)) return;
             frm.NoOfAnswers =  ((QuestionNode) tvSwap.SelectedDataNode).NoOfAnswers;
             frm.quest = tvSwap.SelectedDataNode as QuestionNode;
 			DialogResult res=ShowForm(frm);
@@ -536,9 +537,9 @@ WHERE hv.Mamon=@0 AND hv.Made=@1 AND not Exists (select 0 from hoanvi where mamo
 				bool[] swappit={qNode.A1Swap,qNode.A2Swap,qNode.A3Swap,qNode.A4Swap,qNode.A5Swap};
 				string[] theAnswer={qNode.A1,qNode.A2,qNode.A3,qNode.A4,qNode.A5};
                 int index = qNode.SwapAnswer != "" ? qNode.SwapAnswer[0] - 65 : 0;;
-				if(aaa[index]>average && swappit[index])
+				if(index < aaa.Length && aaa[index]>average && swappit[index])
 				{
-					for (int i = 0; i < qNode.NoOfAnswers; i++)
+					for (int i = 0; i < qNode.NoOfAnswers && i < aaa.Length; i++)
 					{
 						if (i != index && swappit[i] && aaa[i] < average)
 						{
