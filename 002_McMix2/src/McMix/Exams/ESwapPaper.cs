@@ -58,7 +58,7 @@ namespace SelvaRa.Exam
                 PaperID = Guid.NewGuid();
                 DataRow r = tbSwapPaper.NewRow();
                 r["PaperID"] = PaperID;
-                r["StdPaperID"] = StdPaperID;
+                r["SubjectID"] = StdPaperID;
                 tbSwapPaper.Rows.Add(r);
             }
             bindData.Filter = "PaperID=Convert('" + PaperID + "','System.Guid')";
