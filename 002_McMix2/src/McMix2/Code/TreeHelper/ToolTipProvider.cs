@@ -38,7 +38,7 @@ namespace SelvaRa.TreeHelper
                     content = DbConnect.ReadImage(@"Select Content From Question Where QuestionID=@0", "Content", 
                         cs, (node.Tag as QuestionNode).Guid); 
                     if (content == null)
-                        content = System.Text.Encoding.ASCII.GetBytes((node.Tag as QuestionNode).Text);
+                        content = System.Text.Encoding.UTF8.GetBytes((node.Tag as QuestionNode).Text);
                 }
                 else
                 {
