@@ -21,7 +21,7 @@ namespace SelvaRa
         private IContainer components = null;
         public bool Loaded = false;
         private bool allowSizing=true;
-        [DefaultValue(false)]
+        [DefaultValue(true)]
         public bool AllowSizing
         {
             get { return allowSizing; }
