@@ -1103,7 +1103,7 @@ namespace SelvaRa.Question
             }
             catch { }
             rLeft = (int)Math.Floor(System.Convert.ToDouble(obj));
-            object direction = Word.WdCollapseDirection.wdCollapseStart;
+            object direction = Word.WdCollapseDirection.wdCollapseEnd;
 
             try
             {
