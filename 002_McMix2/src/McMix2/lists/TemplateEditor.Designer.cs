@@ -190,7 +190,7 @@ namespace SelvaRa.Lists {
             // 
             // sqlDeleteCommand1
             // 
-            this.sqlDeleteCommand1.CommandText = "DELETE FROM [PrintTemplate] WHERE ([TemplateID] = Original_TemplateID)";
+            this.sqlDeleteCommand1.CommandText = "DELETE FROM [PrintTemplate] WHERE ([TemplateID] = @Original_TemplateID)";
             this.sqlDeleteCommand1.Parameters.AddRange(new System.Data.SQLite.SQLiteParameter[] {
             new System.Data.SQLite.SQLiteParameter("@Original_TemplateID", System.Data.DbType.Guid, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "TemplateID", System.Data.DataRowVersion.Original, null)});
             // 
