@@ -155,7 +155,10 @@ namespace SelvaRa.Marker
                         int padLen = lst.Take(i).Sum(r => r.QuestCount);
                         foreach (DataRow dr in vari1)
                         {
-                            dt.Rows.Add(dr.ItemArray)["traloi"] = "".PadLeft(padLen, '-'); // quăng vào dòng thiếu 
+                            DataRow nr = dt.Rows.Add(dr.ItemArray);
+                            nr["traloi"] = "".PadLeft(padLen, '-'); // quăng vào dòng thiếu 
+                            nr["traloi0"] = "".PadLeft(padLen, '-');
+                            if (codiem) nr["diem"] = DBNull.Value;
                         }
                     }
                     // Nối dữ liệu
@@ -587,6 +590,7 @@ namespace SelvaRa.Marker
 
                 DataTable dtSubject = DbConnect.Select("Select * From Subject Where SubjectNbr=@0", xxx);
                 int i = grid.CurrentCell.RowIndex;
+                int ri = dt.Rows.IndexOf(((DataRowView)grid.CurrentRow.DataBoundItem).Row);
                 try
                 {
                     string szIma1 = Path.Combine(PublicVars.ExamDir, xxx);
@@ -602,7 +606,7 @@ namespace SelvaRa.Marker
                     int mult = 0;
                     try
                     {
-                        mult = StringFunctions.ParseInt(dt.Rows[i]["sotrang"]);
+                        mult = StringFunctions.ParseInt(dt.Rows[ri]["sotrang"]);
                     }
                     catch
                     {
@@ -613,7 +617,7 @@ namespace SelvaRa.Marker
                     {
                         var fiList = Directory.GetFiles(new FileInfo(Path.Combine(szIma1, szImage)).Directory.FullName, "*" + szImage.Substring(szImage.LastIndexOf(".")));
                         Array.Sort(fiList);
-                        int delta = i * (mult + 1);
+                        int delta = ri * (mult + 1);
                         szfile1 = fiList[delta];
 
                         for (int k = 0; k <= mult; k++)
@@ -703,6 +707,7 @@ namespace SelvaRa.Marker
 			else
 			{
 				bnLogicFilter.Text = "Lọc";
+				filter = "";
 				grid.UnFilter();
 			}
 
@@ -756,6 +761,7 @@ namespace SelvaRa.Marker
 		    foreach (DataRow dr in dsde.Rows)
 		    {
                 m = StringFunctions.AsString(dr["made"]);
+                if (m.Length != de.Length) continue;
 		        for (int i = 0; i < m.Length; i++)
 		        {
 		            cmp1 = de.Substring(0, i) + de.Substring(i + 1);
