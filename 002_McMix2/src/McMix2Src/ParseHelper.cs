@@ -97,7 +97,7 @@ namespace SelvaRa.Question
             List<KeyValuePair<string, int>> ret = new List<KeyValuePair<string, int>>();
             skipSwap.Clear();
             bool hasUnderLine = false;
-            theAnswer = 1;
+            theAnswer = 0;
             foreach (string symbol in answerSymbols)
             {
                 int pos = FindOrReplaceText(range, symbol);
