@@ -94,7 +94,7 @@ namespace SelvaRa.QBank
             {
                 try
                 {
-                    oldNbr = StringFunctions.AsString(tbSubj.Rows[0]["MatrixNbr"]);
+                    oldNbr = StringFunctions.AsString(((DataRowView)bindData.Current)["MatrixNbr"]);
                 }
                 catch { }
             }
@@ -120,7 +120,7 @@ namespace SelvaRa.QBank
                 return;
             }
 
-            if (!edited)
+            if (!edited || txtNbr.Text != (oldNbr ?? "").Trim())
             {
                 if (PubFuncs.CheckNbrExist(txtNbr.Text, "Matrix", "MatrixNbr", DbConnect.CnMain))
                 {
