@@ -49,6 +49,11 @@ namespace SelvaRa.Online
         {
             var exam = DbConnect.Select("Select ExamNbr From Exam Where ExamID=@0", DbConnect.CnMain, new Guid(StringFunctions.AsString(examId)));
             SQLiteConnection conn = GetConnect(StringFunctions.AsString(exam.Rows[0][0]));
+            if (conn == null)
+            {
+                ElteLor.Windows.Forms.MsgBox.Show("Ko tìm thấy dữ liệu kỳ thi " + StringFunctions.AsString(exam.Rows[0][0]) + "!");
+                return false;
+            }
             var dt = DbConnect.Select("Select 1 From dapan a, Subject b Where a.mamon=b.SubjectNbr And case when diem is null then 0 else diem end > 0 And SubjectID=@0", conn, new Guid(StringFunctions.AsString(subId)));
             if (dt.Rows.Count == 0)
             {
