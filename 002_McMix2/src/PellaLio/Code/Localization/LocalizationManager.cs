@@ -158,11 +158,11 @@ namespace SelvaRa.Localize
 				return defaultValue;
 
             string path =
-                "//section[id='" +
+                "//section[@id='" +
                 section +
-                "']/object[id='" +
+                "']/object[@id='" +
                 obj +
-                "']/string[id='" +
+                "']/string[@id='" +
                 prop +
                 "']/text()";
 
@@ -212,9 +212,9 @@ namespace SelvaRa.Localize
             if (document != null) 
 			{
                 string path =
-                    "//section[id='" +
+                    "//section[@id='" +
                     section +
-                    "']/string[id='" +
+                    "']/string[@id='" +
                     id +
                     "']/text()";
 
@@ -332,7 +332,7 @@ namespace SelvaRa.Localize
 				if(!defaultValues.Contains(section))
 					sectionHash	= GetSectionHashtable(section);
 
-                string path = "//section[id='" + section + "']";
+                string path = "//section[@id='" + section + "']";
 
                 XPathNodeIterator iter = navigator.Select(path);
                 if(iter.MoveNext())
@@ -375,7 +375,7 @@ namespace SelvaRa.Localize
 			foreach(Control	childControl in control.Controls)
 			{
 				LocalizeSubControls(childControl, section, sectionHash);
-			    string	path = "object[id='" + childControl.Name + "']";
+			    string	path = "object[@id='" + childControl.Name + "']";
 
                 XPathNodeIterator iter = section.Select(path);
 				if(iter.MoveNext())
