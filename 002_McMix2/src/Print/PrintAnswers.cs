@@ -70,7 +70,7 @@ namespace SelvaRa.Print
             float PageWidth = oWeb.oWordApp.PointsToInches(oWeb.oWordDoc.PageSetup.PageWidth - oWeb.oWordDoc.PageSetup.LeftMargin - oWeb.oWordDoc.PageSetup.RightMargin);
             int SoCot_w = (int)Math.Floor(PageWidth / 0.4f);
 
-            int SoTable = PublicVars.CurPaperInfo.CurQuestCount / SoCot_w;
+            int SoTable = (PublicVars.CurPaperInfo.CurQuestCount + SoCot_w - 1) / SoCot_w;
 
             Word.Table DTable;
             Word.Range Wrange = oWeb.oWordDoc.Paragraphs.Last.Range;
@@ -80,8 +80,14 @@ namespace SelvaRa.Print
 
             for (int i = 0; i < SoTable; i++)
             {
-                DTable = Wrange.Tables.Add(Wrange, PublicVars.CurPaperInfo.NoOfAnswers + 1, SoCot_w + 1, ref missing_w, ref missing);
-                for (int j = 1; j <= SoCot_w; j++)
+                if (i > 0)
+                {
+                    AsposePrinter.NewLine(oWeb.oWordDoc);
+                    Wrange = oWeb.oWordDoc.Paragraphs.Last.Range;
+                }
+                int SoCot = Math.Min(SoCot_w, PublicVars.CurPaperInfo.CurQuestCount - i * SoCot_w);
+                DTable = Wrange.Tables.Add(Wrange, PublicVars.CurPaperInfo.NoOfAnswers + 1, SoCot + 1, ref missing_w, ref missing);
+                for (int j = 1; j <= SoCot; j++)
                 {
                     DTable.Cell(1, j + 1).Range.Text = (i * SoCot_w + j) + "";
                     DTable.Cell(1, j + 1).Range.Font.Bold = 1;
@@ -97,7 +103,7 @@ namespace SelvaRa.Print
 
                 if (IsAnswer)
                 {
-                    for (int j = 1; j <= SoCot_w; j++)
+                    for (int j = 1; j <= SoCot; j++)
                     {
                         for (int k = 1; k <= PublicVars.CurPaperInfo.NoOfAnswers; k++)
                         {
