@@ -352,6 +352,7 @@ namespace SelvaRa.Print
 
                 //Tạo khuôn AXOCtrl
                 rng = _Answers.Cell(c, 1).Range;
+                rng.End = rng.Start;
                 anchor = rng;
                 WordApp.InlineShape IS = rng.InlineShapes.AddOLEControl(ref ProgID, ref anchor);
                 object ctrl = IS.OLEFormat.Object;
