@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using ElteLor.Windows.Forms;
 using SelvaRa.Common;
@@ -70,6 +71,7 @@ namespace SelvaRa.Question
         {
             if (PaperID != "")
             {
+                BuildSubjectCombo();
                 GetSubjectFromPP(PaperID);
             }
             chkResult.Value = 0;
@@ -97,8 +99,8 @@ namespace SelvaRa.Question
             if (edQuestIDFrom.Text.Trim() != "") FilterString += " AND QuestionNbr>=" + "\'" + edQuestIDFrom.Text.Replace("'", "''") + "\'";
             if (edQuestIDTo.Text.Trim() != "") FilterString += " AND QuestionNbr<=" + "\'" + edQuestIDTo.Text.Trim().Replace("'", "''") + "\'";
 
-            if (edInputDateFrom.CustomText != "") FilterString += " AND InputDate>=" + "\'" + edInputDateFrom.Value.ToLongDateString() + "\'";
-            if (edInputDateTo.CustomText != "") FilterString += " AND InputDate<=" + "\'" + edInputDateTo.Value.ToLongDateString() + "\'";
+            if (edInputDateFrom.CustomText != "") FilterString += " AND InputDate>=" + "\'" + edInputDateFrom.Value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "\'";
+            if (edInputDateTo.CustomText != "") FilterString += " AND InputDate<=" + "\'" + edInputDateTo.Value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "\'";
 
             if (edNoOfAnswers.Value != 0) FilterString += " AND NoOfAnswers=" + StringFunctions.AsString(Convert.ToInt16(edNoOfAnswers.Value));
             if (cboTheAnswer.Text != "")
