@@ -16,6 +16,8 @@ namespace SelvaRa.Exam
 {
     class SwapTools
     {
+        private static readonly Random Rnd = new Random();
+
         static void SwapAnswers(ref DataRow q)
         {
             if (StringFunctions.AsString(q["GroupYN"]) == "True") return;
@@ -42,7 +44,7 @@ namespace SelvaRa.Exam
             int num = StringFunctions.ParseInt(q["NoOfAnswers"], 0);
             string t;
 
-            Random rn = new Random(-1);
+            Random rn = Rnd;
             for (int i = 0; i < num; i++)
             {
                 r = rn.Next(num);
@@ -63,7 +65,7 @@ namespace SelvaRa.Exam
         static void SwapQuestions(DataRow[] drs)
         {
             int i, tmp;
-            Random rn = new Random(-1);
+            Random rn = Rnd;
             for (int j = 0; j < drs.Length; j++)
             {
                 SwapAnswers(ref drs[j]);
@@ -75,7 +77,7 @@ namespace SelvaRa.Exam
 
                 if (j != i && 
                     (StringFunctions.AsString(drs[i]["ChildYN"]) != "True" || 
-                    StringFunctions.AsString(drs[j]["ChildSwapYN"]) == "True"))
+                    StringFunctions.AsString(drs[i]["ChildSwapYN"]) == "True"))
                 {
                     tmp = StringFunctions.ParseInt(drs[j]["OrderNo"], 0);
                     drs[j]["OrderNo"] = drs[i]["OrderNo"];
@@ -129,7 +131,7 @@ namespace SelvaRa.Exam
 
             tb.DefaultView.Sort = "GroupNo,OrderNo";
             int n = 100;
-            foreach (DataRow dr in tb.Select("ChildYN=False"))
+            foreach (DataRow dr in tb.Select("ChildYN=False", "GroupNo,OrderNo"))
             {
                 if (StringFunctions.AsString(dr["ChildYN"]) != "True")
                 {
@@ -139,7 +141,7 @@ namespace SelvaRa.Exam
 
                 if (StringFunctions.AsString(dr["GroupYN"]) == "True")
                 {
-                    DataRow[] t = tb.Select("Convert(ParentID,'System.Guid')=Convert('" + StringFunctions.AsString(dr["QuestionID"]) + "','System.Guid')");
+                    DataRow[] t = tb.Select("Convert(ParentID,'System.Guid')=Convert('" + StringFunctions.AsString(dr["QuestionID"]) + "','System.Guid')", "OrderNo");
                     foreach (DataRow t2 in t)
                     {
                         t2["OrderNo"] = n += 1;
