@@ -381,7 +381,7 @@ namespace SelvaRa.Question
                     }
                 }
                 else return false;
-                return true;
+                return false;
             }
             finally
             {
