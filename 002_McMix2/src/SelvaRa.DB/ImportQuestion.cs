@@ -90,6 +90,8 @@ namespace SelvaRa.DB
                         : tb.AsEnumerable().First(x => x["QuestionID"].Equals(ids[(Guid)d["ParentID"]]));
                     if (p == null)
                     {
+                        r["ParentID"] = DBNull.Value;
+                        r["ChildYN"] = false;
                         r["QuestionNbr"] = (nbr++).AsString().PadLeft(6, '0');
                         r["TestOrderNo"] = order += 100;
                     }
