@@ -138,7 +138,7 @@ namespace SelvaRa.QBank
             QuestionNode qNode = null;
             if (this.tvMain.SelectedNode != null)
             {
-                qNode = (QuestionNode)this.tvMain.SelectedNode.Tag;
+                qNode = this.tvMain.SelectedNode.Tag as QuestionNode;
             }
             if (qNode != null)
             {
