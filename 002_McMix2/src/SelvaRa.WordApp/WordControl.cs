@@ -49,10 +49,27 @@ namespace SelvaRa.WordApp
 
         void Show(Document doc)
         {
+            if (oWordDoc != null && oWordDoc != doc)
+            {
+                object save = false, m = Type.Missing;
+                oWordDoc.Close(ref save, ref m, ref m);
+            }
             oWordDoc = doc;
             Controls.Clear();
             Controls.Add(doc.ActiveWindow.View);
             AfterRunWord?.Invoke(this, EventArgs.Empty);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && oWordApp != null)
+            {
+                object save = false, m = Type.Missing;
+                oWordApp.Quit(ref save, ref m, ref m);
+                oWordApp = null;
+                oWordDoc = null;
+            }
+            base.Dispose(disposing);
         }
     }
 }
