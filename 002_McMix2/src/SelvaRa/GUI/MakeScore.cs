@@ -351,6 +351,7 @@ namespace SelvaRa.Marker
             {
                 LoadData();
             }
+            else Program.StopWait();
             msg = "Đã chấm " + StringFunctions.AsString(grid.RowCount) + " bài.";
             if (grid.RowCount != count && preMarked > 0)
                 msg += " Trong đó " + StringFunctions.AsString(count) + " bài thay đổi điểm";
@@ -439,12 +440,13 @@ namespace SelvaRa.Marker
                 foreach (DataRow row in db.Rows)
                 {
                     val = StringFunctions.AsString(row["diem"]);
+                    string sbdVal = StringFunctions.AsString(row["sbd"]);
                     if (sbdIsChar)
                     {
-                        val = "'" + val + "'";
+                        sbdVal = "'" + sbdVal + "'";
                     }
-                    i += DbConnect.ExecSql(string.Format("Update {0} Set {1}={2} Where {3}='{4}'",
-                                            tb, form.Diem, val, form.Sbd, StringFunctions.AsString(row["sbd"])),
+                    i += DbConnect.ExecSql(string.Format("Update {0} Set {1}={2} Where {3}={4}",
+                                            tb, form.Diem, val, form.Sbd, sbdVal),
                                             BaseConnection);
                 }
                 Program.StopWait();
@@ -458,6 +460,7 @@ namespace SelvaRa.Marker
 
         private void bnPrintOne_Click(object sender, EventArgs e)
         {
+            if (!bnPrintOne.Enabled || PublicVars.CurPaperInfo.IsGroup || grid.CurrentCell == null) return;
             ResultPrinter.PrintOne(PublicVars.CurPaperInfo.Nbr, StringFunctions.AsString(grid[0, grid.CurrentCell.RowIndex].Value));
         }
 
