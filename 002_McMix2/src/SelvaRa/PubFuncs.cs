@@ -328,6 +328,8 @@ namespace SelvaRa
 		public static void SelectHF(int isHeader, string table, EPaperNode node)
 		{
 			string Descr = SelectHFFT(isHeader, true, table, node.Guid);
+			if (Descr == null)
+				return;
 			if (isHeader == 1)
 				node.HeaderDescr = Descr;
 			else if (isHeader == 0)
@@ -386,7 +388,7 @@ namespace SelvaRa
 				HFFTSelect fr = new HFFTSelect();
 				fr.IsHeader = isHeader;
 				if (fr.ShowDialog() != DialogResult.Yes)
-					return "";
+					return null;
 				fieldName += "=@1";
 				HFFTID = fr.HFFTID;
 				Descr = fr.Descr;
