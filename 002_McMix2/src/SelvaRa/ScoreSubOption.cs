@@ -171,14 +171,14 @@ namespace SelvaRa.Marker
             }
             try
             {
-                nMinPoint.Value = (int)DbTools.MinPoint;
+                nMinPoint.Value = (decimal)DbTools.MinPoint;
             }
             catch
             {
             }
             try
             {
-                nMaxPoint.Value = (int)DbTools.MaxPoint;
+                nMaxPoint.Value = (decimal)DbTools.MaxPoint;
             }
             catch
             {
@@ -239,7 +239,7 @@ namespace SelvaRa.Marker
                 return false;
             }
             DbConnect.ExecSql("Update Subject Set AnswerOption=@1,\r\n                        RoundMode=@2,\r\n                        NoOfAnswers=@3,\r\n                        Minus=@4,\r\n                        MaxPoint=@5,\r\n                        MinPoint=@6,\r\n                        MarkOpt=@7 "+where,
-                PublicVars.CurPaperInfo.ID, rad1.Checked, i,(int) nNoOfAnswers.Value, (int)nMinus.Value, (int)nMaxPoint.Value, (int)nMinPoint.Value, MarkOpt);
+                PublicVars.CurPaperInfo.ID, rad1.Checked, i,(int) nNoOfAnswers.Value, (int)nMinus.Value, (double)nMaxPoint.Value, (double)nMinPoint.Value, MarkOpt);
             if (nMaxPoint.Value != DbTools.MaxPoint)
             {
                 DbConnect.ExecSql("Update Subject Set quidiem='' Where SubjectID=@0", PublicVars.CurPaperInfo.ID);
@@ -249,7 +249,7 @@ namespace SelvaRa.Marker
             {
                 
                 DbConnect.ExecSql("Update Subject Set AnswerOption=@1,\r\n                        RoundMode=@2,\r\n                        NoOfAnswers=@3,\r\n                        Minus=@4,\r\n                        MaxPoint=@5,\r\n                        MinPoint=@6,\r\n                        MarkOpt=@7\r\n                        Where SubjectID IN (Select SubjectID From Subject Where SubjectGroupID=@0)",
-                    PublicVars.CurPaperInfo.ID, rad1.Checked, i, (int)nNoOfAnswers.Value, (int)nMinus.Value, (int)nMaxPoint.Value, (int)nMinPoint.Value, MarkOpt);
+                    PublicVars.CurPaperInfo.ID, rad1.Checked, i, (int)nNoOfAnswers.Value, (int)nMinus.Value, (double)nMaxPoint.Value, (double)nMinPoint.Value, MarkOpt);
             }
             else if (PublicVars.CurPaperInfo.IsPartSub)
             {
