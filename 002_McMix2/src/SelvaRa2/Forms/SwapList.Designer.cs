@@ -188,7 +188,7 @@ namespace SelvaRa.Sample
                 }
                 else
                 {
-                    ESwapEditor.LoadSwapPaper(tvSwap, tvList.SelectedDataNode.Guid, ref GroupCount);
+                    ESwapEditor.LoadSwapPaper(tvSwap, curSwap, ref GroupCount);
                 }
             }
             IsEdited = false;
@@ -196,7 +196,7 @@ namespace SelvaRa.Sample
 
         private void tvList_SelectionChanged(object sender, EventArgs e)
         {
-            if (tvList.SelectedNodes.Count == 1) CheckToSave();
+            CheckToSave();
             tvSwap.DataNodes.Clear();
             EnableCommand();
             if (tvList.SelectedDataNode != null)
