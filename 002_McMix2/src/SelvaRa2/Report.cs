@@ -334,7 +334,7 @@ namespace SelvaRa
         public void ShowTTDeChuan(String pid)
         {
             LoadReport("TTDeChuan.rst");
-            DataTable dt = TTDeChuan(" Where PaperID=" + pid.ToGuid());
+            DataTable dt = SqlExec("_StdAnswer", " Where PaperID=@0", new Guid(pid));
             rpt.DataSources.Add(dt.TableName, dt);
             ShowTemplate();
         }
