@@ -182,6 +182,7 @@ namespace SelvaRa.Lists
             {
                 lblSub.Enabled = cboParentSubj.Enabled = bnSubjectList.Enabled = false;
                 DataRow row = tbSubj.AsEnumerable().FirstOrDefault();
+                oldNbr = row["SubjectNbr"].AsString();
                 rad1.Checked = row.Field<bool>("IsMerge");
                 rad2.Checked = row.Field<Guid?>("SubjectGroupID") != null;
                 rad0.Checked = !rad1.Checked && !rad2.Checked;
