@@ -143,12 +143,18 @@ namespace SelvaRa.Lists
                 try
                 {
                     Byte[] toxic = (Byte[])l.Row.Field<Byte[]>("Content");
-                    FileStream fso = new FileStream(Path.Combine(PublicVars.CurDir, "Temp", "tmp.doc"), FileMode.Create);
-                    fso.Write(toxic, 0, toxic.Length);
-                    fileName = fso.Name;
-                    fso.Close();
+                    using (FileStream fso = new FileStream(Path.Combine(PublicVars.CurDir, "Temp", "tmp.doc"), FileMode.Create))
+                    {
+                        fso.Write(toxic, 0, toxic.Length);
+                        fileName = fso.Name;
+                        fso.Close();
+                    }
                 }
-                catch { }
+                catch
+                {
+                    MsgBox.Show("Không mở được file. Đóng file lại trước.", FormBase.ProductInfo.Value);
+                    return;
+                }
                 Word.ApplicationClass wordApp = new Word.ApplicationClass();
                 wordApp.Visible = true;
                 object oFormat = Word.WdSaveFormat.wdFormatDocument;
