@@ -710,7 +710,17 @@ namespace SelvaRa.Print
             }
             if (!string.IsNullOrEmpty(d))
             {
-                var cha = range.Replace(d, "", FindMode);
+                var cha = range.Replace(d, "", new FindReplaceOptions { MatchCase = false, ReplacingCallback = new FirstMatchHandler() });
+            }
+        }
+        private class FirstMatchHandler : IReplacingCallback
+        {
+            private bool done;
+            public ReplaceAction Replacing(ReplacingArgs e)
+            {
+                if (done) return ReplaceAction.Stop;
+                done = true;
+                return ReplaceAction.Replace;
             }
         }
         internal static void RTrim(Document doc)
@@ -783,12 +793,12 @@ namespace SelvaRa.Print
                 WriteCell(n++, table, "Người nhập", r["AuthorName"].AsString(), 0);
                 WriteCell(n++, table, "Ngày nhập", PubFuncs.DateToStr(r["InputDate"]), 0);
                 WriteCell(n, table, "Ngày duyệt", PubFuncs.DateToStr(r["ApprovedDate"]), 0);
-                WriteCell(n++, table, "Người duyệt", r["ApprovedBy"].AsString(), 0);
+                WriteCell(n++, table, "Người duyệt", r["ApprovedBy"].AsString(), 2);
                 WriteCell(n++, table, "Ngày khóa", PubFuncs.DateToStr(r["LockedDate"]), 0);
                 WriteCell(n, table, "Ngày sửa đổi", PubFuncs.DateToStr(r["LUpdateDate"]), 0);
-                WriteCell(n++, table, "Người sửa", r["LUpdateName"].AsString(), 0);
+                WriteCell(n++, table, "Người sửa", r["LUpdateName"].AsString(), 2);
                 WriteCell(n, table, "Ngày loại bỏ", PubFuncs.DateToStr(r["ActiveSetDate"]), 0);
-                WriteCell(n++, table, "Người loại bỏ", r["ActiveSetBy"].AsString(), 0);
+                WriteCell(n++, table, "Người loại bỏ", r["ActiveSetBy"].AsString(), 2);
                 s = "";
                 try
                 {
@@ -854,18 +864,19 @@ namespace SelvaRa.Print
             foreach (DataRow r in t.AsEnumerable())
             {
                 n = r["ChildOrderNo"].ParseInt(0);
-                table.Rows[n + 2].Cells[0].LastParagraph.AppendChild(createText(oDoc, n.AsString()));
+                table.Rows[n + 1].Cells[0].LastParagraph.AppendChild(createText(oDoc, n.AsString()));
                 if (r["TheAnswer"].AsString() != "0")
-                    table.Rows[n + 2].Cells[1].LastParagraph.AppendChild(createText(oDoc, AnswerHelper.ChangeToABC(r["TheAnswer"].ParseInt(0))));
+                    table.Rows[n + 1].Cells[1].LastParagraph.AppendChild(createText(oDoc, AnswerHelper.ChangeToABC(r["TheAnswer"].ParseInt(0))));
                 if (r["ChildSwapYN"].AsString() == "True")
                 {
-                    table.Rows[n + 2].Cells[2].LastParagraph.AppendChild(createText(oDoc, "x"));
+                    table.Rows[n + 1].Cells[2].LastParagraph.AppendChild(createText(oDoc, "x"));
                     s += "," + n.AsString();
                 }
-                WriteCell(n + 2, table, r["DiffLvlSubjective"].AsString(), r["DiffLvlAvgStat"].AsString(), 3);
-                WriteCell(n + 2, table, r["DistincLvlSubjective"].AsString(), r["DistincLvlAvgStat"].AsString(), 5);
+                WriteCell(n + 1, table, r["DiffLvlSubjective"].AsString(), r["DiffLvlAvgStat"].AsString(), 3);
+                WriteCell(n + 1, table, r["DistincLvlSubjective"].AsString(), r["DistincLvlAvgStat"].AsString(), 5);
 
             }
+            oDoc.FirstSection.Body.AppendChild(table);
 
         }
         public static void AppendText(Document doc, string text, Font font = null)
