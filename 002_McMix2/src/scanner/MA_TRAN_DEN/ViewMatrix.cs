@@ -95,6 +95,7 @@ namespace SelvaRa.Scanner
 
         private void bnViewVars_Click(object sender, EventArgs e)
         {
+            if (cboField.SelectedIndex < 0) return;
             float[] l = (float[])RLVars[cboField.SelectedIndex];
             float[] t = (float[])BTVars[cboField.SelectedIndex];
             MessageBox.Show(
@@ -234,6 +235,7 @@ namespace SelvaRa.Scanner
             this.bnViewVars.TabIndex = 123;
             this.bnViewVars.Text = "Thoát";
             this.bnViewVars.UseVisualStyleBackColor = true;
+            this.bnViewVars.Click += new System.EventHandler(this.bnViewVars_Click);
             // 
             // ViewMatrix
             // 
