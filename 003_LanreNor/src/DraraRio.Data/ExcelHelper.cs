@@ -149,7 +149,7 @@ namespace DraraRio.Data
                 }
                 if (fileExt == ".xlsx" && File.Exists(tempFile))
                 {
-                    File.Copy(tempFile, filename);
+                    File.Copy(tempFile, filename, true);
                 }
                 else if (fileExt == ".xls" && File.Exists(tempFile))
                 {
@@ -449,7 +449,9 @@ namespace DraraRio.Data
                                     if (dt1 != 0)
                                     {
                                         string format1 =
-                                            (oSheet as OfficeOpenXml.ExcelWorksheet).Column(colCount).Style.Numberformat.Format;
+                                            (oSheet as OfficeOpenXml.ExcelWorksheet).Cells[rowCount, colCount].Style.Numberformat.Format.Contains("/yy")
+                                            ? (oSheet as OfficeOpenXml.ExcelWorksheet).Cells[rowCount, colCount].Style.Numberformat.Format
+                                            : (oSheet as OfficeOpenXml.ExcelWorksheet).Column(colCount).Style.Numberformat.Format;
 
                                         format1 = format1.Replace("m", "M");
                                         DateTime dt2
