@@ -28,7 +28,7 @@ namespace ElteLor.Data
 
     private void ToExcel(DataTable data, string file)
     {
-      FileStream ef = new FileStream(file, FileMode.OpenOrCreate);
+      FileStream ef = new FileStream(file, FileMode.Create);
       try
       {
         byte[] b = ElteLor.Data.Resources.Resource.ExcelTemplate;
@@ -82,11 +82,18 @@ namespace ElteLor.Data
           }
         }
         cmd.Update(data);
-        cmd = new OleDbDataAdapter("Delete Table [Sheet1$]", cnn);
-        cmd.Fill(new DataTable());
+        try
+        {
+          cmd = new OleDbDataAdapter("Delete Table [Sheet1$]", cnn);
+          cmd.Fill(new DataTable());
+        }
+        catch
+        {
+        }
       }
       catch
       {
+        throw;
       }
     }
 
@@ -327,7 +334,7 @@ namespace ElteLor.Data
         {
           writer.WriteString("\"");
           writer.WriteStartElement("xsl:value-of");
-          writer.WriteAttributeString("select", sFileds[i]);
+          writer.WriteAttributeString("select", XmlConvert.EncodeLocalName(sFileds[i]));
           writer.WriteEndElement();
           writer.WriteString("\"");
           if (i != (sFileds.Length - 1)) writer.WriteString(FormatType == ExportFormat.CSV ? "," : "\t");
