@@ -468,7 +468,7 @@ namespace SelvaRa.Question
                 if (destNode.Parent == (ns[0].Tag as BaseNode).Parent)
                 {
                     ArrayList ar = new ArrayList(ns);
-                    if (ns.Length == coll.Count || ar.Contains(dest))
+                    if (ns.Length == coll.Count || ar.Contains(dest) || ar.Contains(dest.Parent))
                         return;
                     foreach (TreeNodeAdv tn in ns)
                     {
