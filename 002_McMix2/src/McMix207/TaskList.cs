@@ -142,7 +142,7 @@ namespace SelvaRa.Marker
                 for (int i = 1; i < lst.Count; i++)
                 {
                     DataTable dt1 = DbConnect.Select("Select *,' ' as trangthai From vBaithi Where mamon=@0 And ifnull(xoa,0) <> -1 Order By mautin" + (!PubVars.IsValid && !PubVars.UseSD ? " limit 20 " : ""), lst[i].Nbr);
-                    if (dt.Rows.Count > 0)
+                    if (dt1.Rows.Count > 0)
                     {
                         // Trường hợp vắng thi môn này - phải chèn vào
                         var variation = from d in dt1.AsEnumerable()
