@@ -190,6 +190,7 @@ namespace SelvaRa.Marker
             {
                 DataTable tbSub = DbConnect.Select("Select * From Subject Where SubjectNbr=@0", PublicVars.CurPaperInfo.Nbr);
                 int row = grid.CurrentCell.RowIndex;
+                int ri = tb.Rows.IndexOf(((DataRowView)grid.CurrentRow.DataBoundItem).Row);
                 try
                 {
                     string toplevel = Path.Combine(PublicVars.ExamDir, PublicVars.CurPaperInfo.Nbr);
@@ -205,7 +206,7 @@ namespace SelvaRa.Marker
                     int pageCount = 0;
                     try
                     {
-                        pageCount = StringFunctions.ParseInt(tb.Rows[row]["sotrang"], 0);
+                        pageCount = StringFunctions.ParseInt(tb.Rows[ri]["sotrang"], 0);
                     }
                     catch
                     {
@@ -217,7 +218,7 @@ namespace SelvaRa.Marker
                         string[] sub = Directory.GetFiles(new FileInfo(Path.Combine(toplevel, pic)).Directory.FullName,
                                             "*." + pic.Substring(pic.LastIndexOf(".") + 1));
                         Array.Sort(sub);
-                        int n = row * (pageCount + 1);
+                        int n = ri * (pageCount + 1);
                         fileShow = sub[n];
                         for (int i = 0; i <= pageCount; i++) ListFiles[i] = sub[i + n];
                     }
