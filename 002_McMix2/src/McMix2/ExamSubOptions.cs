@@ -242,7 +242,7 @@ namespace SelvaRa.Marker {
             sqlUpdateCommand1.CommandText = resources.GetString("sqlUpdateCommand1.CommandText");
             sqlUpdateCommand1.Parameters.AddRange(SubjectParameters());
             sqlUpdateCommand1.Parameters.Add(OriginalSubjectIdParameter());
-            sqlDeleteCommand1.CommandText = "DELETE FROM [Subject] WHERE ([SubjectID] = Original_SubjectID)";
+            sqlDeleteCommand1.CommandText = "DELETE FROM [Subject] WHERE ([SubjectID] = @Original_SubjectID)";
             sqlDeleteCommand1.Parameters.Add(OriginalSubjectIdParameter());
             SQLiteDataAdapter.DeleteCommand = sqlDeleteCommand1;
             SQLiteDataAdapter.InsertCommand = sqlInsertCommand1;

@@ -429,7 +429,7 @@ namespace SelvaRa.QBank
             // 
             // sqlDeleteCommand1
             // 
-            this.sqlDeleteCommand1.CommandText = "DELETE FROM [Subject] WHERE ([SubjectID] = Original_SubjectID)";
+            this.sqlDeleteCommand1.CommandText = "DELETE FROM [Subject] WHERE ([SubjectID] = @Original_SubjectID)";
             delOriginalSubjectID.Command = null;
             delOriginalSubjectID.ParameterName = "@Original_SubjectID";
             delOriginalSubjectID.SourceColumn = "SubjectID";

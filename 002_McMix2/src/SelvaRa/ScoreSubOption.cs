@@ -648,7 +648,7 @@ namespace SelvaRa.Marker
             // 
             // sqlDeleteCommand1
             // 
-            this.sqlDeleteCommand1.CommandText = "DELETE FROM [Subject] WHERE ([SubjectID] = Original_SubjectID)";
+            this.sqlDeleteCommand1.CommandText = "DELETE FROM [Subject] WHERE ([SubjectID] = @Original_SubjectID)";
             System.Data.SQLite.SQLiteParameter parameter6 = new System.Data.SQLite.SQLiteParameter();
             parameter6.Command = null;
             ((System.Data.Common.DbParameter)(parameter6)).ParameterName = "@Original_SubjectID";

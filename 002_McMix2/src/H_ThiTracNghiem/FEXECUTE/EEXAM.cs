@@ -423,7 +423,7 @@ namespace SelvaRa.Exam
 			// 
 			// sqlDeleteCommand1
 			// 
-			this.sqlDeleteCommand1.CommandText = "DELETE FROM [Exam] WHERE ([ExamID] = Original_ExamID)";
+			this.sqlDeleteCommand1.CommandText = "DELETE FROM [Exam] WHERE ([ExamID] = @Original_ExamID)";
 			this.sqlDeleteCommand1.Parameters.AddRange(new System.Data.SQLite.SQLiteParameter[] {
 			new System.Data.SQLite.SQLiteParameter("@Original_ExamID", System.Data.DbType.Guid, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "ExamID", System.Data.DataRowVersion.Original, null)});
 			// 

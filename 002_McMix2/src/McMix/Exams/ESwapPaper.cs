@@ -336,7 +336,7 @@ WHERE hv.Mamon=@0 AND hv.Made=@1 AND not Exists (select 0 from hoanvi where mamo
             // 
             // sqlDeleteCommand1
             // 
-            this.sqlDeleteCommand1.CommandText = "DELETE FROM [SwapPaper] WHERE ([PaperID] = Original_PaperID)";
+            this.sqlDeleteCommand1.CommandText = "DELETE FROM [SwapPaper] WHERE ([PaperID] = @Original_PaperID)";
             this.sqlDeleteCommand1.Parameters.AddRange(new System.Data.SQLite.SQLiteParameter[] {
             new System.Data.SQLite.SQLiteParameter("@Original_PaperID", System.Data.DbType.Guid, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "PaperID", System.Data.DataRowVersion.Original, null)});
             // 

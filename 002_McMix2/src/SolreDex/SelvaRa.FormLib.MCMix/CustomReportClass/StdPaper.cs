@@ -98,7 +98,7 @@ namespace SelvaRa.Lists
             new System.Data.SQLite.SQLiteParameter("@text4", System.Data.DbType.String, 0, "text4"),
             new System.Data.SQLite.SQLiteParameter("@text5", System.Data.DbType.String, 0, "text5"),
             new System.Data.SQLite.SQLiteParameter("@Original_SubjectID", System.Data.DbType.Guid, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "SubjectID", System.Data.DataRowVersion.Original, null)});
-                sqlDeleteCommand1.CommandText = "DELETE FROM [Subject] WHERE ([SubjectID] = Original_SubjectID)";
+                sqlDeleteCommand1.CommandText = "DELETE FROM [Subject] WHERE ([SubjectID] = @Original_SubjectID)";
                 sqlDeleteCommand1.Parameters.AddRange(new System.Data.SQLite.SQLiteParameter[] {
             new System.Data.SQLite.SQLiteParameter("@Original_SubjectID", System.Data.DbType.Guid, 0, System.Data.ParameterDirection.Input, false, ((byte)(0)), ((byte)(0)), "SubjectID", System.Data.DataRowVersion.Original, null)});
                 SQLiteDataAdapter.DeleteCommand = sqlDeleteCommand1;
