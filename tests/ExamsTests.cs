@@ -305,11 +305,12 @@ public class ExamsTests : IDisposable
         string xlsx = Path.Combine(PublicVars.DataDir, "monhoc.xlsx");
         DraraRio.Data.ExternalData.Export(t, xlsx);
         var f = Open(new SelvaRa.Lists.SubjectList());
-        var said = Run(() => Call(f, "bnSubAdd_Click", null, null), d =>
+        Func<List<string>> import = () => Run(() => Call(f, "bnSubAdd_Click", null, null), d =>
         {
             Get<ComboBox>(Get<OpenFileDialog>(d, "owner"), "fileNameComboBox").Text = xlsx;
             d.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
         });
+        var said = import();
         Assert.Equal("Đã nhập 1 môn học và 3 đơn vị kiến thức", said.Last());
         Assert.Equal(new[] { "HOA 00", "HOA H1", "HOA H2", "TOAN 00", "TOAN C1", "TOAN T1" }, DbConnect.Select("Select s.SubjectNbr||' '||c.ClassNbr From Subject s Join QClass c On c.SubjectID=s.SubjectID Order By 1", DbConnect.CnMain).Rows.Cast<DataRow>().Select(r => r[0]));
 
@@ -317,5 +318,13 @@ public class ExamsTests : IDisposable
         f.tvMain.FindNodeAdv(bank).IsSelected = true;
         Assert.Equal(new[] { "Xóa các mục đã chọn?", "Môn học đã được ra đề thi, phải xóa ở các kỳ thi trước!" }, Run(() => Call(f, "mnuitDelete_Click", null, null)));
         Assert.Equal(3, Count("Select * From QClass Where SubjectID=@0", DbConnect.CnMain, bank));
+
+        // one code under two names makes one subject
+        t.Rows.Clear();
+        t.Rows.Add("ly", "Vật lý", "L1", "Cơ");
+        t.Rows.Add("ly", "Vật lí", "L2", "Nhiệt");
+        DraraRio.Data.ExternalData.Export(t, xlsx);
+        Assert.Equal("Đã nhập 1 môn học và 2 đơn vị kiến thức", import().Last());
+        Assert.Equal(new[] { "LY 00", "LY L1", "LY L2" }, DbConnect.Select("Select s.SubjectNbr||' '||c.ClassNbr From Subject s Join QClass c On c.SubjectID=s.SubjectID Where s.SubjectNbr='LY' Order By 1", DbConnect.CnMain).Rows.Cast<DataRow>().Select(r => r[0]));
     }
 }

@@ -154,6 +154,11 @@ public class MarkerTests
         int n = 0;
         Assert.Equal(new[] { "Đáp án câu hỏi 2 không đúng (nhập ABCDE)." }, Msgs(() => n = DbTools.ImportDapan(src)));
         Assert.Equal(0, n);
+        foreach (string bad in new[] { "", "AB" })
+        {
+            src.Rows[1]["dapan"] = bad;
+            Assert.Equal(new[] { "Đáp án câu hỏi 2 không đúng (nhập ABCDE)." }, Msgs(() => DbTools.ImportDapan(src)));
+        }
         src.Rows[1]["dapan"] = "b";
         Assert.Equal(10, DbTools.ImportDapan(src));
         Assert.Equal("CbCCCCCCCC", string.Concat(DbConnect.Select("Select dapan From dapan Order By cauhoi").Rows.Cast<DataRow>().Select(r => r[0])));
@@ -185,6 +190,8 @@ public class MarkerTests
         Assert.Equal(DBNull.Value, tb.Rows[0]["loitrung"]);
         Msgs(() => Call(tl, "bnUndo_Click"), DialogResult.Yes);
         Assert.Equal(new object[] { 0, "" }, new[] { Row(3)["xoa"].ParseInt(), Row(2)["made1"] });
+        DbConnect.ExecSql("Insert Into dethi(mamon,made) Values('TOAN','1020')"); // a longer code in the list
+        Assert.Equal(new[] { "Đã sửa tự động được (1) mã đề." }, Msgs(() => Call(tl, "bnDynEdit_Click")));
         tl.Close();
     }
 
@@ -264,13 +271,66 @@ public class MarkerTests
         Msgs(() => ex.bnOK1.PerformClick());
         ScoreSubOption so = Shown(new ScoreSubOption());
         Get<RadioButton>(so, "R3").Checked = Get<RadioButton>(so, "rr01").Checked = true;
+        Get<NumericUpDown>(so, "nMaxPoint").Value = 7.5m;
         Msgs(() => so.bnOK1.PerformClick());
         DbTools.LoadOption("");
         Assert.Equal(new[] { 1, 8, 3, 100 }, new[] { DbTools.From1, DbTools.From2, DbTools.MarkOpt, DbTools.RoundMode });
+        Assert.Equal(7.5m, DbTools.MaxPoint);
         CodeDefine cd = Shown(new CodeDefine());
         Get<NumericUpDown>(cd, "nCodeMin").Value = 9;
         Get<NumericUpDown>(cd, "nCodeMax").Value = 5;
         Assert.Equal(new[] { "Số báo danh lớn nhất phải lớn hơn!" }, Msgs(() => cd.bnOK1.PerformClick()));
         cd.Close();
+    }
+
+    // group KHTN merged from LY (questions 1-2) and HOA (3-4); sheet 2 is only in HOA
+    static void MergedGroup()
+    {
+        NewSubject();
+        Guid grp = Guid.NewGuid();
+        DbConnect.ExecSql("Insert Into Subject(SubjectID,SubjectNbr,Descr,NoOfQuestions,IsMerge,MergeView) Values(@0,'KHTN','Tự nhiên',4,1,1)", grp);
+        DbConnect.ExecSql("Insert Into Subject(SubjectID,SubjectNbr,Descr,NoOfQuestions,SubjectGroupID,StartGroup) Values(@0,'LY','Lý',2,@1,1),(@2,'HOA','Hóa',2,@1,3)", Guid.NewGuid(), grp, Guid.NewGuid());
+        DbConnect.ExecSql("Insert Into baithi(mamon,mautin,sbdc,made,traloi,diem) Values('LY',1,'000001','101','AB',2),('HOA',1,'000001','101','CD',3),('HOA',2,'000002','101','DA',4)");
+        PublicVars.CurPaper = "KHTN";
+        PublicVars.Kyten = "Ngày {0} tháng {1} năm {2}";
+    }
+
+    static string[] MergeReport()
+    {
+        PerpetuumSoft.Reporting.View.PreviewForm shown = null;
+        using (Timer t = new Timer { Interval = 100 })
+        {
+            t.Tick += (s, e) => { shown = Application.OpenForms.OfType<PerpetuumSoft.Reporting.View.PreviewForm>().FirstOrDefault(); shown?.Close(); };
+            t.Start();
+            ResultPrinter.PrintMergeResult("KHTN");
+        }
+        var rows = ((DataTable)shown.Controls.OfType<TabControl>().Single().TabPages[0].Controls.OfType<DataGridView>().Single().DataSource).Rows.Cast<DataRow>();
+        return rows.Select(r => r["sbd"] + " " + r["diem"] + " " + r["d2"]).ToArray();
+    }
+
+    [Fact]
+    public void MergedGroupJoinsEachSheetOnceAlsoWhenTheFirstSubjectHasNone()
+    {
+        MergedGroup();
+        Assert.Equal(new[] { "1 ABCD ABCD 5", "2 --DA --DA 4" }, TaskList.GetAllTasks(true).Rows.Cast<DataRow>().Select(r => r["mautin"] + " " + r["traloi"] + " " + r["traloi0"] + " " + r["diem"]));
+        Assert.Equal(new[] { "000001 5 3", "000002 4 4" }, MergeReport());
+        DbConnect.ExecSql("Delete From baithi Where mamon='LY'");
+        Assert.Equal(new[] { "1 --CD 3", "2 --DA 4" }, TaskList.GetAllTasks(true).Rows.Cast<DataRow>().Select(r => r["mautin"] + " " + r["traloi"] + " " + r["diem"]));
+        Assert.Equal(new[] { "000001 3 3", "000002 4 4" }, MergeReport());
+    }
+
+    [Fact]
+    public void AGroupWithNoRoundingModeIsMarkedAndPrintOneOnAnEmptyGridDoesNothing()
+    {
+        NewSubject();
+        MakeScore ms = Shown(new MakeScore());
+        Call(ms, "bnPrintOne_Click");
+        ms.Close();
+        Guid grp = Guid.NewGuid();
+        DbConnect.ExecSql("Insert Into Subject(SubjectID,SubjectNbr,Descr,NoOfQuestions,IsMerge,SkipSwap) Values(@0,'KHTN','Tự nhiên',10,1,1)", grp);
+        DbConnect.ExecSql("Update Subject Set SubjectGroupID=@0 Where SubjectNbr='TOAN'", grp);
+        PublicVars.CurPaper = "TOAN";
+        Sheets("ABCDABCDAB");
+        Assert.Equal(new[] { 8.0 }, Mark());
     }
 }

@@ -101,6 +101,15 @@ Values(@0,@1,@2,@3,@4,@4,@4,@4,@5,@6,@7,@8,@9,@10,@11,@12,1,@13,@14,@15,@16)",
     }
 
     [Fact]
+    public void AFiveOptionQuestionKeyedEIsMixedInAFourOptionPaper()
+    {
+        NewPaper();
+        DbConnect.ExecSql("Update Question Set NoOfAnswers=5, TheAnswer=5, Answer5=Answer1, Answer1SwapYN=0, Answer2SwapYN=0, Answer3SwapYN=0, Answer4SwapYN=0, Answer5SwapYN=0 Where QuestionNbr='000001'");
+        Assert.Empty(Gen(1));
+        Assert.Single(Rows("Select * From SwapPaper"));
+    }
+
+    [Fact]
     public void GenSwapOverTenPapersAsksFirstAndCancelMakesNone()
     {
         NewPaper();
@@ -171,6 +180,21 @@ Values(@0,@1,@2,@3,@4,@4,@4,@4,@5,@6,@7,@8,@9,@10,@11,@12,1,@13,@14,@15,@16)",
         Assert.True(Get<Control>(f, "bnSwapDelete").Enabled);
         Msgs(() => Call(f, "bnSwapDelete_Click", null, null), DialogResult.Yes);
         Assert.Equal(new object[] { first, first }, new[] { Rows("Select PaperID From SwapPaper").Single()[0], Rows("Select Distinct PaperID From SwapPaperQuestion").Single()[0] });
+        f.Close();
+    }
+
+    [Fact]
+    public void SwapListAsksToSaveTheEditedPaperWhenSeveralOrNoneAreSelected()
+    {
+        NewPaper();
+        Gen(2);
+        var f = new SwapList();
+        f.Show();
+        MirenoTree list = Get<MirenoTree>(f, "tvList");
+        Call(f, "bnAutoSwap_Click", null, null);
+        Assert.Contains(Msgs(() => list.Root.Nodes[1].IsSelected = true, DialogResult.No), a => a.Contains("chưa lưu"));
+        Call(f, "bnAutoSwap_Click", null, null);
+        Assert.Contains(Msgs(() => list.ClearSelection(), DialogResult.No), a => a.Contains("chưa lưu"));
         f.Close();
     }
 

@@ -56,6 +56,14 @@ public class QbankTests
         dup.Close();
         DataRow m = DbConnect.Select("Select * From Matrix", DbConnect.CnMain).Rows.Cast<DataRow>().Single();
         Assert.Equal("MT1|20", m["MatrixNbr"] + "|" + m["NoOfQuestions"]);
+        var edit = new MatrixEditor { MatrixID = (Guid)m["MatrixID"] };
+        edit.Show();
+        DbConnect.ExecSql("Insert Into Matrix(MatrixID,MatrixNbr,Descr) Values(@0,'MT2','Khác')", DbConnect.CnMain, Guid.NewGuid());
+        Get<TextBox>(edit, "txtNbr").Text = "MT2";
+        Assert.Equal(new[] { "Mã ma trận đã có rồi!" }, Msgs(() => Call(edit, "RunCmdDefault")));
+        Get<TextBox>(edit, "txtNbr").Text = "MT1";
+        Assert.Empty(Msgs(() => Call(edit, "RunCmdDefault")));
+        DbConnect.ExecSql("Delete From Matrix Where MatrixNbr='MT2'", DbConnect.CnMain);
 
         var det = new MatrixDetail { MatrixID = (Guid)m["MatrixID"] };
         var grd = Get<DataGridView>(det, "grdMain");

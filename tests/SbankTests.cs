@@ -106,6 +106,16 @@ public class SbankTests
     }
 
     [Fact]
+    public void ABoldOptionIsTheKeyWhenNoneIsUnderlined()
+    {
+        NewPaper();
+        var qe = Editor();
+        QEditor.OpenWord(Doc(qe), RtfFile("Câu 1: 1 + 1 bằng", "A. 1", @"{\b B.} 2", "C. 3", "D. 4"));
+        Assert.Empty(Msgs(() => Call(qe, "bnSave_Click", null, null)));
+        Assert.Equal(2L, Rows().Rows[0]["TheAnswer"]);
+    }
+
+    [Fact]
     public void GroupHeadersBecomeThePaperGroupsAndTheQuestionNumberIsStripped()
     {
         NewPaper();
@@ -127,6 +137,10 @@ public class SbankTests
         Assert.Equal(new[] { "Phải có ký hiệu nhóm ở đầu nội dung" }, Msgs(() => Call(qe, "bnSave_Click", null, null)));
         Assert.Equal(0, Rows().Rows.Count);
         Assert.Equal(0, DbConnect.Select("Select * From SamplePaperGroup").Rows.Count);
+        // a save refused on exit keeps the editor open with the text
+        Assert.Equal(new[] { "Chưa lưu câu hỏi, có lưu lại không?", "Phải có ký hiệu nhóm ở đầu nội dung" }, Msgs(() => Call(qe, "bnExit_Click", null, null), DialogResult.Yes));
+        Assert.True(qe.Visible);
+        qe.Close();
     }
 
     [Fact]
@@ -134,6 +148,7 @@ public class SbankTests
     {
         NewPaper();
         var sb = Paper();
+        DbConnect.ExecSql("Update Question Set Answer5SwapYN=NULL"); // a row that never stored the flag of a fifth option
         var qe = Editor((QuestionNode)Get<MirenoTree>(sb, "tvMain").DataNodes[0]);
         Assert.Contains("Thủ đô", Doc(qe).Content.Text);
         Doc(qe).Content.InsertBefore("Sửa: ");
@@ -239,6 +254,22 @@ public class SbankTests
     }
 
     [Fact]
+    public void AParentDroppedOnItsChildStaysAndADeclinedOrderIsReloaded()
+    {
+        NewPaper();
+        var sb = Paper();
+        var tv = Get<MirenoTree>(sb, "tvMain");
+        var drag = new DataObject(new[] { tv.Root.Nodes[2] });
+        Call(sb, "MoveToMain", tv.Root.Nodes[2].Nodes[0], new DragEventArgs(drag, 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move));
+        Assert.Equal(3, tv.DataNodes.Count);
+        Call(sb, "MoveToMain", tv.Root.Nodes[0], new DragEventArgs(drag, 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move));
+        Call(sb, "tvMain_DragDrop", tv, new DragEventArgs(drag, 0, 0, 0, DragDropEffects.Move, DragDropEffects.None));
+        bool kept = true;
+        Assert.Equal(new[] { "Câu hỏi đã được hoán vị, lưu lại?" }, Msgs(() => kept = (bool)Call(sb, "AskToSaveStd"), DialogResult.No));
+        Assert.False(kept); // so printing and mixing reload the stored order
+    }
+
+    [Fact]
     public void PreviewIsHtmlOfTheQuestionAndTheToolTipItsText()
     {
         NewPaper();
@@ -274,6 +305,18 @@ public class SbankTests
         Assert.NotNull(r["000004"]["CustomAnswer"] as byte[]);
         Get<TextBox>(im, "txtFile").Text = RtfFile("không phải file export");
         Assert.StartsWith("File câu hỏi không đúng định dạng!", Msgs(() => Call(im, "bnOK_Click", null, null)).Single());
+
+        // a child exported without its parent comes in as a question of its own
+        ex = new ExportQuestion { Connection = DbConnect.Connection, Nodes = new List<TreeNodeAdv> { tv.Root.Nodes[2].Nodes[0] } };
+        ex.Show();
+        Get<TextBox>(ex, "txtFile").Text = file = Path.Combine(PublicVars.DataDir, "con.mcq");
+        Msgs(() => Call(ex, "bnOK_Click", null, null));
+        im.SampleGroup = "";
+        Get<TextBox>(im, "txtFile").Text = file;
+        Assert.Equal(new[] { "Đã nhập 1 câu hỏi" }, Msgs(() => Call(im, "bnOK_Click", null, null)));
+        var tree = new MirenoTree();
+        SelvaRa.Sample.SampleCommon.LoadSamplePaper(tree, PublicVars.CurPaperInfo.ID);
+        Assert.Contains(tree.DataNodes.Cast<QuestionNode>(), n => n.Nbr == "000006");
     }
 
     [Fact]

@@ -81,6 +81,14 @@ namespace McMix.Tests
         }
 
         [Fact]
+        public void ArrowKeyBeforeATemplateIsOpenDoesNothing()
+        {
+            McDesigner d = new McDesigner { Size = new Size(800, 1000) };
+            typeof(McDesigner).GetMethod("paintBox_KeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(d, new object[] { null, new KeyEventArgs(Keys.Left) });
+            Assert.Null(d.Document);
+        }
+
+        [Fact]
         public void PropertyChangeIsUndoneAndRedone()
         {
             McDesigner d = Designer(Sheet());

@@ -29,6 +29,7 @@ namespace McMix.Tests
             Assert.Equal("X", AnswerHelper.ChangeToABC((object)""));
             Assert.Equal(3, AnswerHelper.ToInt("c"));
             Assert.Equal(0, AnswerHelper.ToInt("F"));
+            Assert.Equal(0, AnswerHelper.ToInt(""));
         }
     }
 }
