@@ -155,7 +155,7 @@ namespace SelvaRa.Question
                             p0 = str.IndexOf("`", p + 1);
                         else
                             p0 = -1;
-                        if (p0 - 1 > p)
+                        if (p0 - 1 > p && str.Substring(p + 1, p0 - p - 1).Trim() != "")
                         {
                             option.Add("a", (Math.Max("ABCDE"
                                 .IndexOf(str.Substring(p + 1, p0 - p - 1).Trim()),

@@ -1004,7 +1004,7 @@ namespace SelvaRa.Question
                     }
                     else
                         pos2 = -1;
-                    if (pos2 - 1 > pos1)
+                    if (pos2 - 1 > pos1 && txt.Substring(pos1 + 1, pos2 - pos1 - 1).Trim() != "")
                     {
                         option.Add("a", (Math.Max("ABCDE".IndexOf(txt.Substring(pos1 + 1, pos2 - pos1 - 1).Trim()),
                             "12345".IndexOf(txt.Substring(pos1 + 1, pos2 - pos1 - 1).Trim())) + 1).ToString());
