@@ -97,7 +97,7 @@ namespace SelvaRa.Question
             List<KeyValuePair<string, int>> ret = new List<KeyValuePair<string, int>>();
             skipSwap.Clear();
             bool hasUnderLine = false;
-            theAnswer = 1;
+            theAnswer = 0;
             foreach (string symbol in answerSymbols)
             {
                 int pos = FindOrReplaceText(range, symbol);
@@ -155,7 +155,7 @@ namespace SelvaRa.Question
                             p0 = str.IndexOf("`", p + 1);
                         else
                             p0 = -1;
-                        if (p0 - 1 > p)
+                        if (p0 - 1 > p && str.Substring(p + 1, p0 - p - 1).Trim() != "")
                         {
                             option.Add("a", (Math.Max("ABCDE"
                                 .IndexOf(str.Substring(p + 1, p0 - p - 1).Trim()),

@@ -94,7 +94,7 @@ namespace SelvaRa.QBank
             {
                 try
                 {
-                    oldNbr = StringFunctions.AsString(tbSubj.Rows[0]["MatrixNbr"]);
+                    oldNbr = StringFunctions.AsString(((DataRowView)bindData.Current)["MatrixNbr"]);
                 }
                 catch { }
             }
@@ -120,7 +120,7 @@ namespace SelvaRa.QBank
                 return;
             }
 
-            if (!edited)
+            if (!edited || txtNbr.Text != (oldNbr ?? "").Trim())
             {
                 if (PubFuncs.CheckNbrExist(txtNbr.Text, "Matrix", "MatrixNbr", DbConnect.CnMain))
                 {
@@ -429,7 +429,7 @@ namespace SelvaRa.QBank
             // 
             // sqlDeleteCommand1
             // 
-            this.sqlDeleteCommand1.CommandText = "DELETE FROM [Subject] WHERE ([SubjectID] = Original_SubjectID)";
+            this.sqlDeleteCommand1.CommandText = "DELETE FROM [Subject] WHERE ([SubjectID] = @Original_SubjectID)";
             delOriginalSubjectID.Command = null;
             delOriginalSubjectID.ParameterName = "@Original_SubjectID";
             delOriginalSubjectID.SourceColumn = "SubjectID";

@@ -190,6 +190,7 @@ namespace SelvaRa.Marker
             {
                 DataTable tbSub = DbConnect.Select("Select * From Subject Where SubjectNbr=@0", PublicVars.CurPaperInfo.Nbr);
                 int row = grid.CurrentCell.RowIndex;
+                int ri = tb.Rows.IndexOf(((DataRowView)grid.CurrentRow.DataBoundItem).Row);
                 try
                 {
                     string toplevel = Path.Combine(PublicVars.ExamDir, PublicVars.CurPaperInfo.Nbr);
@@ -205,7 +206,7 @@ namespace SelvaRa.Marker
                     int pageCount = 0;
                     try
                     {
-                        pageCount = StringFunctions.ParseInt(tb.Rows[row]["sotrang"], 0);
+                        pageCount = StringFunctions.ParseInt(tb.Rows[ri]["sotrang"], 0);
                     }
                     catch
                     {
@@ -217,7 +218,7 @@ namespace SelvaRa.Marker
                         string[] sub = Directory.GetFiles(new FileInfo(Path.Combine(toplevel, pic)).Directory.FullName,
                                             "*." + pic.Substring(pic.LastIndexOf(".") + 1));
                         Array.Sort(sub);
-                        int n = row * (pageCount + 1);
+                        int n = ri * (pageCount + 1);
                         fileShow = sub[n];
                         for (int i = 0; i <= pageCount; i++) ListFiles[i] = sub[i + n];
                     }
@@ -351,6 +352,7 @@ namespace SelvaRa.Marker
             {
                 LoadData();
             }
+            else Program.StopWait();
             msg = "Đã chấm " + StringFunctions.AsString(grid.RowCount) + " bài.";
             if (grid.RowCount != count && preMarked > 0)
                 msg += " Trong đó " + StringFunctions.AsString(count) + " bài thay đổi điểm";
@@ -439,12 +441,13 @@ namespace SelvaRa.Marker
                 foreach (DataRow row in db.Rows)
                 {
                     val = StringFunctions.AsString(row["diem"]);
+                    string sbdVal = StringFunctions.AsString(row["sbd"]);
                     if (sbdIsChar)
                     {
-                        val = "'" + val + "'";
+                        sbdVal = "'" + sbdVal + "'";
                     }
-                    i += DbConnect.ExecSql(string.Format("Update {0} Set {1}={2} Where {3}='{4}'",
-                                            tb, form.Diem, val, form.Sbd, StringFunctions.AsString(row["sbd"])),
+                    i += DbConnect.ExecSql(string.Format("Update {0} Set {1}={2} Where {3}={4}",
+                                            tb, form.Diem, val, form.Sbd, sbdVal),
                                             BaseConnection);
                 }
                 Program.StopWait();
@@ -458,6 +461,7 @@ namespace SelvaRa.Marker
 
         private void bnPrintOne_Click(object sender, EventArgs e)
         {
+            if (!bnPrintOne.Enabled || PublicVars.CurPaperInfo.IsGroup || grid.CurrentCell == null) return;
             ResultPrinter.PrintOne(PublicVars.CurPaperInfo.Nbr, StringFunctions.AsString(grid[0, grid.CurrentCell.RowIndex].Value));
         }
 
