@@ -141,18 +141,18 @@ namespace SelvaRa.QBank
         private void SetToolTip()
         {
             DataTable tb ;
-            string glocal;
+            string tip;
             foreach (DataGridViewRow r in grdMain.Rows)
             {
                 for (int i = startCol; i < grdMain.ColumnCount; i++)
                 {
                     // không cache vì ko cần nữa
                     tb = DbConnect.Select("Select Count(QuestionNbr) From Question Where ClassID=@0", DbConnect.CnMain, new Guid(r.Cells[2].Value.AsString()));
-                    glocal = "Tổng số câu: " + tb.Rows[0][0].AsString();
+                    tip = "Tổng số câu: " + tb.Rows[0][0].AsString();
                     tb = DbConnect.Select("Select Count(QuestionNbr) From Question Where ifnull(GroupYN,0)=1 And ClassID=@0", DbConnect.CnMain, new Guid(r.Cells[2].Value.AsString()));
-                    glocal += "\nSố câu hỏi nhóm: " + tb.Rows[0][0].AsString();
+                    tip += "\nSố câu hỏi nhóm: " + tb.Rows[0][0].AsString();
                     tb = DbConnect.Select("Select Count(QuestionID) From Question c Where Exists (Select 0 From Question Where c.ParentID=QuestionID And ClassID=@0)", DbConnect.CnMain, new Guid(r.Cells[2].Value.AsString()));
-                    r.Cells[i].ToolTipText = glocal + "\nSố câu hỏi con: " + tb.Rows[0][0].AsString() ;
+                    r.Cells[i].ToolTipText = tip + "\nSố câu hỏi con: " + tb.Rows[0][0].AsString() ;
                     tb = DbConnect.Select("Select GroupYN From MatrixDetail Where ClassID=@0", DbConnect.CnMain, new Guid(r.Cells[2].Value.AsString()));
                     if (tb.Rows.Count > 0)
                         r.Cells[i].Tag = (tb.Rows[0][0].AsString()=="1");

@@ -44,7 +44,7 @@ namespace SelvaRa.Scanner
         public ArrayList RelMatrix = null;
         public ArrayList ViewMatrix = null;
         private static float Constant = 1;
-        private float limited = 0.2f;
+        private float valuePositive = 0.2f;
         private float percentOfPos = 0.75f;
         private int diffpow = 1;
         private static int CellPosNumber = 0;
@@ -56,7 +56,7 @@ namespace SelvaRa.Scanner
             if (b == null) return;
             try
             {
-                limited = Common.ReadFloatSetting("ValuePositive");
+                valuePositive = Common.ReadFloatSetting("ValuePositive");
             }
             catch { }
             try
@@ -152,8 +152,8 @@ namespace SelvaRa.Scanner
             int remov = 0;
             for (int i = remov; i < r.Length - remov; i++)
             {
-                if (r[i][0] <= -limited) { n1 += 1; t1 += r[i][0]; }
-                if (r[i][r[0].Length - 1] <= -limited) { n2 += 1; t2 += r[i][r[0].Length - 1]; }
+                if (r[i][0] <= -valuePositive) { n1 += 1; t1 += r[i][0]; }
+                if (r[i][r[0].Length - 1] <= -valuePositive) { n2 += 1; t2 += r[i][r[0].Length - 1]; }
             }
             if (n1 > CellPosNumber && n1 >= percentOfPos * r.Length)
             {
@@ -208,8 +208,8 @@ namespace SelvaRa.Scanner
             int remov = RemoveCorner;
             for (int col = remov; col < r[0].Length - remov; col++)
             {
-                if (r[0][col] <= -limited) { n1 += 1; t1 += r[0][col]; }
-                if (r[r.Length - 1][col] <= -limited) { n2 += 1; t2 += r[r.Length - 1][col]; }
+                if (r[0][col] <= -valuePositive) { n1 += 1; t1 += r[0][col]; }
+                if (r[r.Length - 1][col] <= -valuePositive) { n2 += 1; t2 += r[r.Length - 1][col]; }
             }
             if (n1 > CellPosNumber && n1 >= percentOfPos * r[0].Length)
             {

@@ -484,8 +484,8 @@ namespace SelvaRa
 
 		public static bool DeleteSwap(Aga.Controls.Tree.MirenoTree tree)
 		{
-			string trees = tree.SelectedNodes.Count > 1 ? "các " : "";
-			if (MsgBox.Show("Xóa " + trees + "đề thi đang chọn?", FormBase.ProductInfo.Value,
+			string plural = tree.SelectedNodes.Count > 1 ? "các " : "";
+			if (MsgBox.Show("Xóa " + plural + "đề thi đang chọn?", FormBase.ProductInfo.Value,
 				MsgBoxButton.YesNo, MsgBoxIcon.Question) == DialogResult.No)
 				return false;
 			Guid PaperID;
@@ -551,8 +551,8 @@ namespace SelvaRa
 
 		public static bool DeleteStd(Aga.Controls.Tree.MirenoTree tree)
 		{
-			string trees = tree.SelectedNodes.Count > 1 ? "các " : "";
-			if (MsgBox.Show("Xóa " + trees + "đề thi?", FormBase.ProductInfo.Value,
+			string plural = tree.SelectedNodes.Count > 1 ? "các " : "";
+			if (MsgBox.Show("Xóa " + plural + "đề thi?", FormBase.ProductInfo.Value,
 				MsgBoxButton.YesNo, MsgBoxIcon.Question) == DialogResult.No)
 				return false;
 			if (CheckStdChild(tree))

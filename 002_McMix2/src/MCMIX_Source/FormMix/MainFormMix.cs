@@ -123,7 +123,7 @@ namespace SelvaRa
 					else ver_no = "mcmix2";
 
 					var wc = new System.Net.WebClient();
-					var fvnos1 = wc.DownloadString(ServerUrl + "/" + ver_no + "1.txt").Split('\n');
+					var updateLines = wc.DownloadString(ServerUrl + "/" + ver_no + "1.txt").Split('\n');
 					var app_fi = new FileInfo(Application.ExecutablePath);
 					var config = Path.Combine(Application.StartupPath, "vcheck.cfg");
 					string fmt = "yy-MM-dd HH:mm";
@@ -143,7 +143,7 @@ namespace SelvaRa
 						catch { }
 					}
 					var lst = new List<KeyValuePair<string, DateTime>>();
-					foreach (var item in fvnos1)
+					foreach (var item in updateLines)
 					{
 						var p = item.Split(new string[]{"\t"}, StringSplitOptions.RemoveEmptyEntries);
 						var dt = DateTime.Parse(p[1].Trim());
@@ -725,7 +725,7 @@ namespace SelvaRa
 					return false;
 				}
 				var lstPart = (from r in (sub.Nodes.AsEnumerable().Cast<SubjectNode>())
-							   select new ac<long, int, string>(r.StartQuestionNo, StringFunctions.ParseInt(r.NoOfQuestion), r.Descr))
+							   select new SubjectPart<long, int, string>(r.StartQuestionNo, StringFunctions.ParseInt(r.NoOfQuestion), r.Descr))
 								.OrderBy(r => r.start).ToList();
 				int q = 0, stt = 1;
 				foreach (var part in lstPart)

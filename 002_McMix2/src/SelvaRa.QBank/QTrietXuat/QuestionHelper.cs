@@ -392,8 +392,8 @@ namespace SelvaRa.QBank
                 }
                 else
                 {
-                    TreeNodeAdv card = NodeExists(n.Nodes, nbr);
-                    if (card != null) return card;
+                    TreeNodeAdv found = NodeExists(n.Nodes, nbr);
+                    if (found != null) return found;
                 }
             }
             return null;

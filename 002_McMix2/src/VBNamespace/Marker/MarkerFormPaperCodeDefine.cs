@@ -88,7 +88,7 @@ namespace SelvaRa.Marker
 			this.Close();
 		}
 
-		private void bnOK_Click(object sender, System.EventArgs excp)
+		private void bnOK_Click(object sender, System.EventArgs e)
 		{
 			RunCmdDefault();
 		}
@@ -98,7 +98,7 @@ namespace SelvaRa.Marker
 			this.Close();
 		}
 
-		private void bnBreakCode_Click(object sender, System.EventArgs excp)
+		private void bnBreakCode_Click(object sender, System.EventArgs e)
 		{
 			if(!this.Save()) return;
 			SelvaRa.Marker.MissedCode frm = new MissedCode();

@@ -77,9 +77,9 @@ namespace SelvaRa.Lists
                 {
                     try
                     {
-                        Byte[] toxic = File.ReadAllBytes(txtFile.Text.Trim());
+                        Byte[] templateContent = File.ReadAllBytes(txtFile.Text.Trim());
                         DataRowView l = (DataRowView)bindData.Current;
-                        l["Content"] = toxic;
+                        l["Content"] = templateContent;
                     }
                     catch
                     {
@@ -142,10 +142,10 @@ namespace SelvaRa.Lists
                 object fileName="";
                 try
                 {
-                    Byte[] toxic = (Byte[])l.Row.Field<Byte[]>("Content");
+                    Byte[] templateContent = (Byte[])l.Row.Field<Byte[]>("Content");
                     using (FileStream fso = new FileStream(Path.Combine(PublicVars.CurDir, "Temp", "tmp.doc"), FileMode.Create))
                     {
-                        fso.Write(toxic, 0, toxic.Length);
+                        fso.Write(templateContent, 0, templateContent.Length);
                         fileName = fso.Name;
                         fso.Close();
                     }

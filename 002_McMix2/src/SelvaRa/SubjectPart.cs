@@ -1,11 +1,11 @@
 namespace SelvaRa
 {
-    public class ac<T1, T2, T3>
+    public class SubjectPart<T1, T2, T3>
     {
         public T1 start;
         public T2 count;
         public T3 desc;
-        public ac(T1 start, T2 count, T3 desc)
+        public SubjectPart(T1 start, T2 count, T3 desc)
         {
             this.start = start;
             this.count = count;
