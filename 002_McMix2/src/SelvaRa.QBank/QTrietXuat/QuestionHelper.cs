@@ -107,8 +107,7 @@ namespace SelvaRa.QBank
         {
             tvLeft.DataNodes.Clear();
 
-            string statztc = "";
-            MasterFilterStr = "Select * From vQQuestionListBrief Where 1=1 And OSubjectID=@0" + statztc;
+            MasterFilterStr = "Select * From vQQuestionListBrief Where 1=1 And OSubjectID=@0";
             tbNbr = DbConnect.Select("Select QuestionNbr From (" + MasterFilterStr + ") a Order By QuestionNbr",DbConnect.CnMain,PublicVars.CurPaperInfo.SubID);
             int tot = tbNbr.Rows.Count;
             bool bValid = SelvaRa.Scanner.PubVars.IsValid || SelvaRa.Scanner.PubVars.UseSD;
@@ -613,13 +612,12 @@ namespace SelvaRa.QBank
         {
             int res = 0;
             bool transferChild = false;
-            string staypMenId = menId;
             foreach (Node n in nodes)
             {
                 transferChild = false;
                 if (n is QuestionNode)
                 {
-                    if (classId.Equals((n as QuestionNode).ClassID) && (string.IsNullOrEmpty(staypMenId) || new Guid(staypMenId).Equals((n as QuestionNode).MentalID)))
+                    if (classId.Equals((n as QuestionNode).ClassID) && (string.IsNullOrEmpty(menId) || new Guid(menId).Equals((n as QuestionNode).MentalID)))
                     {
                         //Loại P và Loại G (con).
                         if ((n as QuestionNode).QuestionType == QuestionType.qtCombo) transferChild = true;

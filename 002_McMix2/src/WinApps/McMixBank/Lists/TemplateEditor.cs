@@ -147,7 +147,6 @@ namespace SelvaRa.Lists
                     {
                         fso.Write(templateContent, 0, templateContent.Length);
                         fileName = fso.Name;
-                        fso.Close();
                     }
                 }
                 catch
