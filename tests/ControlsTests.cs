@@ -89,5 +89,21 @@ namespace McMix.Tests
             Assert.Equal("102", back.Rows[1]["made"].ToString());
             Assert.Equal(7.5, (double)back.Rows[0]["diem"]);
         }
+
+        [Fact]
+        public void ListExportWritesTheAskedFormat()
+        {
+            DataTable t = new DataTable("data");
+            t.Columns.Add("mamon");
+            t.Columns.Add("diem", typeof(double));
+            t.Rows.Add("TOAN", 7.5);
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "mcmix_ext")).FullName;
+            new ElteLor.Data.MirenoToExcel().ExportDetails(t, ElteLor.Data.MirenoToExcel.ExportFormat.XLSX, Path.Combine(dir, "ds.xlsx"));
+            Assert.Equal("TOAN", ExternalData.ReadData(Path.Combine(dir, "ds.xlsx"), "Values", "YES").Rows[0]["mamon"]);
+            new ElteLor.Data.MirenoToExcel().ExportDetails(t, new[] { 1 }, new[] { "Điểm" }, ElteLor.Data.MirenoToExcel.ExportFormat.Xml, Path.Combine(dir, "ds.xml"));
+            DataSet back = new DataSet();
+            back.ReadXml(Path.Combine(dir, "ds.xml"));
+            Assert.Equal("7.5", back.Tables[0].Rows[0]["Điểm"]);
+        }
     }
 }

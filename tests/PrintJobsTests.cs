@@ -98,6 +98,18 @@ public partial class PrintTests
     }
 
     [Fact]
+    public void SamplePaperShowsItsQuestions()
+    {
+        NewPaper();
+        var f = new PrintSample(PublicVars.CurPaperInfo.ID);
+        f.oWeb.Navigate("");
+        f.LoadContent();
+        InOrder(f.oWeb.oWordDoc.Content.Text, "Thủ đô?", "A. Hà Nội", "2 + 2 = ?", "Số chẵn?");
+        Assert.True(f.bnPrint.Enabled);
+        f.Dispose();
+    }
+
+    [Fact]
     public void SwapKeyReportShowsEachPapersAnswers()
     {
         NewPaper();

@@ -253,6 +253,16 @@ namespace ElteLor.Data
     {
       try
       {
+        //Xml and XLSX are written in their own format, not as text
+        if (FormatType == ExportFormat.Xml || FormatType == ExportFormat.XLSX)
+        {
+          DataTable dt = dsExport.Tables[0].DefaultView.ToTable("Values", false, sFileds);
+          for (int i = 0; i < sHeaders.Length; i++) dt.Columns[i].ColumnName = sHeaders[i];
+          if (FormatType == ExportFormat.Xml) dt.WriteXml(FileName);
+          else DraraRio.Data.ExcelHelper.ToExcel(dt, FileName);
+          return;
+        }
+
         //Create a temporary memory stream
         MemoryStream memoryStream = new MemoryStream();
         XmlTextWriter textWriter = new XmlTextWriter(memoryStream, tableCode);

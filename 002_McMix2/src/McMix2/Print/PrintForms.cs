@@ -100,6 +100,14 @@ namespace SelvaRa.Print
             }
             while (grpIndex < dt.Rows.Count);
 
+            using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
+            {
+                APDoc.Save(ms, Aspose.Words.SaveFormat.WordML);
+                Microsoft.Office.Interop.Word.Range endRange = oWeb.oWordDoc.Content;
+                endRange.Start = endRange.End;
+                endRange.InsertXML(System.Text.Encoding.UTF8.GetString(ms.ToArray()));
+            }
+            base.LoadContent();
         }
 
         private void PrintHeader()
